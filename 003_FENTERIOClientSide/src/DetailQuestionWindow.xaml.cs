@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Linq;
+ 
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+ 
+using FENTERIO.ClientSide.ViewModels;
+using FENTERIO.Client.QuestionsSrv;
+
+namespace FENTERIO.ClientSide
+{
+    /// <summary>
+    /// DetailQuestionWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class DetailQuestionWindow : Window
+    {
+
+        DetailQuestionControlViewModel dqvm = null;
+        public DetailQuestionWindow()
+        {
+            InitializeComponent();
+            // SetResult lets the view model close the window through DialogResult, which WPF only
+            // allows when the window was opened with ShowDialog.
+            dqvm = new DetailQuestionControlViewModel(SetResult);
+            this.DataContext = dqvm;
+        }
+        private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            this.DragMove();
+        }
+        private void closeButton_Click(object sender, RoutedEventArgs e)
+        {
+            // Closing drops this question's entry from the shared static questionNews collection.
+            var t = KnowledgeControlViewModel.questionNews.FirstOrDefault(
+                p => p.nw.QusestionID == dqvm.Question.QusestionID);
+            KnowledgeControlViewModel.questionNews.Remove(t);
+
+            Close();
+        }
+
+        public Question Question { get; set; }
+
+        private void mniButton_Click(object sender, RoutedEventArgs e)
+        {
+            WindowState = System.Windows.WindowState.Minimized;
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Question must be set before the window loads; it reaches the view model only here.
+            dqvm.Question = Question;
+        }
+
+        private void SetResult()
+        {
+            DialogResult = true;
+        }
+
+    }
+}

@@ -1,0 +1,39 @@
+using System.Windows;
+using System.Windows.Input;
+using FENTERIO.ClientSide.ViewModels;
+
+namespace FENTERIO.ClientSide.UserControls
+{
+    /// <summary>
+    /// GlobalSearchControl.xaml 的交互逻辑
+    /// </summary>
+    public partial class GlobalSearchControl
+    {
+        private GlobalSearchControlVM vm;
+        public string str = "";
+
+        public GlobalSearchControl()
+        {
+            // The view model is created before InitializeComponent, so it already exists when str
+            // copies Count.
+            vm = new GlobalSearchControlVM();
+            InitializeComponent();
+            // str holds Count as it was at construction and does not follow later changes.
+            str = vm.Count.ToString();
+            this.DataContext = vm;
+        }
+
+        private void go_PreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            // Return jumps to the page typed in go. Marking the key handled keeps the TextBox from
+            // processing it.
+            if (e.Key == Key.Return)
+            {
+                ButtonGo.Focus();
+                vm.GoToPage();
+                e.Handled = true;
+                ButtonGo.Focus();
+            }                
+        }
+    }
+}
