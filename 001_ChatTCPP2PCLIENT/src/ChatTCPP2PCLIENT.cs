@@ -394,7 +394,7 @@ namespace ChatTCPP2PCLIENT
             {
                 // The request carries the remote ID first and this user's ID second, with no
                 // separators.
-                byte[] transportbyte = Encoding.Unicode.GetBytes(TCPP2P.TCPP2PCONST.request + remoteid + userid);
+                byte[] transportbyte = Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.request + remoteid + userid);
 
                 byte[] readbyte = new byte[BUFFERSIZE];
 
@@ -414,7 +414,7 @@ namespace ChatTCPP2PCLIENT
                 if (readlength > 0)
                 {
                     string transportmsg = Encoding.Unicode.GetString(readbyte, 0, readlength);
-                    if (transportmsg != TCPP2P.TCPP2PCONST.UserOffLine)
+                    if (transportmsg != TCPP2P.ChatTCPP2PCONST.UserOffLine)
                     {
 
                         messageClientDic.Add(remoteid, new ClientModel() { RemoteUserID = remoteid, CommClient = client, RemotePoint = transportmsg.Substring(3) });

@@ -83,6 +83,11 @@ namespace TCPP2P
         public static readonly string linkclose = "LCS";
 
         /// <summary>
+        /// The REMOTECLOSE: asks the server to tell the other side of a link to stop.
+        /// </summary>
+        public static readonly string remoteclose = "RCS";
+
+        /// <summary>
         /// The HEARTBEAT.
         /// </summary>
         public static readonly string heartbeat = "HBT";
@@ -106,6 +111,11 @@ namespace TCPP2P
         /// The LINKCLOSER eply.
         /// </summary>
         public static readonly string linkcloseReply = "CR";
+
+        /// <summary>
+        /// The REMOTECLOSE reply: two characters, followed by the 36-character ID of the user who stopped.
+        /// </summary>
+        public static readonly string remotecloseReply = "RC";
         #endregion
         #endregion
         #region 传输的状态

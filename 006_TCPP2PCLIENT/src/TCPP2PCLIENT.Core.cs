@@ -27,7 +27,7 @@ namespace TCPP2PCLIENT
                 // Waits at most 100 ms on the reader thread before sending; if the login has
                 // failed, this send throws and the error is only logged.
                 readPriamryThread.Join(100);
-                priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2PCONST.heartbeat));
+                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.heartbeat));
             }
             catch (Exception ex)
             {
@@ -130,7 +130,7 @@ namespace TCPP2PCLIENT
                 // server must know the length of the status.
                 priamrySocket.Connect(new IPEndPoint(IPAddress.Parse(serverip), primaryport));
                 //report userinfo
-                priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2PCONST.login + UserStatus + userid));
+                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.login + UserStatus + userid));
 
                 // Starting the thread a second time throws ThreadStartException, so LinkServer can
                 // only succeed once per instance.
@@ -190,18 +190,18 @@ namespace TCPP2PCLIENT
                     {
                         data = Encoding.Unicode.GetString(buf, 0, byteread);
                         // Heartbeat echoes are skipped before logging or dispatch.
-                        if(!data.StartsWith(TCPP2PCONST.heartbeat)){
+                        if(!data.StartsWith(ChatTCPP2PCONST.heartbeat)){
                               Log("GetServerMSG", "收到" + data + "来自" + priamrySocket.RemoteEndPoint.ToString());
                         }
                         else
                         {
                             continue;
                         }
-                        if (data.StartsWith(TCPP2PCONST.notice))
+                        if (data.StartsWith(ChatTCPP2PCONST.notice))
                         {
                             // Characters 3 to 4 give the notice kind; the users kind carries the
                             // user list from index 5.
-                            if (data.Substring(3, 2) == TCPP2PCONST.users)
+                            if (data.Substring(3, 2) == ChatTCPP2PCONST.users)
                             {
                                 if (NoticeUsersEvent != null)
                                 {
@@ -216,7 +216,7 @@ namespace TCPP2PCLIENT
                                 }
                             }
                         }
-                        else if (data.StartsWith(TCPP2PCONST.linkcloseReply))
+                        else if (data.StartsWith(ChatTCPP2PCONST.linkcloseReply))
                         {
                             try
                             {
@@ -234,19 +234,19 @@ namespace TCPP2PCLIENT
                             // not stay in the table.
                             messageClientDic.Remove(data.Substring(2, 36));
                         }
-                        else if (data.StartsWith(TCPP2PCONST.remotecloseReply))
+                        else if (data.StartsWith(ChatTCPP2PCONST.remotecloseReply))
                         {
                             if (RemoteCloseEvent != null)
                             {
                                 RemoteCloseEvent(data.Substring(2, 36));
                             }
                         }
-                        else if (data.StartsWith(TCPP2PCONST.command))
+                        else if (data.StartsWith(ChatTCPP2PCONST.command))
                         {
-                            if (data.Substring(3, 1) == TCPP2PCONST.link)
+                            if (data.Substring(3, 1) == ChatTCPP2PCONST.link)
                             {
                             }
-                            else if (data.Substring(3, 1) == TCPP2PCONST.transport)
+                            else if (data.Substring(3, 1) == ChatTCPP2PCONST.transport)
                             {
                                 #region 请求回复 临时链接
                                 //Link
@@ -260,11 +260,11 @@ namespace TCPP2PCLIENT
                                 NetworkStream linkStream = link.GetStream();
                                 // Echoes the 36-character requester id back on the transport port
                                 // so the server can pair this socket with the request.
-                                byte[] b = Encoding.Unicode.GetBytes(TCPP2PCONST.reply + data.Substring(4,36));
+                                byte[] b = Encoding.Unicode.GetBytes(ChatTCPP2PCONST.reply + data.Substring(4,36));
                                 
                                 linkStream.Write(b, 0, b.Length);
                                 linkStream.Flush();
-                                Log("GetServerMSG", "从" + link.Client.LocalEndPoint.ToString() + "发送" + TCPP2PCONST.reply  +data.Substring(4, 36) + "到" + link.Client.RemoteEndPoint.ToString());
+                                Log("GetServerMSG", "从" + link.Client.LocalEndPoint.ToString() + "发送" + ChatTCPP2PCONST.reply  +data.Substring(4, 36) + "到" + link.Client.RemoteEndPoint.ToString());
 
                                 byte[] buffer = new byte[1024];
                                 // Blocks until the server answers; the text after the first 3
@@ -310,7 +310,7 @@ namespace TCPP2PCLIENT
             {
                 // The remote point stored at link time is sent back so the server can name the
                 // relayed pair; an unknown user throws and nothing is sent.
-                priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2PCONST.remoteclose + TCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.remoteclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
             }
             catch 
             {
@@ -321,7 +321,7 @@ namespace TCPP2PCLIENT
        {
            try
            {
-               priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2PCONST.linkclose + TCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+               priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.linkclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
            }
            catch 
            {
@@ -335,7 +335,7 @@ namespace TCPP2PCLIENT
             try
             {
                 //连接中转服务器
-                byte[] data = Encoding.Unicode.GetBytes(TCPP2PCONST.request + remoteid + userid);
+                byte[] data = Encoding.Unicode.GetBytes(ChatTCPP2PCONST.request + remoteid + userid);
                 byte[] receivedata = new byte[BUFFERSIZE];
                 TcpClient requestclient = new TcpClient();
                 requestclient.ReceiveBufferSize = BUFFERSIZE;
@@ -347,7 +347,7 @@ namespace TCPP2PCLIENT
                 ns.Write(data, 0, data.Length);
                 ns.Flush();
 
-                Log("TransportRequest", "从" + requestclient.Client.LocalEndPoint.ToString() + "发送：" + TCPP2PCONST.request + remoteid + userid + "到 " + requestclient.Client.RemoteEndPoint.ToString());
+                Log("TransportRequest", "从" + requestclient.Client.LocalEndPoint.ToString() + "发送：" + ChatTCPP2PCONST.request + remoteid + userid + "到 " + requestclient.Client.RemoteEndPoint.ToString());
 
                 // Reads at most 3072 bytes even though the buffer holds 1 MiB.
                 int bytecount = ns.Read(receivedata, 0, 1024 * 3);
@@ -358,7 +358,7 @@ namespace TCPP2PCLIENT
 
                     // Any reply other than the offline marker is taken as success, and its text
                     // after the first 3 characters is kept as the remote point.
-                    if (responsemsg!= TCPP2PCONST.UserOffLine)
+                    if (responsemsg!= ChatTCPP2PCONST.UserOffLine)
                     {
                         messageClientDic.Add(remoteid, new ClientModel { RemoteUserID = remoteid, CommClient = requestclient,RemotePoint=responsemsg.Substring(3) });
                     }
@@ -410,7 +410,7 @@ namespace TCPP2PCLIENT
                                 {
                                     data = Encoding.Unicode.GetString(buf, 0, byteread);
                                     Log("GetRemoteMSG", "收到 " + data + "来自：" + messageClientDic[keyuser].CommClient.Client.RemoteEndPoint.ToString());
-                                    if (data.StartsWith(TCPP2PCONST.message))
+                                    if (data.StartsWith(ChatTCPP2PCONST.message))
                                     {
                                         if (MSGEvent != null)
                                         {
@@ -451,7 +451,7 @@ namespace TCPP2PCLIENT
                     RequestRemotePoint(userid);
                 }
                 NetworkStream nsstream = messageClientDic[userid].CommClient.GetStream();
-                byte[] data = Encoding.Unicode.GetBytes(TCPP2PCONST.message + msg);
+                byte[] data = Encoding.Unicode.GetBytes(ChatTCPP2PCONST.message + msg);
                 nsstream.Write(data, 0, data.Length);
                 nsstream.Flush();
                 Log("SendMSG", "发送" + msg + "到" + messageClientDic[userid].CommClient.Client.RemoteEndPoint.ToString());
@@ -461,7 +461,7 @@ namespace TCPP2PCLIENT
         {
             if (priamrySocket.Connected)
             {
-                priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2PCONST.logout + TCPP2PCONST.clientSideUserFlag + userid));
+                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.logout + ChatTCPP2PCONST.clientSideUserFlag + userid));
                 // The flag is cleared only after the disconnect, so the reader sees the receive
                 // fail and logs it before stopping.
                 priamrySocket.Disconnect(false);
