@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using FENTERIO.Client.AttachmentSrv;
-using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.Client
 {

@@ -2,7 +2,7 @@ using FENTERIO.Client.CustomerSrv;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FENTERIO.Client.Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.Client
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common;
+using FENTERIO.Common;
 using FENTERIO.Client.FunctionalVersionSrv;
 
 namespace FENTERIO.Client

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.Client
 {

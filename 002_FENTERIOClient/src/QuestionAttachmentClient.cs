@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using FENTERIO.Client.QuestionAttachmentSrv;
-using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.Client
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using FENTERIO.Client.QuestionTypeSrv;
-using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.Client
 {

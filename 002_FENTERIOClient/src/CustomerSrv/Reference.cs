@@ -1,4 +1,225 @@
 namespace FENTERIO.Client.CustomerSrv {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="CustomerSrvSoap", Namespace="http://tempuri.org/")]
+    public class CustomerSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public CustomerSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_CustomerSrv_CustomerSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddCustomer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool AddCustomer(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("AddCustomer", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateCustomer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateCustomer(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("UpdateCustomer", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteCustomerByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool DeleteCustomerByID(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("DeleteCustomerByID", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/RegisterVIP", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool RegisterVIP(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("RegisterVIP", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetCustomerRole", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SetCustomerRole(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("SetCustomerRole", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddCustomerAdmin", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool AddCustomerAdmin(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("AddCustomerAdmin", new object[] {
+                        c,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetFlag", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SetFlag(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("SetFlag", new object[] {
+                        c});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetOnLineState", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SetOnLineState(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("SetOnLineState", new object[] {
+                        c});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetAdministrators", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SetAdministrators(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("SetAdministrators", new object[] {
+                        c});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SetLoginQuitTime", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool SetLoginQuitTime(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("SetLoginQuitTime", new object[] {
+                        c});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetOnLineCustomer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] GetOnLineCustomer(string token) {
+            object[] results = this.Invoke("GetOnLineCustomer", new object[] {
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllCustomer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] GetAllCustomer(string token) {
+            object[] results = this.Invoke("GetAllCustomer", new object[] {
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTheCustomer", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] GetTheCustomer(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("GetTheCustomer", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CustomerFindPassword", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] CustomerFindPassword(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("CustomerFindPassword", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CustomerChecking", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] CustomerChecking(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("CustomerChecking", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckCustomerUsername", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] CheckCustomerUsername(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("CheckCustomerUsername", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectCustomerByName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] SelectCustomerByName(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("SelectCustomerByName", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetCustomerByCustomerID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer GetCustomerByCustomerID(FENTERIO.Client.CustomerSrv.Customer c, string token) {
+            object[] results = this.Invoke("GetCustomerByCustomerID", new object[] {
+                        c,
+                        token});
+            return ((FENTERIO.Client.CustomerSrv.Customer)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateCustomerPwd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateCustomerPwd(FENTERIO.Client.CustomerSrv.CheckPWD pwd, string token) {
+            object[] results = this.Invoke("UpdateCustomerPwd", new object[] {
+                        pwd,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ChangeCustomerPwd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool ChangeCustomerPwd(FENTERIO.Client.CustomerSrv.CheckPWD pwd, string token) {
+            object[] results = this.Invoke("ChangeCustomerPwd", new object[] {
+                        pwd,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetCustomerByUserName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] GetCustomerByUserName(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("GetCustomerByUserName", new object[] {
+                        c});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetCustomerByUnitName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CustomerSrv.Customer[] GetCustomerByUnitName(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("GetCustomerByUnitName", new object[] {
+                        c});
+            return ((FENTERIO.Client.CustomerSrv.Customer[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/HaveAdministratorsInCompany", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string HaveAdministratorsInCompany(FENTERIO.Client.CustomerSrv.Customer c) {
+            object[] results = this.Invoke("HaveAdministratorsInCompany", new object[] {
+                        c});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAdminState", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAdminState(string customerid) {
+            object[] results = this.Invoke("GetAdminState", new object[] {
+                        customerid});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAdminCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAdminCount(string companyid) {
+            object[] results = this.Invoke("GetAdminCount", new object[] {
+                        companyid});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetVIPCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetVIPCount(string companyid) {
+            object[] results = this.Invoke("GetVIPCount", new object[] {
+                        companyid});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetZhuCeCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetZhuCeCount(string companyid) {
+            object[] results = this.Invoke("GetZhuCeCount", new object[] {
+                        companyid});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetShouQuanCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetShouQuanCount(string companyid) {
+            object[] results = this.Invoke("GetShouQuanCount", new object[] {
+                        companyid});
+            return ((int)(results[0]));
+        }
+    }
+    
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -145,3 +145,28 @@ namespace FENTERIO.Client.EarlierStateSrv {
         }
     }
 }
+
+namespace FENTERIO.Client.EarlierStateSrv {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    public delegate void SelectALLEarlierStateCompletedEventHandler(object sender, SelectALLEarlierStateCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SelectALLEarlierStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SelectALLEarlierStateCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public FENTERIO.Client.EarlierStateSrv.EarlierState[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((FENTERIO.Client.EarlierStateSrv.EarlierState[])(this.results[0]));
+            }
+        }
+    }
+}

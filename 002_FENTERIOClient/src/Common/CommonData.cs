@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+
+namespace FENTERIO.Common
+{
+    /// <summary>
+    /// The program's shared state: the session token every service call sends, the signed-in
+    /// customer and the values the screens hand each other.
+    /// </summary>
+    public class CommonData
+    {
+        private static readonly CommonData instance = new CommonData();
+
+        public static CommonData Instance
+        {
+            get { return instance; }
+        }
+
+        public string MyToken { get; set; }
+
+        /// <summary>
+        /// The signed-in customer (a CustomerSrv.Customer), null before log-in and after log-out.
+        /// </summary>
+        public object CustomerInfo { get; set; }
+
+        /// <summary>
+        /// The program's folder, ending with a separator.
+        /// </summary>
+        public string CurrentDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory;
+
+        public string UpDownSeverAddress { get; set; }
+        public string UpdateSeverAddress { get; set; }
+        public string Video_UpDownSeverAddress { get; set; }
+        public string SousuoCode { get; set; }
+        public string GlobalSearchControlCode { get; set; }
+        public string VideoControlCode { get; set; }
+        public string ToolsControlCode { get; set; }
+        public object Pro_search_Doc { get; set; }
+        public object Pro_search_State { get; set; }
+        public object GeneralRecordCommon { get; set; }
+        public List<object> QuestionRecordListCommon { get; set; }
+        public List<object> ModuleRecordListCommon { get; set; }
+
+        /// <summary>
+        /// Role names indexed by authentication level.
+        /// </summary>
+        public string[] RoleList { get; set; }
+
+        public object CustomerServiceCodeInfo { get; set; }
+        public int CustomCode { get; set; }
+    }
+}

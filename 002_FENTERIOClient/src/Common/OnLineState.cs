@@ -1,0 +1,10 @@
+namespace FENTERIO.Common
+{
+    /// <summary>
+    /// Customer.OnLineState values.
+    /// </summary>
+    public enum OnLineState
+    {
+        UnLine = 0
+    }
+}
