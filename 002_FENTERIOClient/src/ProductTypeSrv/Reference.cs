@@ -61,6 +61,28 @@ namespace FENTERIO.Client.ProductTypeSrv {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class ProductType : FENTERIO.Model.ProductType {
+    public class ProductType {
+        
+        private string iDField;
+        
+        private string typeNameField;
+        
+        public string ID {
+            get {
+                return this.iDField;
+            }
+            set {
+                this.iDField = value;
+            }
+        }
+        
+        public string TypeName {
+            get {
+                return this.typeNameField;
+            }
+            set {
+                this.typeNameField = value;
+            }
+        }
     }
 }

@@ -1,0 +1,36 @@
+// Stand-in for the platform's ScoreSrv.asmx (points customers earn by using the modules): the
+// scores are kept in memory.
+using System.Collections.Generic;
+using System.Linq;
+using FENTERIO.Client.ScoreSrv;
+
+namespace FENTERIOServer
+{
+    public class ScoreSrv
+    {
+        public List<Score> Scores = new List<Score>();
+
+        public object AddScore(Score s)
+        {
+            Scores.Add(s);
+            return true;
+        }
+
+        /// <summary>
+        /// How many scores the customer already has for the module s.Mark.
+        /// </summary>
+        public int ScoreCheck(Score s)
+        {
+            return Scores.Count(x => x.CustomerID == s.CustomerID && x.Mark == s.Mark);
+        }
+
+        /// <summary>
+        /// The sum of the customer's points, null while there are none.
+        /// </summary>
+        public object GetSoresSum(string C_Id)
+        {
+            List<Score> own = Scores.Where(x => x.CustomerID == C_Id).ToList();
+            return own.Count == 0 ? null : (object)own.Sum(x => x.Integral);
+        }
+    }
+}
