@@ -15,9 +15,17 @@ namespace Common
 
         private readonly string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TCPP2PCLIENT.log");
 
+        /// <summary>
+        /// Shared by all loggers of the process, since they write to one file.
+        /// </summary>
+        private static readonly object fileLock = new object();
+
         public void LogWrite(LogLevel level, string func, string text)
         {
-            File.AppendAllText(fileName, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + level + "] " + func + ": " + text + Environment.NewLine);
+            lock (fileLock)
+            {
+                File.AppendAllText(fileName, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " [" + level + "] " + func + ": " + text + Environment.NewLine);
+            }
         }
     }
 }
