@@ -33,7 +33,7 @@ namespace FENTERIO.Tests
             second.Stop();
             new RelayServer.Relay(primary, transport).Start();
 
-            string dir = Path.Combine(Path.GetTempPath(), "FENTERIO.Tests.chat");
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "chat");
             Directory.CreateDirectory(dir);
             string settings = "<Config><ClientPara><ServerIP>127.0.0.1</ServerIP><PrimaryPort>" + primary + "</PrimaryPort><MessageTransport>" + transport + "</MessageTransport></ClientPara></Config>";
             File.WriteAllText(Path.Combine(dir, "ChatServerConfig.xml"), settings);
