@@ -30,6 +30,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CollectSrv.asmx")]
+        public string FENTERIO_Client_CollectSrv_CollectSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_CollectSrv_CollectSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceCodeSrv.asmx")]
         public string FENTERIO_Client_CustomerServiceCodeSrv_CustomerServiceCodeSrv {
             get {
@@ -50,6 +60,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/DocumentSrv.asmx")]
+        public string FENTERIO_Client_DocumentSrv_DocumentSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_DocumentSrv_DocumentSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/EarlierStateSrv.asmx")]
         public string FENTERIO_Client_EarlierStateSrv_EarlierStateSrv {
             get {
@@ -64,6 +84,16 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_FunctionalVersionSrv_FunctionalVersionSrv {
             get {
                 return ((string)(this["FENTERIO_Client_FunctionalVersionSrv_FunctionalVersionSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/GlobalSearchSrv.asmx")]
+        public string FENTERIO_Client_GlobalSearchSrv_GlobalSearchSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_GlobalSearchSrv_GlobalSearchSrv"]));
             }
         }
         
@@ -104,6 +134,26 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_ServerStateSrv_ServerStateSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ServerStateSrv_ServerStateSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ShowCollectionSrv.asmx")]
+        public string FENTERIO_Client_ShowCollectionSrv_ShowCollectionSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ShowCollectionSrv_ShowCollectionSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/VideoSrv.asmx")]
+        public string FENTERIO_Client_VideoSrv_VideoSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_VideoSrv_VideoSrv"]));
             }
         }
         
