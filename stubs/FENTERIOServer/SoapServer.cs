@@ -17,7 +17,8 @@ namespace FENTERIOServer
     /// ("CustomerSrv.asmx"), the method as the SOAPAction. The request and response wrappers are
     /// read and written with the mappings ASMX builds from the method's parameters and
     /// "&lt;Method&gt;Result". A service lives as long as the program; data\&lt;Service&gt;.xml,
-    /// when present, fills its store at its first call. Calls are answered one at a time.
+    /// when present, fills its store at its first call. Calls are answered one at a time; a plain
+    /// GET is answered by the file server (Files).
     /// </summary>
     public static class SoapServer
     {
@@ -65,7 +66,14 @@ namespace FENTERIOServer
                 {
                     return;
                 }
-                Answer(context);
+                if (context.Request.HttpMethod == "GET")
+                {
+                    Files.Answer(context);
+                }
+                else
+                {
+                    Answer(context);
+                }
             }
         }
 
@@ -125,7 +133,7 @@ namespace FENTERIOServer
             context.Response.Close();
         }
 
-        private static object Service(string name)
+        internal static object Service(string name)
         {
             object service;
             if (!services.TryGetValue(name, out service))

@@ -1,0 +1,39 @@
+// Stand-in for the platform's GlobalSearchSrv.asmx (the search of the whole platform by a word):
+// it searches the stores of the other services, one private method a kind of item, each found
+// item under the caption the program opens it by.
+using System.Collections.Generic;
+using System.Linq;
+using FENTERIO.Client.GlobalSearchSrv;
+
+namespace FENTERIOServer
+{
+    public class GlobalSearchSrv
+    {
+        /// <summary>
+        /// The items whose title or keywords hold the word g.Tb_TSS (every item when it is empty),
+        /// rows g.StartNum to g.EndNum; count is the total.
+        /// </summary>
+        public GlobalSearch[] GetTheGlobalSearchPaging(GlobalSearch g, out int count)
+        {
+            string[] words = string.IsNullOrEmpty(g.Tb_TSS) ? null : new string[] { g.Tb_TSS };
+            List<GlobalSearch> found = Documents(words).Concat(Videos(words)).ToList();
+            count = found.Count;
+            return Rows.Page(found, g.StartNum, g.EndNum);
+        }
+
+        private static GlobalSearch Found(string id, string type)
+        {
+            return new GlobalSearch { Id = id, Type = type };
+        }
+
+        private static IEnumerable<GlobalSearch> Documents(string[] words)
+        {
+            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Documents.Where(x => Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
+        }
+
+        private static IEnumerable<GlobalSearch> Videos(string[] words)
+        {
+            return ((VideoSrv)SoapServer.Service("VideoSrv")).Videos.Where(x => Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
+        }
+    }
+}
