@@ -80,6 +80,36 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/MessageBoardSrv.asmx")]
+        public string FENTERIO_Client_MessageBoardSrv_MessageBoardSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_MessageBoardSrv_MessageBoardSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/MessageBoxSrv.asmx")]
+        public string FENTERIO_Client_MessageBoxSrv_MessageBoxSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_MessageBoxSrv_MessageBoxSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/NewsSrv.asmx")]
+        public string FENTERIO_Client_NewsSrv_NewsSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_NewsSrv_NewsSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ProductTypeSrv.asmx")]
         public string FENTERIO_Client_ProductTypeSrv_ProductTypeSrv {
             get {
@@ -104,6 +134,26 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_ServerStateSrv_ServerStateSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ServerStateSrv_ServerStateSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ToolsSrv.asmx")]
+        public string FENTERIO_Client_ToolsSrv_ToolsSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ToolsSrv_ToolsSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/UpDownLoadService.asmx")]
+        public string FENTERIO_Client_UpDownFolderSrv_UpDownLoadService {
+            get {
+                return ((string)(this["FENTERIO_Client_UpDownFolderSrv_UpDownLoadService"]));
             }
         }
         
