@@ -176,11 +176,13 @@ namespace FENTERIOServer
                     }
                 }
                 XmlReflectionImporter importer = new XmlReflectionImporter(Tempuri);
-                wrappers = XmlSerializer.FromMappings(new XmlMapping[]
+                // One mapping a call: Mono's FromMappings fails on two one-member mappings of the
+                // same class (News GetNewByID(News n)).
+                wrappers = new XmlSerializer[]
                 {
-                    importer.ImportMembersMapping(method.Name, Tempuri, request.ToArray(), true),
-                    importer.ImportMembersMapping(method.Name + "Response", Tempuri, response.ToArray(), true)
-                });
+                    XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(method.Name, Tempuri, request.ToArray(), true) })[0],
+                    XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(method.Name + "Response", Tempuri, response.ToArray(), true) })[0]
+                };
                 serializers.Add(method, wrappers);
             }
             return wrappers;
