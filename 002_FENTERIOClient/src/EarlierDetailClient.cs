@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using FENTERIO.Client.EarlierDetailSrv;
+using EarlierDetailEntity = FENTERIO.Client.BeSpeakSrv.EarlierDetailEntity;
 using FENTERIO.Common;
 
 namespace FENTERIO.Client

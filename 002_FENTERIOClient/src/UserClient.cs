@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using FENTERIO.Client.UserSrv;
+using OnLineState = FENTERIO.Client.UserSrv.OnLineState;
 using FENTERIO.Common;
 
 namespace FENTERIO.Client

@@ -6,6 +6,100 @@ namespace FENTERIO.Client.BeSpeakSrv {
     using System;
     using System.Xml.Serialization;
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="BeSpeakSrvSoap", Namespace="http://tempuri.org/")]
+    public class BeSpeakSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public BeSpeakSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_BeSpeakSrv_BeSpeakSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/InsertBeSpeak", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool InsertBeSpeak(FENTERIO.Client.BeSpeakSrv.BeSpeak b) {
+            object[] results = this.Invoke("InsertBeSpeak", new object[] {
+                        b});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateBeSpeakState", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int UpdateBeSpeakState(FENTERIO.Client.BeSpeakSrv.BeSpeak b, FENTERIO.Client.BeSpeakSrv.EarlierDetailEntity e) {
+            object[] results = this.Invoke("UpdateBeSpeakState", new object[] {
+                        b,
+                        e});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateCompanyId", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateCompanyId(FENTERIO.Client.BeSpeakSrv.BeSpeak b) {
+            object[] results = this.Invoke("UpdateCompanyId", new object[] {
+                        b});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectBeSpeak", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak[] SelectBeSpeak(FENTERIO.Client.BeSpeakSrv.BeSpeak b) {
+            object[] results = this.Invoke("SelectBeSpeak", new object[] {
+                        b});
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectServerCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.ServerCount[] SelectServerCount(string serverno) {
+            object[] results = this.Invoke("SelectServerCount", new object[] {
+                        serverno});
+            return ((FENTERIO.Client.BeSpeakSrv.ServerCount[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetNewBeSpeak", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak[] GetNewBeSpeak() {
+            object[] results = this.Invoke("GetNewBeSpeak", new object[0]);
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateBeSpeakAreRead", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void UpdateBeSpeakAreRead(FENTERIO.Client.BeSpeakSrv.BeSpeak b) {
+            this.Invoke("UpdateBeSpeakAreRead", new object[] {
+                        b});
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectServeState", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak SelectServeState(string earliercode) {
+            object[] results = this.Invoke("SelectServeState", new object[] {
+                        earliercode});
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectAllServeStateByCustomerid", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak[] SelectAllServeStateByCustomerid(string customerid) {
+            object[] results = this.Invoke("SelectAllServeStateByCustomerid", new object[] {
+                        customerid});
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllServeStatePaging", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak[] GetAllServeStatePaging(FENTERIO.Client.BeSpeakSrv.BeSpeak bs, out int count) {
+            object[] results = this.Invoke("GetAllServeStatePaging", new object[] {
+                        bs});
+            count = ((int)(results[1]));
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTheServeStateInfoByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.BeSpeakSrv.BeSpeak GetTheServeStateInfoByID(string bespeakid) {
+            object[] results = this.Invoke("GetTheServeStateInfoByID", new object[] {
+                        bespeakid});
+            return ((FENTERIO.Client.BeSpeakSrv.BeSpeak)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTodayCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetTodayCount() {
+            object[] results = this.Invoke("GetTodayCount", new object[0]);
+            return ((int)(results[0]));
+        }
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -30,6 +30,26 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/BeSpeakSrv.asmx")]
+        public string FENTERIO_Client_BeSpeakSrv_BeSpeakSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_BeSpeakSrv_BeSpeakSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ClientControlSrv.asmx")]
+        public string FENTERIO_Client_ControlModelSrv_ClientControlSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ControlModelSrv_ClientControlSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceCodeSrv.asmx")]
         public string FENTERIO_Client_CustomerServiceCodeSrv_CustomerServiceCodeSrv {
             get {
@@ -40,10 +60,30 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceSrv.asmx")]
+        public string FENTERIO_Client_CustomerServiceSrv_CustomerServiceSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_CustomerServiceSrv_CustomerServiceSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerSrv.asmx")]
         public string FENTERIO_Client_CustomerSrv_CustomerSrv {
             get {
                 return ((string)(this["FENTERIO_Client_CustomerSrv_CustomerSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/EarlierDetailSrv.asmx")]
+        public string FENTERIO_Client_EarlierDetailSrv_EarlierDetailSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_EarlierDetailSrv_EarlierDetailSrv"]));
             }
         }
         
@@ -70,6 +110,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/HotlineServiceListingSrv.asmx")]
+        public string FENTERIO_Client_HotlineServiceListingSrv_HotlineServiceListingSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_HotlineServiceListingSrv_HotlineServiceListingSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ICONSrv.asmx")]
         public string FENTERIO_Client_ICONSrv_ICONSrv {
             get {
@@ -90,6 +140,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/SceneServiceSrv.asmx")]
+        public string FENTERIO_Client_SceneServiceSrv_SceneServiceSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_SceneServiceSrv_SceneServiceSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ScoreSrv.asmx")]
         public string FENTERIO_Client_ScoreSrv_ScoreSrv {
             get {
@@ -104,6 +164,26 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_ServerStateSrv_ServerStateSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ServerStateSrv_ServerStateSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ServicerGroupSrv.asmx")]
+        public string FENTERIO_Client_ServicerGroupSrv_ServicerGroupSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ServicerGroupSrv_ServicerGroupSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/UserSrv.asmx")]
+        public string FENTERIO_Client_UserSrv_UserSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_UserSrv_UserSrv"]));
             }
         }
         

@@ -1,6 +1,30 @@
 namespace FENTERIO.Client.SceneServiceSrv {
     
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="SceneServiceSrvSoap", Namespace="http://tempuri.org/")]
+    public class SceneServiceSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public SceneServiceSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_SceneServiceSrv_SceneServiceSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectSceneServiceAll", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.SceneServiceSrv.SceneService[] SelectSceneServiceAll() {
+            object[] results = this.Invoke("SelectSceneServiceAll", new object[0]);
+            return ((FENTERIO.Client.SceneServiceSrv.SceneService[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectSceneServiceAllByDateTime", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.SceneServiceSrv.SceneService[] SelectSceneServiceAllByDateTime(FENTERIO.Client.SceneServiceSrv.SceneService s) {
+            object[] results = this.Invoke("SelectSceneServiceAllByDateTime", new object[] {
+                        s});
+            return ((FENTERIO.Client.SceneServiceSrv.SceneService[])(results[0]));
+        }
+    }
+    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
     [System.SerializableAttribute()]
