@@ -125,7 +125,7 @@ namespace FENTERIOServer
             context.Response.Close();
         }
 
-        private static object Service(string name)
+        internal static object Service(string name)
         {
             object service;
             if (!services.TryGetValue(name, out service))
@@ -176,11 +176,13 @@ namespace FENTERIOServer
                     }
                 }
                 XmlReflectionImporter importer = new XmlReflectionImporter(Tempuri);
-                wrappers = XmlSerializer.FromMappings(new XmlMapping[]
+                // One serializer a mapping: Mono gives both mappings the same key when the request
+                // and the response carry one same type (HotLine GetAllHotLineByID(HotLine)).
+                wrappers = new XmlSerializer[]
                 {
-                    importer.ImportMembersMapping(method.Name, Tempuri, request.ToArray(), true),
-                    importer.ImportMembersMapping(method.Name + "Response", Tempuri, response.ToArray(), true)
-                });
+                    XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(method.Name, Tempuri, request.ToArray(), true) })[0],
+                    XmlSerializer.FromMappings(new XmlMapping[] { importer.ImportMembersMapping(method.Name + "Response", Tempuri, response.ToArray(), true) })[0]
+                };
                 serializers.Add(method, wrappers);
             }
             return wrappers;

@@ -1,0 +1,87 @@
+// Stand-in for the platform's BeSpeakSrv.asmx (service bookings and their progress): the bookings
+// are kept in memory; each step of a booking is named from EarlierStateSrv's states and recorded
+// in EarlierDetailSrv.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using FENTERIO.Client.BeSpeakSrv;
+using FENTERIO.Client.EarlierStateSrv;
+
+namespace FENTERIOServer
+{
+    public class BeSpeakSrv
+    {
+        public List<BeSpeak> BeSpeaks = new List<BeSpeak>();
+
+        /// <summary>
+        /// Stores the booking with its booking number (EarlierCode) and the time it was made, then
+        /// records its first step, state 0.
+        /// </summary>
+        public bool InsertBeSpeak(BeSpeak b)
+        {
+            b.ID = b.ID ?? Guid.NewGuid().ToString();
+            b.EarlierCode = b.EarlierCode ?? DateTime.Now.ToString("yyyyMMdd") + (BeSpeaks.Count + 1).ToString("D4");
+            b.AskTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            BeSpeaks.Add(b);
+            return UpdateBeSpeakState(b, new EarlierDetailEntity { StateCode = 0 }) == 1;
+        }
+
+        /// <summary>
+        /// Moves the booking b.ID to the state e.StateCode and records the step: 1 when done, 0 for
+        /// an unknown booking or state.
+        /// </summary>
+        public int UpdateBeSpeakState(BeSpeak b, EarlierDetailEntity e)
+        {
+            BeSpeak stored = BeSpeaks.FirstOrDefault(x => x.ID == b.ID);
+            EarlierState state = ((EarlierStateSrv)SoapServer.Service("EarlierStateSrv")).EarlierStates.FirstOrDefault(x => x.StateCode == e.StateCode);
+            if (stored == null || state == null)
+            {
+                return 0;
+            }
+            stored.Flag = e.StateCode;
+            stored.StateName = e.StateName = state.StateName;
+            e.EarlierCode = stored.EarlierCode;
+            e.Time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            ((EarlierDetailSrv)SoapServer.Service("EarlierDetailSrv")).AddEarlierDetail(e);
+            return 1;
+        }
+
+        /// <summary>
+        /// The bookings made today.
+        /// </summary>
+        public int GetTodayCount()
+        {
+            return BeSpeaks.Count(x => x.AskTime.StartsWith(DateTime.Now.ToString("yyyy-MM-dd")));
+        }
+
+        public BeSpeak[] SelectAllServeStateByCustomerid(string customerid)
+        {
+            return BeSpeaks.Where(x => x.CustomerID == customerid).ToArray();
+        }
+
+        /// <summary>
+        /// Rows bs.StartNum to bs.EndNum (from 1) of the customer's bookings, of the whole company's
+        /// for an administrator (Admin 1), newest first, whose booking number contains
+        /// bs.EarlierCode; count is the number of all such bookings.
+        /// </summary>
+        public BeSpeak[] GetAllServeStatePaging(BeSpeak bs, out int count)
+        {
+            List<BeSpeak> found = Enumerable.Reverse(BeSpeaks)
+                .Where(x => (bs.Admin == 1 ? x.CompanyID == bs.CompanyID : x.CustomerID == bs.CustomerID)
+                    && (string.IsNullOrEmpty(bs.EarlierCode) || x.EarlierCode.Contains(bs.EarlierCode)))
+                .ToList();
+            count = found.Count;
+            return found.Skip(bs.StartNum - 1).Take(bs.EndNum - bs.StartNum + 1).ToArray();
+        }
+
+        public BeSpeak GetTheServeStateInfoByID(string bespeakid)
+        {
+            return BeSpeaks.FirstOrDefault(x => x.ID == bespeakid);
+        }
+
+        public BeSpeak SelectServeState(string earliercode)
+        {
+            return BeSpeaks.FirstOrDefault(x => x.EarlierCode == earliercode);
+        }
+    }
+}
