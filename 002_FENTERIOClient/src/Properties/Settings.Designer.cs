@@ -30,6 +30,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/BeSpeakSrv.asmx")]
+        public string FENTERIO_Client_BeSpeakSrv_BeSpeakSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_BeSpeakSrv_BeSpeakSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CollectSrv.asmx")]
         public string FENTERIO_Client_CollectSrv_CollectSrv {
             get {
@@ -40,10 +50,30 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ClientControlSrv.asmx")]
+        public string FENTERIO_Client_ControlModelSrv_ClientControlSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ControlModelSrv_ClientControlSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceCodeSrv.asmx")]
         public string FENTERIO_Client_CustomerServiceCodeSrv_CustomerServiceCodeSrv {
             get {
                 return ((string)(this["FENTERIO_Client_CustomerServiceCodeSrv_CustomerServiceCodeSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceSrv.asmx")]
+        public string FENTERIO_Client_CustomerServiceSrv_CustomerServiceSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_CustomerServiceSrv_CustomerServiceSrv"]));
             }
         }
         
@@ -64,6 +94,16 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_DocumentSrv_DocumentSrv {
             get {
                 return ((string)(this["FENTERIO_Client_DocumentSrv_DocumentSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/EarlierDetailSrv.asmx")]
+        public string FENTERIO_Client_EarlierDetailSrv_EarlierDetailSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_EarlierDetailSrv_EarlierDetailSrv"]));
             }
         }
         
@@ -94,6 +134,16 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_GlobalSearchSrv_GlobalSearchSrv {
             get {
                 return ((string)(this["FENTERIO_Client_GlobalSearchSrv_GlobalSearchSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/HotlineServiceListingSrv.asmx")]
+        public string FENTERIO_Client_HotlineServiceListingSrv_HotlineServiceListingSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_HotlineServiceListingSrv_HotlineServiceListingSrv"]));
             }
         }
         
@@ -150,6 +200,16 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/SceneServiceSrv.asmx")]
+        public string FENTERIO_Client_SceneServiceSrv_SceneServiceSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_SceneServiceSrv_SceneServiceSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ScoreSrv.asmx")]
         public string FENTERIO_Client_ScoreSrv_ScoreSrv {
             get {
@@ -164,6 +224,16 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_ServerStateSrv_ServerStateSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ServerStateSrv_ServerStateSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ServicerGroupSrv.asmx")]
+        public string FENTERIO_Client_ServicerGroupSrv_ServicerGroupSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ServicerGroupSrv_ServicerGroupSrv"]));
             }
         }
         
@@ -194,6 +264,16 @@ namespace FENTERIO.Client.Properties {
         public string FENTERIO_Client_UpDownFolderSrv_UpDownLoadService {
             get {
                 return ((string)(this["FENTERIO_Client_UpDownFolderSrv_UpDownLoadService"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/UserSrv.asmx")]
+        public string FENTERIO_Client_UserSrv_UserSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_UserSrv_UserSrv"]));
             }
         }
         
