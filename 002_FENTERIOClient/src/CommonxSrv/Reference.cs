@@ -61,3 +61,52 @@ namespace FENTERIO.Client.QuestionTypeSrv {
         }
     }
 }
+
+namespace FENTERIO.Client.CommonxSrv {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="CommonSrvSoap", Namespace="http://tempuri.org/")]
+    public class CommonSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public CommonSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_CommonxSrv_CommonSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllDataBaseType", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.CommonxSrv.DataBaseType[] GetAllDataBaseType() {
+            object[] results = this.Invoke("GetAllDataBaseType", new object[0]);
+            return ((FENTERIO.Client.CommonxSrv.DataBaseType[])(results[0]));
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class DataBaseType {
+        
+        private string dataBaseIDField;
+        
+        private string dataBaseNameField;
+        
+        public string DataBaseID {
+            get {
+                return this.dataBaseIDField;
+            }
+            set {
+                this.dataBaseIDField = value;
+            }
+        }
+        
+        public string DataBaseName {
+            get {
+                return this.dataBaseNameField;
+            }
+            set {
+                this.dataBaseNameField = value;
+            }
+        }
+    }
+}

@@ -398,3 +398,177 @@ namespace FENTERIO.Client.KnowledgeSrv {
         }
     }
 }
+
+namespace FENTERIO.Client.KnowledgeSrv {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="KnowledgeSrvSoap", Namespace="http://tempuri.org/")]
+    public class KnowledgeSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public KnowledgeSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_KnowledgeSrv_KnowledgeSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AddKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool AddKnowledge(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("AddKnowledge", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateKnowledge(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("UpdateKnowledge", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AnthenKnowledgeSuccess", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool AnthenKnowledgeSuccess(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("AnthenKnowledgeSuccess", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AnthenKnowledgeFailure", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool AnthenKnowledgeFailure(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("AnthenKnowledgeFailure", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateKnowledgeReadTimes", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateKnowledgeReadTimes(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("UpdateKnowledgeReadTimes", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateKnowledgeCollectionTimes", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateKnowledgeCollectionTimes(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("UpdateKnowledgeCollectionTimes", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/UpdateKnowledgeUseFlag", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool UpdateKnowledgeUseFlag(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("UpdateKnowledgeUseFlag", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/DeleteKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool DeleteKnowledge(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("DeleteKnowledge", new object[] {
+                        k,
+                        token});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetCollectKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetCollectKnowledge(string customerID, string token) {
+            object[] results = this.Invoke("GetCollectKnowledge", new object[] {
+                        customerID,
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetAllKnowledge(string token) {
+            object[] results = this.Invoke("GetAllKnowledge", new object[] {
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SelectAllKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] SelectAllKnowledge(string token) {
+            object[] results = this.Invoke("SelectAllKnowledge", new object[] {
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetReviewKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetReviewKnowledge(string token) {
+            object[] results = this.Invoke("GetReviewKnowledge", new object[] {
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetKnowledgeByTitle", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetKnowledgeByTitle(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("GetKnowledgeByTitle", new object[] {
+                        k,
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetKnowledgeById", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge GetKnowledgeById(string id, string token) {
+            object[] results = this.Invoke("GetKnowledgeById", new object[] {
+                        id,
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetKnowledgeByProductId", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetKnowledgeByProductId(string productID, string token) {
+            object[] results = this.Invoke("GetKnowledgeByProductId", new object[] {
+                        productID,
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTheKnowledge", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetTheKnowledge(FENTERIO.Client.KnowledgeSrv.Knowledge k, string token) {
+            object[] results = this.Invoke("GetTheKnowledge", new object[] {
+                        k,
+                        token});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllKnowledgeCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int GetAllKnowledgeCount(string token) {
+            object[] results = this.Invoke("GetAllKnowledgeCount", new object[] {
+                        token});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTheKnowledgePaging", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetTheKnowledgePaging(FENTERIO.Client.KnowledgeSrv.Knowledge k, out int count) {
+            object[] results = this.Invoke("GetTheKnowledgePaging", new object[] {
+                        k});
+            count = ((int)(results[1]));
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetKnowledgeCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public object GetKnowledgeCount() {
+            object[] results = this.Invoke("GetKnowledgeCount", new object[0]);
+            return ((object)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetReviewKnowledgePaging", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetReviewKnowledgePaging(FENTERIO.Client.KnowledgeSrv.Knowledge k, out int count) {
+            object[] results = this.Invoke("GetReviewKnowledgePaging", new object[] {
+                        k});
+            count = ((int)(results[1]));
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetTheKnowledgeByKeyWord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.KnowledgeSrv.Knowledge[] GetTheKnowledgeByKeyWord(FENTERIO.Client.KnowledgeSrv.Knowledge k) {
+            object[] results = this.Invoke("GetTheKnowledgeByKeyWord", new object[] {
+                        k});
+            return ((FENTERIO.Client.KnowledgeSrv.Knowledge[])(results[0]));
+        }
+    }
+}

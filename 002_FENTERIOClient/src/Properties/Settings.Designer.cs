@@ -30,6 +30,66 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/AttachmentSrv.asmx")]
+        public string FENTERIO_Client_AttachmentSrv_AttachmentSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_AttachmentSrv_AttachmentSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ChatKeyWordSrv.asmx")]
+        public string FENTERIO_Client_ChatKeyWordSrv_ChatKeyWordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ChatKeyWordSrv_ChatKeyWordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ChatRecordSrv.asmx")]
+        public string FENTERIO_Client_ChatRecordSrv_ChatRecordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ChatRecordSrv_ChatRecordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ChatReplySrv.asmx")]
+        public string FENTERIO_Client_ChatReplySrv_ChatReplySrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ChatReplySrv_ChatReplySrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CommonSrv.asmx")]
+        public string FENTERIO_Client_CommonxSrv_CommonSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_CommonxSrv_CommonSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CompleteSrv.asmx")]
+        public string FENTERIO_Client_CompleteSrv_CompleteSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_CompleteSrv_CompleteSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/CustomerServiceCodeSrv.asmx")]
         public string FENTERIO_Client_CustomerServiceCodeSrv_CustomerServiceCodeSrv {
             get {
@@ -80,10 +140,80 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/KeyWordSrv.asmx")]
+        public string FENTERIO_Client_KeyWordSrv_KeyWordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_KeyWordSrv_KeyWordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/KnowledgeSrv.asmx")]
+        public string FENTERIO_Client_KnowledgeSrv_KnowledgeSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_KnowledgeSrv_KnowledgeSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ProductSrv.asmx")]
+        public string FENTERIO_Client_ProductSrv_ProductSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ProductSrv_ProductSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ProductTypeSrv.asmx")]
         public string FENTERIO_Client_ProductTypeSrv_ProductTypeSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ProductTypeSrv_ProductTypeSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/QuestionAttachmentSrv.asmx")]
+        public string FENTERIO_Client_QuestionAttachmentSrv_QuestionAttachmentSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_QuestionAttachmentSrv_QuestionAttachmentSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/QuestionsSrv.asmx")]
+        public string FENTERIO_Client_QuestionsSrv_QuestionsSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_QuestionsSrv_QuestionsSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/QuestionTypeSrv.asmx")]
+        public string FENTERIO_Client_QuestionTypeSrv_QuestionTypeSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_QuestionTypeSrv_QuestionTypeSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ReplyContentSrv.asmx")]
+        public string FENTERIO_Client_ReplyContentSrv_ReplyContentSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ReplyContentSrv_ReplyContentSrv"]));
             }
         }
         
