@@ -1,0 +1,37 @@
+// Stand-in for the platform's CompleteSrv.asmx (canned answers to whole questions typed to the
+// chat robot): the answers are kept in memory.
+using System.Collections.Generic;
+using System.Linq;
+using FENTERIO.Client.CompleteSrv;
+
+namespace FENTERIOServer
+{
+    public class CompleteSrv
+    {
+        public List<Complete> Completes = new List<Complete>();
+
+        public bool InsertComplete(Complete c)
+        {
+            Completes.Add(c);
+            return true;
+        }
+
+        /// <summary>
+        /// The answers to exactly this question.
+        /// </summary>
+        public Complete[] SelectCompleteByTalk(string str)
+        {
+            return Completes.Where(x => x.Talk == str).ToArray();
+        }
+
+        public Complete[] SelectAllComplete()
+        {
+            return Completes.ToArray();
+        }
+
+        public bool DeleteCompleteByID(string id)
+        {
+            return Completes.RemoveAll(x => x.ID == id) > 0;
+        }
+    }
+}
