@@ -7,7 +7,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Microsoft.Win32;
 using FENTERIO.Client.QuestionAttachmentSrv;
-using FENTERIO.ClientSide.Windows;
 
 
 namespace FENTERIO.ClientSide

@@ -5,7 +5,6 @@ using FENTERIO.ClientSide.ViewModels;
 using FENTERIO.ClientSide.UserControls;
 using FENTERIO.Common;
 using System.Windows.Input;
-using FENTERIO.Common.Model;
 
 namespace FENTERIO.ClientSide
 {

@@ -133,7 +133,7 @@ namespace FENTERIO.ClientSide
                 string[] directories = null;
                 string[] files = null;
 
-                FENTERIO.Client.UpDownFolderClient.Current.DownLoadFolder(varFromDirectory, ref files, ref directories);
+                FENTERIO.Client.UpDownFolderClient.Current.DownLoadFolder(varFromDirectory, out files, out directories);
 
                 // b is false only until the first subfolder is entered, so only the top call
                 // appends the remote path: "D:\dl" and "\docs" give "D:\dl\docs".

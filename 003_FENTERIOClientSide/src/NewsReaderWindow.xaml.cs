@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using FENTERIO.Client.NewsSrv;
+using FENTERIO.ClientSide.ViewModels;
 using System.IO;
 using System.Data;
 

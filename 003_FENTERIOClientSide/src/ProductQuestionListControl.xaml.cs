@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using FENTERIO.Client.ProductQuestionSrv;
 using FENTERIO.ClientSide.ViewModels;
 
 namespace FENTERIO.ClientSide

@@ -4,21 +4,14 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using FENTERIO.ClientSide.ViewModels;
 
-using FENTERIO.Client.ICPServiceSrv;
 using FENTERIO.Client.DocumentSrv;
-using FENTERIO.Client.DocumentAttachmentSrv;
-using FENTERIO.Client.ProjectSrv;
 using FENTERIO.Client.UserSrv;
-using FENTERIO.Client.DocumentTypeSrv;
 using FENTERIO.Client.ProductSrv;
-using FENTERIO.Client.ProCommExSrv;
 using FENTERIO.Client.ProductTypeSrv;
 using FENTERIO.Client;
 using FENTERIO.Common;
-using FENTERIO.ClientSide.Windows;
 using Common;
 using System.Windows.Resources;
-using CommonLib.TRCserver;
 using CustomControlLibrary;
 
 namespace FENTERIO.ClientSide

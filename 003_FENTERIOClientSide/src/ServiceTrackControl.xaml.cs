@@ -10,7 +10,6 @@ using FENTERIO.ClientSide.Command;
 using FENTERIO.ClientSide.Tools;
 using FENTERIO.ClientSide.ViewModels;
 using FENTERIO.ClientSide.Rules;
-using FENTERIO.ClientSide.Common;
 
 
 namespace FENTERIO.ClientSide

@@ -45,8 +45,8 @@ namespace FENTERIO.ClientSide
                     #region 下载工具
                     if (this.toolClick.Category == "3")  //硬件工具
                     {
-                        FENTERIO.ClientSide.UserControls.DownLoadFile loaddfControl = new FENTERIO.ClientSide.UserControls.DownLoadFile();
-                        if (!loaddfControl.DownLoadFolder(this.toolClick.Path, FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir))
+                        FENTERIO.ClientSide.DownLoadFile loaddfControl = new FENTERIO.ClientSide.DownLoadFile();
+                        if (!loaddfControl.DownLoadFolder(this.toolClick.Path, Common.CommonData.Instance.CurrentDir))
                         {
                             MessageBox.Show("下载工具失败！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         }
@@ -56,11 +56,11 @@ namespace FENTERIO.ClientSide
                     {
                         if (!System.IO.File.Exists(show))//不存在，下载文件
                         {
-                            FENTERIO.ClientSide.UserControls.DownLoadFile loaddfControl = new FENTERIO.ClientSide.UserControls.DownLoadFile();
-                            if (loaddfControl.DownLoadFolder(this.toolClick.Path, FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir))  //下载成功则解压
+                            FENTERIO.ClientSide.DownLoadFile loaddfControl = new FENTERIO.ClientSide.DownLoadFile();
+                            if (loaddfControl.DownLoadFolder(this.toolClick.Path, Common.CommonData.Instance.CurrentDir))  //下载成功则解压
                             {
                                 loaddfControl.pro.Close();
-                                string[] filenames = System.IO.Directory.GetFiles(FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir + this.toolClick.Path);
+                                string[] filenames = System.IO.Directory.GetFiles(Common.CommonData.Instance.CurrentDir + this.toolClick.Path);
                                 //找到工具下获取到的压缩文件((通过后缀名是否为zip))
                                 string zipfileName = null;
                                 for (int i = 0; i < filenames.Length; i++)
@@ -71,7 +71,7 @@ namespace FENTERIO.ClientSide
                                         break;
                                     }
                                 }
-                                string[] Parameter = { zipfileName, FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir + this.toolClick.Path };
+                                string[] Parameter = { zipfileName, Common.CommonData.Instance.CurrentDir + this.toolClick.Path };
                                 FENTERIO.ClientSide.UnZipFloClass unzip = new FENTERIO.ClientSide.UnZipFloClass();
                                 unzip.UnZip(Parameter);
                                 if (System.IO.File.Exists(zipfileName))
@@ -84,9 +84,9 @@ namespace FENTERIO.ClientSide
                             {
                                 loaddfControl.pro.Close();
                                 MessageBox.Show("下载工具失败！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                                if (System.IO.Directory.Exists(FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir + this.toolClick.Path))
+                                if (System.IO.Directory.Exists(Common.CommonData.Instance.CurrentDir + this.toolClick.Path))
                                 {
-                                    FENTERIO.ClientSide.UserControls.DownLoadFile.DeleteFolder(FENTERIO.ClientSide.Common.CommonData.Instance.CurrentDir + this.toolClick.Path);
+                                    FENTERIO.ClientSide.DownLoadFile.DeleteFolder(Common.CommonData.Instance.CurrentDir + this.toolClick.Path);
                                 }
                                 return;
                             }

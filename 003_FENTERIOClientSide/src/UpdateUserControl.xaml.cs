@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using FENTERIO.Client.CustomerSrv;
-using FENTERIO.Common.Data;
 
 namespace FENTERIO.ClientSide
 {

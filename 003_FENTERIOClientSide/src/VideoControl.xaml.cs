@@ -7,7 +7,6 @@ namespace FENTERIO.ClientSide
 
     using FENTERIO.ClientSide.ViewModels;
     using FENTERIO.Client.VideoSrv;
-    using FENTERIO.Common.MVVM;
     using FENTERIO.Common;
     using FENTERIO.ClientSide.UserControls;
 

@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.ClientSide.UserControls
 {

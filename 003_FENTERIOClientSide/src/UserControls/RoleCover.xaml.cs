@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using Common;
+using FENTERIO.Common;
 using FENTERIO.Client.CustomerSrv;
 
 namespace FENTERIO.ClientSide.UserControls

@@ -3,8 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using FENTERIO.ClientSide.ViewModels;
-using FENTERIO.Client.BespeakSrv;
-using FENTERIO.ClientSide.Common;
 using System.Windows.Input;
 
 namespace FENTERIO.ClientSide.UserControls

@@ -15,11 +15,9 @@ using FENTERIO.Client.ChatKeyWordSrv;
 using FENTERIO.Client.ChatReplySrv;
 using FENTERIO.Client.ReplyContentSrv;
 using FENTERIO.Client.CompleteSrv;
-using FENTERIO.Common.Entity;
 using System.Windows.Controls;
 using FENTERIO.Client.CustomerSrv;
 using FENTERIO.Common;
-using Death3Chat;
 
 
 namespace FENTERIO.ClientSide.ViewModels
@@ -397,7 +395,7 @@ namespace FENTERIO.ClientSide.ViewModels
             k.StartNum = (CurrentPage - 1) * PageSize + 1;
             k.EndNum = CurrentPage * PageSize;
             k.AuthenState = "2";
-            kw = KnowledgeClient.Current.GetTheKnowledgePaging(k, ref  count);
+            kw = KnowledgeClient.Current.GetTheKnowledgePaging(k, out  count);
             Count = count;
             if (QFlag)
             {

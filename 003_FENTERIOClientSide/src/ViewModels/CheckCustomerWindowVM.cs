@@ -1,5 +1,4 @@
 using FENTERIO.Client.CustomerSrv;
-using FENTERIO.ClientSide.Views;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
 using System;

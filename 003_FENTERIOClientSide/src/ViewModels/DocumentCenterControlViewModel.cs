@@ -12,6 +12,7 @@ using Microsoft.Practices.Prism.ViewModel;
 using FENTERIO.Client.ProductTypeSrv;
 using FENTERIO.Client.CustomerSrv;
 using Common;
+using FENTERIO.Common;
 using System.Windows.Controls;
 
 namespace FENTERIO.ClientSide.ViewModels
@@ -499,7 +500,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 return;
             }
             int total;
-            // Search mode: the total comes back through ref. Customers whose ProductID is "GS/PS"
+            // Search mode: the total comes back through an out argument. Customers whose ProductID is "GS/PS"
             // search with Product null; others pass their own ProductID.
             if (Flag==true)
             {
@@ -507,7 +508,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 {
                     doc.Product = null;//产品ID初始值为空
                     total = 0;
-                    DocList1 = DocumentClient.Current.GetDocumentByProTypeID(doc, ref total);
+                    DocList1 = DocumentClient.Current.GetDocumentByProTypeID(doc, out total);
                     // A non-empty result becomes the remembered keyword in Pro_search_Doc, which
                     // is used to recover from a later empty search.
                     if (DocList1.Count != 0)
@@ -539,7 +540,7 @@ namespace FENTERIO.ClientSide.ViewModels
                                 NewKey(doc);
                             }
                             doc.Product = null;//产品ID初始值为空
-                            DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, ref total);
+                            DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, out total);
                             DocCount = total;
                         }
                     }
@@ -548,7 +549,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 {
                     total = 0;
                     doc.Product = customer.ProductID;
-                    DocList1 = DocumentClient.Current.GetDocumentByProTypeID(doc, ref total);
+                    DocList1 = DocumentClient.Current.GetDocumentByProTypeID(doc, out total);
                     if (DocList1.Count != 0)
                     {
                         Common.CommonData.Instance.Pro_search_Doc = Title;
@@ -576,7 +577,7 @@ namespace FENTERIO.ClientSide.ViewModels
                                 NewKey(doc);
                             }
                             doc.Product = customer.ProductID;
-                            DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, ref total);
+                            DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, out total);
                             DocCount = total;
                         }
                     }
@@ -601,7 +602,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     total = 0;
                     doc.Product = customer.ProductID;
                     doc.Key = new string[0];//关键字初始值为空
-                    DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, ref total);
+                    DocList = DocumentClient.Current.GetDocumentByProTypeID(doc, out total);
                     DocCount = total;
                     if (DocList.Count != 0)
                     {

@@ -170,7 +170,7 @@ namespace FENTERIO.ClientSide.ViewModels
         public int CollectCommandExecute(object obj)
         {
             // Stays -1 when the user is not signed in or the item is already bookmarked. Otherwise
-            // the service sets it through the ref argument.
+            // the service sets it through the out argument.
             int ReturnValue = -1;
             ///判断是否登录
             if (null == (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer))
@@ -222,7 +222,7 @@ namespace FENTERIO.ClientSide.ViewModels
             c.ID = Guid.NewGuid().ToString();
 
             
-            if (FENTERIO.Client.CollectClient.Current.AddCollect(c, ref ReturnValue))
+            if (FENTERIO.Client.CollectClient.Current.AddCollect(c, out ReturnValue))
             {
                 MessageBox.Show("收藏成功！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 return ReturnValue;

@@ -384,7 +384,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
                     .Client.GlobalSearchClient.Current
 
-                    .GetTheGlobalSearchPaging(GlobalSearch, ref count);
+                    .GetTheGlobalSearchPaging(GlobalSearch, out count);
             }
             else
             {
@@ -392,9 +392,9 @@ namespace FENTERIO.ClientSide.ViewModels
 
                 FENTERIO.Client.GlobalSearchClient.Current
 
-                    .GetTheGlobalSearchPaging(GlobalSearch, ref count);
+                    .GetTheGlobalSearchPaging(GlobalSearch, out count);
             }
-            // The service writes the count field through ref, which skips change notification.
+            // The service writes the count field through an out argument, which skips change notification.
             // Assigning through the property raises it.
             this.Count = count;
             // No results while an earlier keyword is remembered. On No, the remembered keyword is
@@ -472,13 +472,13 @@ namespace FENTERIO.ClientSide.ViewModels
 
                     FENTERIO.Client.DocumentSrv.Document doc = FENTERIO.Client.DocumentClient.Current.GetTheDocumentByID(GSObj.Id);
                     //打开文档
-                    FENTERIO.ClientSide.Tools.ReadPDFAndPlayVideo.Current.ReadDocument(doc);
+                    FENTERIO.ClientSide.ViewModels.ReadPDFAndPlayVideo.Current.ReadDocument(doc);
                 }
                 else if (GSObj.Type == "视频中心")
                 {
                     FENTERIO.Client.VideoSrv.Video vdo = FENTERIO.Client.VideoClient.Current.GetTheVideoByID(GSObj.Id);
                     //打开视频
-                    FENTERIO.ClientSide.Tools.ReadPDFAndPlayVideo.Current.PlayVideo(vdo);
+                    FENTERIO.ClientSide.ViewModels.ReadPDFAndPlayVideo.Current.PlayVideo(vdo);
                     //验证通过后为用户增加积分
                     AddScore.CustomerAddScore("ZXPXGK");
                 }
@@ -593,7 +593,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     this.GlobalSearch.Tb_TSS = keyword;
                     GlobalSearchListNew = FENTERIO
                         .Client.GlobalSearchClient.Current//调用服务端的查询分页方法
-                        .GetTheGlobalSearchPaging(GlobalSearch, ref count);
+                        .GetTheGlobalSearchPaging(GlobalSearch, out count);
                 }
                 else//条件查询
                 {
@@ -603,7 +603,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     this.GlobalSearch.EndNum = CurrentPage * PageSize;
                     this.GlobalSearch.Tb_TSS = keyword;
                     GlobalSearchListNew = FENTERIO.Client.GlobalSearchClient.Current//调用服务端的查询分页方法
-                        .GetTheGlobalSearchPaging(GlobalSearch, ref count);
+                        .GetTheGlobalSearchPaging(GlobalSearch, out count);
                 }
             }
             else//如果是查询所有方法
@@ -611,7 +611,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 //查询所有
                 GetKonwledgeByPaging(PageSize, CurrentPage);
             }
-            // Raises change notification for a count the service wrote through ref.
+            // Raises change notification for a count the service wrote through an out argument.
             this.Count = count;
 
             #region 显示
@@ -648,7 +648,7 @@ namespace FENTERIO.ClientSide.ViewModels
             GSObj.ProductId = ProductTypeToIdTransform.ProductTypeToId((Common.CommonData.Instance.CustomerInfo as CustomerSrv.Customer).ProductID);
             int GetCount = 0;
             //调用服务端的查询分页方法
-            GlobalSearchListNew = FENTERIO.Client.GlobalSearchClient.Current.GetTheGlobalSearchPaging(GSObj, ref GetCount);
+            GlobalSearchListNew = FENTERIO.Client.GlobalSearchClient.Current.GetTheGlobalSearchPaging(GSObj, out GetCount);
             this.Count = GetCount;
 
             #region 显示

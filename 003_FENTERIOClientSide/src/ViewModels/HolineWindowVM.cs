@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Input;
 using System.Windows;
 using Microsoft.Practices.Prism.Commands;
-using FENTERIO.Client.IOUtils;
 using System.Windows.Forms;
 using FENTERIO.Client.CommonxSrv;
 using FENTERIO.Client.HotlineServiceListingSrv;

@@ -233,7 +233,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 //更新阅读次数
                 Question homeback = null;
                 DetailQuestionWindow dqw = new DetailQuestionWindow();
-                if (QuestionsClient.Current.UpdateQuestionReadingTimes(home, ref homeback))
+                if (QuestionsClient.Current.UpdateQuestionReadingTimes(home, out homeback))
                 {
                     home.ReadingTimes = homeback.ReadingTimes;
                 }

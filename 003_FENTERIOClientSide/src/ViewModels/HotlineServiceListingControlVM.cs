@@ -11,15 +11,9 @@ using Microsoft.Practices.Prism.ViewModel;
 using FENTERIO.Client;
 using FENTERIO.Common;
 using System.ServiceModel;
-using FENTERIO.Client.OrderSrv;
-using FENTERIO.Client.OrderDetailSrv;
-using FENTERIO.ClientSide.ViewModels.OrderListingControlModel;
 using FENTERIO.Client.CustomerSrv;
-using FENTERIO.ClientSide.HotlineWindows;
 
-using CustomerClient = FENTERIO.Client.CustomerSrv.CustomerClient;
 using Customer = FENTERIO.Client.CustomerSrv.Customer;
-using FENTERIO.ClientSide.Assistant.ModulesAssistant;
 
 namespace FENTERIO.ClientSide.ViewModels
 {

@@ -8,6 +8,7 @@ using Microsoft.Practices.Prism.Commands;
 using System.Windows.Input;
 using System.Windows;
 using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.ClientSide.ViewModels
 {

@@ -1,5 +1,6 @@
 using ChatTCPP2PCLIENT;
 using Common;
+using FENTERIO.Common;
 using FENTERIO.Client;
 using FENTERIO.Client.CustomerServiceCodeSrv;
 using FENTERIO.Client.CustomerSrv;

@@ -5,8 +5,8 @@ using Microsoft.Practices.Prism.ViewModel;
 using Microsoft.Practices.Prism.Commands;
 using FENTERIO.Client;
 using System.Windows.Input;
-using FENTERIO.Client.MessageBoxVirSrv;
 using Common;
+using FENTERIO.Common;
 using FENTERIO.ClientSide.UserControls;
 using FENTERIO.ClientSide.ViewModels;
 using FENTERIO.ClientSide.Tools;
@@ -15,7 +15,6 @@ using FENTERIO.Client.CustomerSrv;
 using FENTERIO.Client.MonthRecordSrv;
 using System.Windows;
 using ChatTCPP2PCLIENT;
-using FENTERIO.Client.CustomerModule;
 
 namespace FENTERIO.ClientSide.ViewModels
 {

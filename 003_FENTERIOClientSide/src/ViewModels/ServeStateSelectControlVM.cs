@@ -377,7 +377,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 this.BespeakInfo.CompanyID = c.CompanyID;
                 this.BespeakInfo.CustomerID = c.ID;
                 BespeakInfo.Admin = c.Administrators;
-                BeSpeakInfoList1 = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(this.BespeakInfo, ref count);
+                BeSpeakInfoList1 = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(this.BespeakInfo, out count);
                 // On a non-empty result, the code is stored in shared state as the last good
                 // search, and the date range is kept in BespeakInfo_pro so a later empty search
                 // can fall back to it.
@@ -408,7 +408,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         this.BespeakInfo.CustomerID = c.ID;
                         BespeakInfo.Admin = c.Administrators;
                         this.BespeakInfo.EarlierCode = EarlierCode;
-                        BeSpeakInfoList = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(this.BespeakInfo, ref count);
+                        BeSpeakInfoList = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(this.BespeakInfo, out count);
                         this.PageCount = count;
                         Common.CommonData.Instance.Pro_search_State = EarlierCode;
                         this.BespeakInfo_pro = new FENTERIO.Client.BeSpeakSrv.BeSpeak { SelectStartDate = BespeakInfo.SelectStartDate, SelectEndDate = BespeakInfo.SelectEndDate };
@@ -423,7 +423,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 beSpeakCol.CompanyID = c.CompanyID;
                 beSpeakCol.CustomerID = c.ID;
                 beSpeakCol.Admin = c.Administrators;
-                BeSpeakInfoList1 = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(beSpeakCol, ref count);
+                BeSpeakInfoList1 = FENTERIO.Client.BeSpeakClient.Current.GetAllServeStatePaging(beSpeakCol, out count);
                 Common.CommonData.Instance.Pro_search_State = "ؑǞňΠЊǝјЁĚҰ";
                 this.BespeakInfo_pro = beSpeakCol;
                 BespeakInfo.SelectStartDate = "ؑǞňΠЊǝјЁ";

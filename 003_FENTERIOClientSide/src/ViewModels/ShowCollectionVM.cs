@@ -11,19 +11,12 @@ using Microsoft.Practices.Prism.ViewModel;
 using Microsoft.Win32;
 
 using FENTERIO.Client;
-using FENTERIO.Client.BasicDataSrv;
-using FENTERIO.Client.CommodityTypeSrv;
-using FENTERIO.Client.CommoditySrv;
-using FENTERIO.Client.CommodityProSrv;
 using FENTERIO.Client.CustomerSrv;
-using FENTERIO.ClientSide.Commodity;
-using FENTERIO.ClientSide.HomeMenu;
 using FENTERIO.Client.ShowCollectionSrv;
 using FENTERIO.Client.QuestionsSrv;
 using FENTERIO.Client.VideoSrv;
 using FENTERIO.Client.DocumentSrv;
 using FENTERIO.Client.CollectSrv;
-using FENTERIO.Client.ShopCartSrv;
 namespace FENTERIO.ClientSide.ViewModels
 {
     /// <summary>

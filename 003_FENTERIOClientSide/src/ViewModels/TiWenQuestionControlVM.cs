@@ -1,5 +1,4 @@
 using Common;
-using Common.CallBack;
 using FENTERIO.Client;
 using FENTERIO.Client.CustomerSrv;
 using FENTERIO.Client.FunctionalVersionSrv;

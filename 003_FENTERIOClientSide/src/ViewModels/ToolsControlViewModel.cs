@@ -10,12 +10,9 @@ using FENTERIO.Client;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using FENTERIO.ClientSide.ShareView.UserControl;
-using FENTERIO.ClientSide.ToolsOperation;
 using FENTERIO.Client.CustomerSrv;
 using FENTERIO.ClientSide.Tools;
 using System.Windows.Threading;
-using TRC.Common;
 
 
 namespace FENTERIO.ClientSide.ViewModels
@@ -359,12 +356,12 @@ namespace FENTERIO.ClientSide.ViewModels
             if (TitleIsFocused == true)
             {
                 ctl.Name = Title;
-                ZipToolList = ToolsClient.Current.SelectAllZipToolByName(ctl, ref count);
+                ZipToolList = ToolsClient.Current.SelectAllZipToolByName(ctl, out count);
 
             }
             else
             {
-                ZipToolList = ToolsClient.Current.SelectAllZipTool(ctl, ref count);
+                ZipToolList = ToolsClient.Current.SelectAllZipTool(ctl, out count);
             }
             // With no rows, answering No puts the last search text that returned rows back into
             // Title and fetches the same page again. This repeats for as long as that text also

@@ -5,6 +5,7 @@ using System;
 using System.Windows.Input;
 using System.Windows;
 using Common;
+using FENTERIO.Common;
 using FENTERIO.Client;
 using System.Windows.Controls;
 namespace FENTERIO.ClientSide.ViewModels

@@ -6,6 +6,7 @@ using System.Windows.Input;
 using FENTERIO.Client;
 using System.Windows;
 using Common;
+using FENTERIO.Common;
 
 namespace FENTERIO.ClientSide.ViewModels
 {
