@@ -9,6 +9,98 @@ namespace FENTERIO.Client.MonthRecordSrv {
     using System.ComponentModel;
     
     
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="MonthRecordSrvSoap", Namespace="http://tempuri.org/")]
+    public class MonthRecordSrv : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public MonthRecordSrv() {
+            this.Url = global::FENTERIO.Client.Properties.Settings.Default.FENTERIO_Client_MonthRecordSrv_MonthRecordSrv;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetGeneralRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.GeneralRecord GetGeneralRecord(FENTERIO.Client.MonthRecordSrv.Question q, FENTERIO.Client.MonthRecordSrv.ServeRecord s, FENTERIO.Client.MonthRecordSrv.PhoneService ps, FENTERIO.Client.MonthRecordSrv.EmailService es, string serviceNO) {
+            object[] results = this.Invoke("GetGeneralRecord", new object[] {
+                        q,
+                        s,
+                        ps,
+                        es,
+                        serviceNO});
+            return ((FENTERIO.Client.MonthRecordSrv.GeneralRecord)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMoreMonthGeneralRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.GeneralRecord GetMoreMonthGeneralRecord(FENTERIO.Client.MonthRecordSrv.Question q, FENTERIO.Client.MonthRecordSrv.ServeRecord s, string serviceNO) {
+            object[] results = this.Invoke("GetMoreMonthGeneralRecord", new object[] {
+                        q,
+                        s,
+                        serviceNO});
+            return ((FENTERIO.Client.MonthRecordSrv.GeneralRecord)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetQueastionRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.showQuestion[] GetQueastionRecord(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetQueastionRecord", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.showQuestion[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMoreMonthQueastionRecords", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.showQuestion[] GetMoreMonthQueastionRecords(FENTERIO.Client.MonthRecordSrv.ServeRecord sr, FENTERIO.Client.MonthRecordSrv.Question q, string serviceNo) {
+            object[] results = this.Invoke("GetMoreMonthQueastionRecords", new object[] {
+                        sr,
+                        q,
+                        serviceNo});
+            return ((FENTERIO.Client.MonthRecordSrv.showQuestion[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllQueastionRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.QuestionRecord[] GetAllQueastionRecord(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetAllQueastionRecord", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.QuestionRecord[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAllMoreMonthQueastionRecord", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.QuestionRecord[] GetAllMoreMonthQueastionRecord(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetAllMoreMonthQueastionRecord", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.QuestionRecord[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServiceModule", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.showModule[] GetServiceModule(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetServiceModule", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.showModule[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetMoreMonthServiceModule", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.showModule[] GetMoreMonthServiceModule(FENTERIO.Client.MonthRecordSrv.ServeRecord sr, FENTERIO.Client.MonthRecordSrv.Question q, string serviceNo) {
+            object[] results = this.Invoke("GetMoreMonthServiceModule", new object[] {
+                        sr,
+                        q,
+                        serviceNo});
+            return ((FENTERIO.Client.MonthRecordSrv.showModule[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDynaminServiceModule", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.ModuleRecord[] GetDynaminServiceModule(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetDynaminServiceModule", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.ModuleRecord[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDynamicMoreMonthServiceModule", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public FENTERIO.Client.MonthRecordSrv.ModuleRecord[] GetDynamicMoreMonthServiceModule(FENTERIO.Client.MonthRecordSrv.ServeRecord sr) {
+            object[] results = this.Invoke("GetDynamicMoreMonthServiceModule", new object[] {
+                        sr});
+            return ((FENTERIO.Client.MonthRecordSrv.ModuleRecord[])(results[0]));
+        }
+    }
+    
+    
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -80,10 +80,60 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ModelScoreSrv.asmx")]
+        public string FENTERIO_Client_ModelScoreSrv_ModelScoreSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ModelScoreSrv_ModelScoreSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/MonthRecordSrv.asmx")]
+        public string FENTERIO_Client_MonthRecordSrv_MonthRecordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_MonthRecordSrv_MonthRecordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/PerSonSrv.asmx")]
+        public string FENTERIO_Client_PerSonSrv_PerSonSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_PerSonSrv_PerSonSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ProductTypeSrv.asmx")]
         public string FENTERIO_Client_ProductTypeSrv_ProductTypeSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ProductTypeSrv_ProductTypeSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/RecordSrv.asmx")]
+        public string FENTERIO_Client_RecordSrv_RecordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_RecordSrv_RecordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ReportTableSrv.asmx")]
+        public string FENTERIO_Client_ReportTableSrv_ReportTableSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ReportTableSrv_ReportTableSrv"]));
             }
         }
         
@@ -100,10 +150,40 @@ namespace FENTERIO.Client.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ServeRecordSrv.asmx")]
+        public string FENTERIO_Client_ServeRecordSrv_ServeRecordSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ServeRecordSrv_ServeRecordSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ServerStateSrv.asmx")]
         public string FENTERIO_Client_ServerStateSrv_ServerStateSrv {
             get {
                 return ((string)(this["FENTERIO_Client_ServerStateSrv_ServerStateSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/ServiceModuleSrv.asmx")]
+        public string FENTERIO_Client_ServiceModuleSrv_ServiceModuleSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_ServiceModuleSrv_ServiceModuleSrv"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8090/SuggestionSrv.asmx")]
+        public string FENTERIO_Client_SuggestionSrv_SuggestionSrv {
+            get {
+                return ((string)(this["FENTERIO_Client_SuggestionSrv_SuggestionSrv"]));
             }
         }
         
