@@ -125,7 +125,7 @@ namespace FENTERIOServer
             context.Response.Close();
         }
 
-        private static object Service(string name)
+        internal static object Service(string name)
         {
             object service;
             if (!services.TryGetValue(name, out service))
@@ -176,11 +176,14 @@ namespace FENTERIOServer
                     }
                 }
                 XmlReflectionImporter importer = new XmlReflectionImporter(Tempuri);
-                wrappers = XmlSerializer.FromMappings(new XmlMapping[]
+                XmlMapping[] mappings =
                 {
                     importer.ImportMembersMapping(method.Name, Tempuri, request.ToArray(), true),
                     importer.ImportMembersMapping(method.Name + "Response", Tempuri, response.ToArray(), true)
-                });
+                };
+                // The default keys name only the members' types, the same for both when they match.
+                mappings[1].SetKey(method.Name + "Response");
+                wrappers = XmlSerializer.FromMappings(mappings);
                 serializers.Add(method, wrappers);
             }
             return wrappers;

@@ -1,0 +1,116 @@
+// Stand-in for the platform's MonthRecordSrv.asmx (a company's service report over a span of
+// months): it counts the questions of QuestionsSrv, the records of ServeRecordSrv and their
+// modules (ServiceModuleSrv).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using FENTERIO.Client.MonthRecordSrv;
+using StoredQuestion = FENTERIO.Client.QuestionsSrv.Question;
+using StoredServeRecord = FENTERIO.Client.ServeRecordSrv.ServeRecord;
+
+namespace FENTERIOServer
+{
+    public class MonthRecordSrv
+    {
+        // The columns of showQuestion and showModule and the names they count; the last column
+        // also counts every name that is not listed.
+        private static readonly string[] QuestionColumns = { "ying", "shu", "cheng", "huan", "an", "xu", "qita" };
+        private static readonly string[] QuestionTypes = { "应用问题", "数据异常", "程序错误", "环境问题", "安装指导", "需求类", "其它咨询" };
+        private static readonly string[] ModuleColumns = { "str1", "str2", "str3", "str4", "str5", "str6", "str7", "str8", "str88", "str9" };
+        private static readonly string[] Modules = { "总账", "工资", "固定资产", "报表", "采购", "库存", "存货", "销售", "基础公共", "其它" };
+
+        /// <summary>
+        /// Whether the day of time lies from the day of start to the day of end; an empty bound is
+        /// open.
+        /// </summary>
+        internal static bool Within(string time, string start, string end)
+        {
+            DateTime day;
+            if (!DateTime.TryParse(time, CultureInfo.InvariantCulture, DateTimeStyles.None, out day))
+            {
+                return false;
+            }
+            return (string.IsNullOrEmpty(start) || day.Date >= DateTime.Parse(start, CultureInfo.InvariantCulture).Date)
+                && (string.IsNullOrEmpty(end) || day.Date <= DateTime.Parse(end, CultureInfo.InvariantCulture).Date);
+        }
+
+        /// <summary>
+        /// The questions that the QuestionsSrv stand-in keeps in its list; none while that service
+        /// is not part of the stand-in.
+        /// </summary>
+        private static IEnumerable<StoredQuestion> StoredQuestions()
+        {
+            if (typeof(SoapServer).Assembly.GetType("FENTERIOServer.QuestionsSrv") == null)
+            {
+                return new StoredQuestion[0];
+            }
+            object service = SoapServer.Service("QuestionsSrv");
+            return service.GetType().GetFields().Select(f => f.GetValue(service)).OfType<IEnumerable<StoredQuestion>>().FirstOrDefault() ?? new StoredQuestion[0];
+        }
+
+        private static IEnumerable<StoredQuestion> Questions(Question q)
+        {
+            return StoredQuestions().Where(x => x.CompanyID == q.CompanyID && Within(x.CreateTime, q.SelectStartDate, q.SelectEndDate));
+        }
+
+        private static IEnumerable<StoredServeRecord> ServeRecords(ServeRecord s)
+        {
+            return ((ServeRecordSrv)SoapServer.Service("ServeRecordSrv")).ServeRecords.Where(x => x.CompanyID == s.CompanyID && Within(x.StarTime, s.SelectStartDate, s.SelectEndDate));
+        }
+
+        /// <summary>
+        /// Row [0] holds the labels, [1] how often each comes in names (the sum in the column
+        /// total), [2] its share of the sum.
+        /// </summary>
+        private static T[] Table<T>(string[] columns, string[] labels, string total, IEnumerable<string> names) where T : new()
+        {
+            List<int> hits = names.Select(n => Array.IndexOf(labels, n)).Select(i => i < 0 ? labels.Length - 1 : i).ToList();
+            T[] rows = { new T(), new T(), new T() };
+            Set(rows[0], "first", "类别");
+            Set(rows[1], "first", "次数");
+            Set(rows[2], "first", "比例");
+            for (int i = 0; i < columns.Length; i++)
+            {
+                int n = hits.Count(h => h == i);
+                Set(rows[0], columns[i], labels[i]);
+                Set(rows[1], columns[i], n.ToString());
+                Set(rows[2], columns[i], (hits.Count == 0 ? 0 : 100.0 * n / hits.Count).ToString("0.##", CultureInfo.InvariantCulture) + "%");
+            }
+            Set(rows[1], total, hits.Count.ToString());
+            return rows;
+        }
+
+        private static void Set(object row, string column, string value)
+        {
+            row.GetType().GetProperty(column).SetValue(row, value, null);
+        }
+
+        /// <summary>
+        /// The company's questions and service records (online service) in the span. The
+        /// stand-in keeps no phone, e-mail, remote or on-site services: those stay empty.
+        /// </summary>
+        public GeneralRecord GetMoreMonthGeneralRecord(Question q, ServeRecord s, string serviceNO)
+        {
+            int questions = Questions(q).Count(), online = ServeRecords(s).Count();
+            return new GeneralRecord { QuestionServe = questions.ToString(), OnlineServe = online.ToString(), Total = (questions + online).ToString() };
+        }
+
+        /// <summary>
+        /// The company's questions in the span of q by their type.
+        /// </summary>
+        public showQuestion[] GetMoreMonthQueastionRecords(ServeRecord sr, Question q, string serviceNo)
+        {
+            return Table<showQuestion>(QuestionColumns, QuestionTypes, "total", Questions(q).Select(x => x.QuestionTypeName));
+        }
+
+        /// <summary>
+        /// The company's service records in the span of sr by their module.
+        /// </summary>
+        public showModule[] GetMoreMonthServiceModule(ServeRecord sr, Question q, string serviceNo)
+        {
+            ServiceModuleSrv modules = (ServiceModuleSrv)SoapServer.Service("ServiceModuleSrv");
+            return Table<showModule>(ModuleColumns, Modules, "str90", ServeRecords(sr).Select(x => modules.Name(x.FunctionalModuleID)));
+        }
+    }
+}
