@@ -16,7 +16,7 @@ namespace FENTERIOServer
         public GlobalSearch[] GetTheGlobalSearchPaging(GlobalSearch g, out int count)
         {
             string[] words = string.IsNullOrEmpty(g.Tb_TSS) ? null : new string[] { g.Tb_TSS };
-            List<GlobalSearch> found = Documents(words).Concat(Videos(words)).ToList();
+            List<GlobalSearch> found = Documents(words).Concat(Videos(words)).Concat(Questions(words)).Concat(Knowledge(words)).Concat(News(words)).Concat(Tools(words)).ToList();
             count = found.Count;
             return Rows.Page(found, g.StartNum, g.EndNum);
         }
@@ -34,6 +34,26 @@ namespace FENTERIOServer
         private static IEnumerable<GlobalSearch> Videos(string[] words)
         {
             return ((VideoSrv)SoapServer.Service("VideoSrv")).Videos.Where(x => Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
+        }
+
+        private static IEnumerable<GlobalSearch> Questions(string[] words)
+        {
+            return ((QuestionsSrv)SoapServer.Service("QuestionsSrv")).Questions.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.QusestionID, "问题解答"));
+        }
+
+        private static IEnumerable<GlobalSearch> Knowledge(string[] words)
+        {
+            return ((KnowledgeSrv)SoapServer.Service("KnowledgeSrv")).Knowledges.Where(x => Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "知识库"));
+        }
+
+        private static IEnumerable<GlobalSearch> News(string[] words)
+        {
+            return ((NewsSrv)SoapServer.Service("NewsSrv")).NewsList.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.ID, "新闻中心"));
+        }
+
+        private static IEnumerable<GlobalSearch> Tools(string[] words)
+        {
+            return ((ToolsSrv)SoapServer.Service("ToolsSrv")).Tools.Where(x => Rows.Finds(words, x.Name, null)).Select(x => Found(x.ToolID, "补丁下载"));
         }
     }
 }

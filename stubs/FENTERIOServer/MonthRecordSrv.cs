@@ -35,23 +35,9 @@ namespace FENTERIOServer
                 && (string.IsNullOrEmpty(end) || day.Date <= DateTime.Parse(end, CultureInfo.InvariantCulture).Date);
         }
 
-        /// <summary>
-        /// The questions that the QuestionsSrv stand-in keeps in its list; none while that service
-        /// is not part of the stand-in.
-        /// </summary>
-        private static IEnumerable<StoredQuestion> StoredQuestions()
-        {
-            if (typeof(SoapServer).Assembly.GetType("FENTERIOServer.QuestionsSrv") == null)
-            {
-                return new StoredQuestion[0];
-            }
-            object service = SoapServer.Service("QuestionsSrv");
-            return service.GetType().GetFields().Select(f => f.GetValue(service)).OfType<IEnumerable<StoredQuestion>>().FirstOrDefault() ?? new StoredQuestion[0];
-        }
-
         private static IEnumerable<StoredQuestion> Questions(Question q)
         {
-            return StoredQuestions().Where(x => x.CompanyID == q.CompanyID && Within(x.CreateTime, q.SelectStartDate, q.SelectEndDate));
+            return ((QuestionsSrv)SoapServer.Service("QuestionsSrv")).Questions.Where(x => x.CompanyID == q.CompanyID && Within(x.CreateTime, q.SelectStartDate, q.SelectEndDate));
         }
 
         private static IEnumerable<StoredServeRecord> ServeRecords(ServeRecord s)

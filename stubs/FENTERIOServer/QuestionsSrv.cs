@@ -33,10 +33,12 @@ namespace FENTERIOServer
         }
 
         /// <summary>
-        /// Stores the question and its first details.
+        /// Stores the question and its first details, stamped with the time it was asked when the
+        /// program sent none.
         /// </summary>
         public bool AddQuestion(Question q, string token)
         {
+            q.CreateTime = q.CreateTime ?? System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             Details.AddRange(q.QuesDetail ?? new QuestionDetail[0]);
             q.QuesDetail = null;
             Questions.Add(q);

@@ -45,6 +45,7 @@ namespace FENTERIOServer
         {
             switch (c.CollectType)
             {
+                case "0": return ((QuestionsSrv)SoapServer.Service("QuestionsSrv")).Questions.FirstOrDefault(x => x.QusestionID == c.CollectObjectID)?.Title;
                 case "1": return ((DocumentSrv)SoapServer.Service("DocumentSrv")).GetTheDocumentByID(c.CollectObjectID)?.Title;
                 case "2": return ((VideoSrv)SoapServer.Service("VideoSrv")).GetTheVideoByID(c.CollectObjectID)?.Name;
                 default: return null;

@@ -112,7 +112,7 @@ namespace FENTERIO.Tests
         }
 
         [Fact]
-        public void GlobalSearchFindsDocumentsAndVideosByAWord()
+        public void GlobalSearchFindsEveryKindByAWord()
         {
             string word = Guid.NewGuid().ToString("N");
             Document d = AddDocument("type", "product", "手册" + word);
@@ -120,15 +120,19 @@ namespace FENTERIO.Tests
             Document k = new Document { ID = Guid.NewGuid().ToString(), Title = "说明", Key = new[] { word }, Path = "\\Document\\" + word + ".pdf" };
             DocumentClient.Current.AddDocument(k, Bytes);
             AddDocument("type", "product", "另一份手册");
+            string id = Guid.NewGuid().ToString();
+            Assert.True(QuestionsClient.Current.AddQuestion(new FENTERIO.Client.QuestionsSrv.Question { QusestionID = id + "q", Title = "问题" + word }));
+            Assert.True(KnowledgeClient.Current.AddKnowledge(new FENTERIO.Client.KnowledgeSrv.Knowledge { ID = id + "k", Title = "知识", Key = new[] { word } }));
+            Assert.True(NewsClient.Current.AddText(new FENTERIO.Client.NewsSrv.News { ID = id + "n", Title = word }));
+            Assert.True(ToolsClient.Current.ReleaseOnlineTool(new FENTERIO.Client.ToolsSrv.Tool { ToolID = id + "t", Name = "补丁" + word }));
 
             int count;
             var page = GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 1, EndNum = 2 }, out count);
-            Assert.Equal(3, count);
+            Assert.Equal(7, count);
             Assert.Equal(2, page.Count);
-            page.AddRange(GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 3, EndNum = 4 }, out count));
-            Assert.Equal(new[] { d.ID, k.ID, v.VideoID }.OrderBy(x => x), page.Select(x => x.Id).OrderBy(x => x));
-            Assert.Equal("视频中心", page.Single(x => x.Id == v.VideoID).Type);
-            Assert.Equal("文档中心", page.Single(x => x.Id == d.ID).Type);
+            page.AddRange(GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 3, EndNum = 9 }, out count));
+            Assert.Equal(new[] { d.ID, k.ID, v.VideoID, id + "q", id + "k", id + "n", id + "t" }.OrderBy(x => x), page.Select(x => x.Id).OrderBy(x => x));
+            Assert.Equal(new[] { "视频中心", "文档中心", "问题解答", "知识库", "新闻中心", "补丁下载" }, new[] { v.VideoID, d.ID, id + "q", id + "k", id + "n", id + "t" }.Select(x => page.Single(p => p.Id == x).Type));
         }
     }
 }

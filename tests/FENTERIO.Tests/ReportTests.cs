@@ -12,6 +12,7 @@ using FENTERIO.Client.SuggestionSrv;
 using FENTERIO.Client.WXAssistActivitySrv;
 using Xunit;
 using Record = FENTERIO.Client.RecordSrv.Record;
+using StoredQuestion = FENTERIO.Client.QuestionsSrv.Question;
 using StoredServeRecord = FENTERIO.Client.ServeRecordSrv.ServeRecord;
 
 namespace FENTERIO.Tests
@@ -37,17 +38,20 @@ namespace FENTERIO.Tests
             Serve(company, user, "2024-03-05 10:00:00", "2");
             Serve(company, user, "2024-03-06 10:00:00", null);
             Serve(Guid.NewGuid().ToString(), user, "2024-03-06 10:00:00", "1");
+            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-02-10 09:00:00", QuestionTypeName = "数据异常" }));
+            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-04-01 09:00:00", QuestionTypeName = "数据异常" }));
             Question q = new Question { CompanyID = company, SelectStartDate = "2024-2-01", SelectEndDate = "2024-3-31" };
             ServeRecord s = new ServeRecord { CompanyID = company, SelectStartDate = q.SelectStartDate, SelectEndDate = q.SelectEndDate };
 
             GeneralRecord general = MonthRecordClient.Current.GetMoreMonthGeneralRecord(q, s, "0001");
             Assert.Equal("4", general.OnlineServe);
-            Assert.Equal("0", general.QuestionServe);
-            Assert.Equal("4", general.Total);
+            Assert.Equal("1", general.QuestionServe);
+            Assert.Equal("5", general.Total);
             List<showModule> modules = MonthRecordClient.Current.GetMoreMonthServiceModule(s, q, "0001");
             Assert.Equal(new[] { "2", "1", "1", "4" }, new[] { modules[1].str1, modules[1].str2, modules[1].str9, modules[1].str90 });
             Assert.Equal("50%", modules[2].str1);
-            Assert.Equal("0", MonthRecordClient.Current.GetMoreMonthQueastionRecords(s, q, "0001")[1].total);
+            List<showQuestion> questions = MonthRecordClient.Current.GetMoreMonthQueastionRecords(s, q, "0001");
+            Assert.Equal(new[] { "1", "1" }, new[] { questions[1].shu, questions[1].total });
         }
 
         [Fact]
