@@ -33,6 +33,8 @@ namespace FENTERIO.Tests
             Assert.True(BeSpeakClient.Current.GetTodayCount() > today);
             Assert.False(string.IsNullOrEmpty(b.EarlierCode));
             Assert.Equal("已预约", b.StateName);
+            Assert.True(QuestionAttachmentClient.Current.AddBeSpeakAttachment(new FENTERIO.Client.QuestionAttachmentSrv.BeSpeakAttachment { ID = Guid.NewGuid().ToString(), BeSpeakID = b.ID, Title = "截图.png", Path = "BeSpeak\\" + b.ID + ".png" }, new byte[] { 1, 2 }));
+            Assert.Equal("截图.png", Assert.Single(QuestionAttachmentClient.Current.SelectBeSpeakAttachment(new FENTERIO.Client.QuestionAttachmentSrv.BeSpeakAttachment { BeSpeakID = b.ID })).Title);
         }
 
         [Fact]
