@@ -110,7 +110,7 @@ namespace FENTERIO.Client.ProductSrv {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class Product {
+    public class Product : FENTERIO.Client.ProductTypeSrv.ProAndProType {
         
         private string iDField;
         

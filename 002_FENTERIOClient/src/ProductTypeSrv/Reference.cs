@@ -61,7 +61,7 @@ namespace FENTERIO.Client.ProductTypeSrv {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
-    public class ProductType {
+    public class ProductType : ProAndProType {
         
         private string iDField;
         
@@ -82,6 +82,39 @@ namespace FENTERIO.Client.ProductTypeSrv {
             }
             set {
                 this.typeNameField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// An item of the product tree: a product type, or a product (TVType 2); TVID is its id.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.18408")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    public class ProAndProType {
+        
+        private string tVIDField;
+        
+        private int tVTypeField;
+        
+        public string TVID {
+            get {
+                return this.tVIDField;
+            }
+            set {
+                this.tVIDField = value;
+            }
+        }
+        
+        public int TVType {
+            get {
+                return this.tVTypeField;
+            }
+            set {
+                this.tVTypeField = value;
             }
         }
     }
