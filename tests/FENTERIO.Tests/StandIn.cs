@@ -1,6 +1,9 @@
 using System.Net;
 using System.Net.Sockets;
 
+// All test classes share one stand-in, whose lists they count: they run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FENTERIO.Tests
 {
     /// <summary>
