@@ -70,6 +70,7 @@ namespace FENTERIO.ClientSide
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
+            lvAttachment.ItemsSource = QuestionAttachmentClient.Current.SelectBeSpeakAttachment(new BeSpeakAttachment { BeSpeakID = BeSpeak.ID });
             LoadXamlPackage();
         }
 

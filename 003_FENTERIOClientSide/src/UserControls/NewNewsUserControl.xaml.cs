@@ -24,6 +24,7 @@ namespace FENTERIO.ClientSide.UserControls
         /// </summary>
         private void ButtonSelectClick(object sender, RoutedEventArgs e)
         {
+            vm.SearchCommandExecute();
         }
         #region 回车事件查询
         //搜索关键字enter
