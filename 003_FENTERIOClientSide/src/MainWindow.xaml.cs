@@ -852,6 +852,21 @@ namespace FENTERIO.ClientSide
             this.VIP.IsEnabled = false;
         }
         /// <summary>
+        /// 登录后显示首页
+        /// </summary>
+        public void ShowHomePage()
+        {
+            // The reverse of BackAndGo_Click, for the customer now in CommonData.CustomerInfo.
+            grid_sy_z.RowDefinitions[1].Height = new GridLength(40, GridUnitType.Pixel);
+            tabFirst.Visibility = Visibility.Visible;
+            loginControl.Visibility = Visibility.Collapsed;
+            homePageControl.Visibility = Visibility.Visible;
+            User_NameAndDate();
+            NewMethod();
+            this.VIP.Visibility = String.IsNullOrEmpty(Customer.ServiceNO) || Customer.Authentication != 20 ? Visibility.Visible : Visibility.Collapsed;
+            homePageControl.Refresh();
+        }
+        /// <summary>
         /// TabItem菜单点击事件-修改为打开页签
         /// </summary>
         /// <param name="sender"></param>

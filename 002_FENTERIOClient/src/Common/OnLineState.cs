@@ -5,6 +5,7 @@ namespace FENTERIO.Common
     /// </summary>
     public enum OnLineState
     {
-        UnLine = 0
+        UnLine = 0,
+        OnLine = 1
     }
 }

@@ -1,4 +1,5 @@
 using FENTERIO.Client.CustomerSrv;
+using System.Collections.Generic;
 using Microsoft.Practices.Prism.ViewModel;
 using Microsoft.Practices.Prism.Commands;
 using System.ComponentModel;
@@ -12,7 +13,7 @@ namespace FENTERIO.ClientSide.ViewModels
     /// </summary>
     class LoginControlViewModel : NotificationObject, INotifyPropertyChanged
     {
-        private Customer inputUser;
+        private Customer inputUser = new Customer();
         private Visibility homePageVisibility = Visibility.Collapsed;
 
         private PropertyChangedEventHandler theEvent;
@@ -23,6 +24,7 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             this.SignUpCommand = new DelegateCommand(SignUp);
             this.LoginCommand = new DelegateCommand(Login);
+            this.FindPasswordCommand = new DelegateCommand(FindPassword);
         }
 
         /// <summary>
@@ -107,16 +109,49 @@ namespace FENTERIO.ClientSide.ViewModels
             get { return lOGINCommand; }
             set { lOGINCommand = value; }
         }
+        public DelegateCommand FindPasswordCommand { get; set; }
         public void SignUp ()
         {
-            SignUpWindow signWindow = new SignUpWindow();
+            CustomerSignUpWindow signWindow = new CustomerSignUpWindow();
             // Blocks until the sign-up window closes.
             signWindow.ShowDialog();
         }
 
+        /// <summary>
+        /// 忘记密码
+        /// </summary>
+        public void FindPassword()
+        {
+            new CheckCustomerWindow().ShowDialog();
+        }
+
         public void Login()
         {
+            if (string.IsNullOrEmpty(InputUser.UserName) || string.IsNullOrEmpty(InputUser.Password))
+            {
+                MessageBox.Show("请输入用户名和密码！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+            // The service keeps the password encoded as sign-up sent it; the name may also be the
+            // e-mail address.
+            List<Customer> found = Client.CustomerClient.Current.CustomerChecking(new Customer { UserName = InputUser.UserName, Password = new Encryption4Net.Encryption().EnCode(InputUser.Password) });
+            if (found.Count == 0)
+            {
+                MessageBox.Show("用户名或密码错误！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                return;
+            }
+            Customer customer = found[0];
+            customer.OnLineState = (int)Common.OnLineState.OnLine;
+            Client.CustomerClient.Current.SetOnLineState(customer);
+            Common.CommonData.Instance.CustomerInfo = customer;
+            // The servicer chat reaches the customer through the relay under the customer's ID;
+            // Isonline records whether the relay took the log-in.
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT chat = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
+            chat.UserID = customer.ID;
+            chat.UserStatus = TCPP2P.ChatTCPP2PCONST.clientSideUserFlag;
+            Common.DefineFileReadWrite.UpdateConfigValue("Isonline", (chat.LinkServer() == null).ToString());
             this.HomePageVisibility = Visibility.Visible;
+            (Application.Current.MainWindow as MainWindow).ShowHomePage();
         }
     }
 }
