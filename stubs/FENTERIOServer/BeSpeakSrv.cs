@@ -79,6 +79,18 @@ namespace FENTERIOServer
             return BeSpeaks.FirstOrDefault(x => x.ID == bespeakid);
         }
 
+        /// <summary>
+        /// The bookings of the customers holding the service number serverno: Sum all of them, Num
+        /// those whose state is a completed one (10, 30, 90), NumNo the others.
+        /// </summary>
+        public ServerCount[] SelectServerCount(string serverno)
+        {
+            List<string> customers = ((CustomerSrv)SoapServer.Service("CustomerSrv")).Customers.Where(x => x.ServiceNO == serverno).Select(x => x.ID).ToList();
+            List<BeSpeak> found = BeSpeaks.Where(x => customers.Contains(x.CustomerID)).ToList();
+            int done = found.Count(x => x.Flag == 10 || x.Flag == 30 || x.Flag == 90);
+            return new[] { new ServerCount { Sum = found.Count, Num = done, NumNo = found.Count - done, Visibility = "Visible" } };
+        }
+
         public BeSpeak SelectServeState(string earliercode)
         {
             return BeSpeaks.FirstOrDefault(x => x.EarlierCode == earliercode);

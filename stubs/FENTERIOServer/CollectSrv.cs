@@ -34,6 +34,14 @@ namespace FENTERIOServer
             return Collections.Where(x => x.CollectObjectID == c.CollectObjectID && (c.CustomerID == null || x.CustomerID == c.CustomerID) && (c.CollectType == null || x.CollectType == c.CollectType)).ToArray();
         }
 
+        /// <summary>
+        /// The IDs of the objects among the customer's favourites, for the services that list them.
+        /// </summary>
+        internal static List<string> Collected(string customerId)
+        {
+            return ((CollectSrv)SoapServer.Service("CollectSrv")).Collections.Where(x => x.CustomerID == customerId).Select(x => x.CollectObjectID).ToList();
+        }
+
         public bool DeleteCollect(Collection c, string token)
         {
             Collection[] gone = GetCollectionByObjId(c, token);

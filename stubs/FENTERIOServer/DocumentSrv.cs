@@ -31,6 +31,11 @@ namespace FENTERIOServer
             return Documents.FirstOrDefault(x => x.ID == ID);
         }
 
+        public Document[] GetCollectDocument(string CustomerId, string token)
+        {
+            return Documents.Where(x => CollectSrv.Collected(CustomerId).Contains(x.ID)).ToArray();
+        }
+
         public bool UpdateDocumentReadTimes(Document d, string token)
         {
             Document stored = GetTheDocumentByID(d.ID);

@@ -31,6 +31,11 @@ namespace FENTERIOServer
             return Knowledges.FirstOrDefault(x => x.ID == id);
         }
 
+        public Knowledge[] GetCollectKnowledge(string customerID, string token)
+        {
+            return Knowledges.Where(x => CollectSrv.Collected(customerID).Contains(x.ID)).ToArray();
+        }
+
         public bool UpdateKnowledgeReadTimes(Knowledge k, string token)
         {
             Knowledge stored = GetKnowledgeById(k.ID, token);

@@ -58,6 +58,11 @@ namespace FENTERIOServer
             return true;
         }
 
+        public Question[] GetCollectQuestion(string CustomerId, string token)
+        {
+            return Questions.Where(x => CollectSrv.Collected(CustomerId).Contains(x.QusestionID)).ToArray();
+        }
+
         public QuestionDetail[] GetDetailByQuestionId(string id, string token)
         {
             return Details.Where(x => x.QuestionID == id).OrderBy(x => x.Ordinal).ToArray();

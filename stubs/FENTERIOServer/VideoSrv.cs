@@ -26,6 +26,11 @@ namespace FENTERIOServer
             return Videos.FirstOrDefault(x => x.VideoID == ID);
         }
 
+        public Video[] GetCollectVideo(string customerId, string token)
+        {
+            return Videos.Where(x => CollectSrv.Collected(customerId).Contains(x.VideoID)).ToArray();
+        }
+
         public bool UpdateVideoPlayTimes(Video v, string token)
         {
             Video stored = GetTheVideoByID(v.VideoID);

@@ -104,8 +104,11 @@ namespace FENTERIO.Tests
             Assert.Contains(all, x => x.Type == "视频中心" && x.EntityID == v.VideoID && x.Title == v.Name);
             Favourite found = Assert.Single(ShowCollectionClient.Current.GetCollenctionListBy(new Favourite { CustomID = customer, Type = "文档中心", Key = new[] { "手册" }, StartNum = 0, EndNum = 999 }, out count));
             Assert.Equal(d.Title, found.Title);
+            Assert.Equal(d.ID, Assert.Single(DocumentClient.Current.GetCollectDocument(customer)).ID);
+            Assert.Equal(v.VideoID, Assert.Single(VideoClient.Current.GetCollectVideo(customer)).VideoID);
 
             Assert.True(CollectClient.Current.DeleteCollect(mine));
+            Assert.Empty(DocumentClient.Current.GetCollectDocument(customer));
             Assert.Empty(CollectClient.Current.GetCollectionByObjId(mine));
             Assert.Equal(2, CollectClient.Current.GetAllCollection(new Collection { CustomerID = customer }).Count);
             Assert.Single(CollectClient.Current.GetAllCollection(new Collection { CustomerID = other }));

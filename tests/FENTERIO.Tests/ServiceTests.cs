@@ -60,6 +60,19 @@ namespace FENTERIO.Tests
         }
 
         [Fact]
+        public void ServiceCounterCountsTheBookingsUnderAServiceNumber()
+        {
+            string serviceNo = Guid.NewGuid().ToString("N"), customerId = Guid.NewGuid().ToString();
+            Assert.True(CustomerClient.Current.AddCustomer(new FENTERIO.Client.CustomerSrv.Customer { ID = customerId, ServiceNO = serviceNo }));
+            BeSpeak done = Book(customerId);
+            Book(customerId);
+            Book(Guid.NewGuid().ToString());
+            Assert.Equal(1, BeSpeakClient.Current.UpdateBeSpeakState(done, new EarlierDetailEntity { StateCode = 30 }));
+            ServerCount count = Assert.Single(BeSpeakClient.Current.SelectServerCount(serviceNo));
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { count.Sum, count.Num, count.NumNo });
+        }
+
+        [Fact]
         public void HotlineAndOnSiteRecordsAreListedByDateRange()
         {
             HotLine range = new HotLine { HLSL_ServiceNO = "0001", HLSL_StartTime = new DateTime(2024, 3, 1).ToShortDateString(), HLSL_EndTime = new DateTime(2024, 3, 31).ToShortDateString(), StartNum = 2, EndNum = 3 };
