@@ -91,6 +91,17 @@ namespace FENTERIO.ClientSide
             }
         }
 
+        /// <summary>
+        /// 密码框不能绑定，输入时写入注册信息
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ((CustomerSignUpWindowVM)this.Resources["vm"]).Customer.Password = this.txtPassword.Password;
+            ((CustomerSignUpWindowVM)this.Resources["vm"]).RePassword = this.txtPasswordConfirm.Password;
+        }
+
         private void IsJoinVIP_Click(object sender, RoutedEventArgs e)
         {
             if (this.IsJoinVIP.IsChecked == true)

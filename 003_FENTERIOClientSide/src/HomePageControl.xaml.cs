@@ -91,12 +91,13 @@ namespace FENTERIO.ClientSide
             }
             Common.CommonData.Instance.CustomerInfo = null;
             // Each connection is closed before its Curren is set to null, so the instance is still
-            // reachable when Close runs. Until a new instance is assigned, any later use of Curren
-            // finds null.
+            // reachable when Close runs. A later use of Curren builds a new, unconnected instance.
             ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
             TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
             ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
             TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            // The main window's own log-out brings back the login control and closes the rest.
+            ((MainWindow)Window.GetWindow(this)).BackAndGo.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
         }
         public Visibility LoginPageVisibility
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace FENTERIO.Common
 {
@@ -42,9 +43,10 @@ namespace FENTERIO.Common
         public List<object> ModuleRecordListCommon { get; set; }
 
         /// <summary>
-        /// Role names indexed by authentication level.
+        /// Role names indexed by authentication level, up to 20, the level of the service customers
+        /// (the VIPs) that the service modules require.
         /// </summary>
-        public string[] RoleList { get; set; }
+        public string[] RoleList { get; set; } = Enumerable.Range(0, 21).Select(level => level < 20 ? "注册用户" : "服务客户").ToArray();
 
         public object CustomerServiceCodeInfo { get; set; }
         public int CustomCode { get; set; }
