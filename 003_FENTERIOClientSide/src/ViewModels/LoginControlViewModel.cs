@@ -109,7 +109,7 @@ namespace FENTERIO.ClientSide.ViewModels
         }
         public void SignUp ()
         {
-            SignUpWindow signWindow = new SignUpWindow();
+            CustomerSignUpWindow signWindow = new CustomerSignUpWindow();
             // Blocks until the sign-up window closes.
             signWindow.ShowDialog();
         }

@@ -1,0 +1,54 @@
+using System.Windows;
+using System.Windows.Input;
+using FENTERIO.ClientSide.ViewModels;
+
+namespace FENTERIO.ClientSide
+{
+    /// <summary>
+    /// UpdatePWDWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class UpdatePWDWindow : Window
+    {
+        private UpdatePWDWindowVM vm;
+
+        public UpdatePWDWindow()
+        {
+            InitializeComponent();
+            vm = new UpdatePWDWindowVM(this.Close);
+            this.DataContext = vm;
+        }
+
+        /// <summary>
+        /// A PasswordBox cannot be bound, so each box hands its text to the view model's CheckPWD.
+        /// </summary>
+        private void txtOldPWD_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            vm.CheckPWD.OldPWD = txtOldPWD.Password;
+        }
+
+        private void txtNewPWD_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            vm.CheckPWD.NewPWD = txtNewPWD.Password;
+        }
+
+        private void txtCheckNewPWD_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            vm.CheckPWD.CheckNewPWD = txtCheckNewPWD.Password;
+        }
+
+        private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            this.DragMove();
+        }
+
+        private void mniButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.WindowState = WindowState.Minimized;
+        }
+
+        private void closeButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
