@@ -180,6 +180,7 @@ namespace FENTERIO.ClientSide
             {
                 NewsWindow = new NewsWindow();
                 NewsWindow.ShowDialog();
+                NewsWindow = null;
                
             }
             if (NewsWindow != null && NewsWindow.WindowState == WindowState.Minimized)

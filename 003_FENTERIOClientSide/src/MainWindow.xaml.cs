@@ -33,7 +33,6 @@ namespace FENTERIO.ClientSide
     public partial class MainWindow : Window
     {
         private System.Action pw;
-        private KnowledgeQuestionControl k = null;
         private ToolsControl t = null;
         private CustomServiceControl c = null;
         private DocumentCenterControl d = null;
@@ -977,7 +976,6 @@ namespace FENTERIO.ClientSide
                             yw.Header = cc.Model;
                             FENTERIO.ClientSide.UserControls.MessagePushListControl td = new UserControls.MessagePushListControl();
                             yw.Content = td;
-                            FENTERIO.ClientSide.UserControls.ShowMessagePush messagePush = new UserControls.ShowMessagePush();
                         }
                         else if (cc.Model == "我的收藏")
                         {
