@@ -18,5 +18,17 @@ namespace FENTERIOServer
         {
             return ProductTypes.ToArray();
         }
+
+        /// <summary>
+        /// The types as items of the product tree: TVID is the type's ID.
+        /// </summary>
+        public ProductType[] SelectProTypeName(string token)
+        {
+            foreach (ProductType p in ProductTypes)
+            {
+                p.TVID = p.ID;
+            }
+            return ProductTypes.ToArray();
+        }
     }
 }

@@ -122,8 +122,9 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 this.DocList = DocumentClient.Current.GetDocumentByProTypeID(proAndProType.TVID);
             }
-            // Runs after DocList is assigned because paging reads DocList. PageIndex is not reset
-            // here, so the page shown is whichever one PageIndex already holds.
+            // Runs after DocList is assigned because paging reads DocList. A new filter starts at
+            // its first page.
+            this.PageIndex = 1;
             this.PageChangedCommandExecute();//查询合格证数据库中的数据时加载进Document分页控件
         }
 

@@ -66,8 +66,8 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 this.VideoList = VideoClient.Current.GetVideoByProTypeID(proAndProType.TVID);
             }
-            // Does not reset PageIndex, so a new filter is shown at the page number already
-            // selected.
+            // A new filter starts at its first page.
+            this.PageIndex = 1;
             this.PageChangedCommandExecute();//加载进视频分页控件
         }
 

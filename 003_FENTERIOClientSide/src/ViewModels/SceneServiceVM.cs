@@ -88,9 +88,11 @@ namespace FENTERIO.ClientSide.ViewModels
                     return;
                 }
             }
-            SceneService.SS_StartTime = stime.ToString("yyyy-MM-dd HH:mm:ss");
-            SceneService.SS_EndTime = etime.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
-            SceneServiceList = SceneServiceClient.Current.SelectSceneServiceAllByDateTime(SceneService);
+            // A copy carries the query, so searching again adds no further day to the picked end date.
+            SceneService query = new SceneService();
+            query.SS_StartTime = stime.ToString("yyyy-MM-dd HH:mm:ss");
+            query.SS_EndTime = etime.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss");
+            SceneServiceList = SceneServiceClient.Current.SelectSceneServiceAllByDateTime(query);
         }
 
         /// <summary>
