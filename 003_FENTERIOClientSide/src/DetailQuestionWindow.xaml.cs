@@ -20,8 +20,7 @@ namespace FENTERIO.ClientSide
         public DetailQuestionWindow()
         {
             InitializeComponent();
-            // SetResult lets the view model close the window through DialogResult, which WPF only
-            // allows when the window was opened with ShowDialog.
+            // SetResult lets the view model close the window, which is opened with Show.
             dqvm = new DetailQuestionControlViewModel(SetResult);
             this.DataContext = dqvm;
         }
@@ -54,7 +53,7 @@ namespace FENTERIO.ClientSide
 
         private void SetResult()
         {
-            DialogResult = true;
+            closeButton_Click(this, null);
         }
 
     }

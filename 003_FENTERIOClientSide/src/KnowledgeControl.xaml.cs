@@ -254,5 +254,13 @@ namespace FENTERIO.ClientSide
                 go4.Focus();
             }
         }
+
+        private void ButtonGo_Click(object sender, RoutedEventArgs e)
+        {
+            if (sender == ButtonGo1) vm.GoToPage1();
+            else if (sender == ButtonGo2) vm.GoToPage2();
+            else if (sender == ButtonGo3) vm.GoToPage3();
+            else vm.GoToPage4();
+        }
     }
 }

@@ -148,6 +148,11 @@ namespace FENTERIO.ClientSide
             }
         }
 
+        private void ButtonGo_Click(object sender, RoutedEventArgs e)
+        {
+            vm.GoToPage();
+        }
+
         private void comboBox2_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
 

@@ -114,6 +114,11 @@ namespace FENTERIO.ClientSide
             {
                 vm.Question.Phone = "";
             }
+            // The gray placeholder is no description.
+            if (txtQuestionContent.Text == "请输入问题")
+            {
+                vm.Question.QuesDetail[0].Content = null;
+            }
 
             // The form is cleared only after a successful submit, so a failed one keeps everything
             // the user entered.
@@ -121,6 +126,12 @@ namespace FENTERIO.ClientSide
             {
                 ControlClear();
             }
+        }
+
+        private void cmbProductName_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            // The modules and versions follow the product chosen.
+            vm.SelectionChangedCommand.Execute(null);
         }
 
         private void TextBox_GotFocus(object sender, RoutedEventArgs e)

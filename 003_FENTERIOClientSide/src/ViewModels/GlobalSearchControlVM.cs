@@ -458,8 +458,8 @@ namespace FENTERIO.ClientSide.ViewModels
                 // Type selects the viewer. Any other value does nothing.
                 if (GSObj.Type == "知识库")
                 {
-                    KnowledgeClient.Current.UpdateKnowledgeReadTimes(obj as Knowledge);
                     Knowledge selectedKnowledge = KnowledgeClient.Current.GetKnowledgeById((obj as FENTERIO.Client.GlobalSearchSrv.GlobalSearch).Id);
+                    KnowledgeClient.Current.UpdateKnowledgeReadTimes(selectedKnowledge);
                     AuthenKnowledgeWindow authenwindow = new AuthenKnowledgeWindow { Knowledge = selectedKnowledge };
                     // ShowDialog blocks, so the points below are added only after the window
                     // closes.
