@@ -5,6 +5,7 @@ using FENTERIO.Client;
 using FENTERIO.Client.CollectSrv;
 using FENTERIO.Client.DocumentSrv;
 using FENTERIO.Client.VideoSrv;
+using FENTERIO.Common;
 using Xunit;
 using Favourite = FENTERIO.Client.ShowCollectionSrv.GlobalSearch;
 using Search = FENTERIO.Client.GlobalSearchSrv.GlobalSearch;
@@ -34,11 +35,12 @@ namespace FENTERIO.Tests
         }
 
         /// <summary>
-        /// The file as the program downloads it: a GET of its path on the file server.
+        /// The file as the program downloads it (DownLoadFile, VideoPlayWindow): a GET of the file
+        /// server's address and the stored path.
         /// </summary>
-        private static byte[] Download(string path)
+        private static byte[] Download(string address, string path)
         {
-            return new WebClient().DownloadData(FENTERIO.Client.Properties.Settings.Default.BaseWebReference + path);
+            return new WebClient().DownloadData(address + path);
         }
 
         [Fact]
@@ -59,7 +61,7 @@ namespace FENTERIO.Tests
             Assert.True(DocumentClient.Current.UpdateDocumentReadTimes(b));
             Assert.Equal(1, DocumentClient.Current.GetTheDocumentByID(b.ID).ReadTimes);
             Assert.Equal(b.ID, DocumentClient.Current.GetTopDocumentByProductID(product)[0].ID);
-            Assert.Equal(Bytes, Download(b.Path));
+            Assert.Equal(Bytes, Download(CommonData.Instance.UpDownSeverAddress, b.Path));
         }
 
         [Fact]
@@ -79,7 +81,7 @@ namespace FENTERIO.Tests
             Assert.True(VideoClient.Current.UpdateVideoPlayTimes(c));
             Assert.Equal(1, VideoClient.Current.GetTheVideoByID(c.VideoID).PlayTimes);
             Assert.Equal(c.VideoID, VideoClient.Current.GetTopVideoByProductID(product)[0].VideoID);
-            Assert.Equal(Bytes, Download(a.Path));
+            Assert.Equal(Bytes, Download(CommonData.Instance.Video_UpDownSeverAddress, a.Path));
         }
 
         [Fact]

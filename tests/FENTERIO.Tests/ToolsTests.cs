@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Net;
 using FENTERIO.Client;
 using FENTERIO.Client.ToolsSrv;
+using FENTERIO.Common;
 using Xunit;
 
 namespace FENTERIO.Tests
@@ -48,6 +50,7 @@ namespace FENTERIO.Tests
             Assert.Equal(new[] { "\\doc" }, folders);
             Assert.Equal(zip.Length + 3, UpDownFolderClient.Current.GetDirectoryLength(path + "1"));
             Assert.Equal(zip, UpDownFolderClient.Current.DownFileStream(path + "1" + files[0], new byte[1]));
+            Assert.Equal(zip, new WebClient().DownloadData(CommonData.Instance.UpDownSeverAddress + path + "1" + files[0]));
         }
     }
 }

@@ -29,9 +29,13 @@ namespace FENTERIO.Common
         /// </summary>
         public string CurrentDir { get; set; } = AppDomain.CurrentDomain.BaseDirectory;
 
-        public string UpDownSeverAddress { get; set; }
-        public string UpdateSeverAddress { get; set; }
-        public string Video_UpDownSeverAddress { get; set; }
+        /// <summary>
+        /// The file server (documents, tools, the update list and videos): the base address of the
+        /// web services, where a GET of a stored path ("\Document\a.xps") answers the file.
+        /// </summary>
+        public string UpDownSeverAddress { get; set; } = FENTERIO.Client.Properties.Settings.Default.BaseWebReference;
+        public string UpdateSeverAddress { get; set; } = FENTERIO.Client.Properties.Settings.Default.BaseWebReference;
+        public string Video_UpDownSeverAddress { get; set; } = FENTERIO.Client.Properties.Settings.Default.BaseWebReference;
         public string SousuoCode { get; set; }
         public string GlobalSearchControlCode { get; set; }
         public string VideoControlCode { get; set; }
