@@ -62,13 +62,18 @@ namespace FENTERIOServer
         /// <summary>
         /// Rows bs.StartNum to bs.EndNum (from 1) of the customer's bookings, of the whole company's
         /// for an administrator (Admin 1), newest first, whose booking number contains
-        /// bs.EarlierCode; count is the number of all such bookings.
+        /// bs.EarlierCode and that were made from the day bs.SelectStartDate to the day
+        /// bs.SelectEndDate (a bound that is not a date is open); count is the number of all such
+        /// bookings.
         /// </summary>
         public BeSpeak[] GetAllServeStatePaging(BeSpeak bs, out int count)
         {
+            DateTime start, end;
+            bool from = DateTime.TryParse(bs.SelectStartDate, out start), to = DateTime.TryParse(bs.SelectEndDate, out end);
             List<BeSpeak> found = Enumerable.Reverse(BeSpeaks)
                 .Where(x => (bs.Admin == 1 ? x.CompanyID == bs.CompanyID : x.CustomerID == bs.CustomerID)
-                    && (string.IsNullOrEmpty(bs.EarlierCode) || x.EarlierCode.Contains(bs.EarlierCode)))
+                    && (string.IsNullOrEmpty(bs.EarlierCode) || x.EarlierCode.Contains(bs.EarlierCode))
+                    && (!from || DateTime.Parse(x.AskTime).Date >= start.Date) && (!to || DateTime.Parse(x.AskTime).Date <= end.Date))
                 .ToList();
             count = found.Count;
             return found.Skip(bs.StartNum - 1).Take(bs.EndNum - bs.StartNum + 1).ToArray();

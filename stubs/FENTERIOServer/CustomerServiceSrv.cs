@@ -61,6 +61,15 @@ namespace FENTERIOServer
         }
 
         /// <summary>
+        /// The servicers of the product cs.ProductID, every servicer when it is empty (no product
+        /// picked).
+        /// </summary>
+        public CustomerServicer[] SelectCustomerServicerByGroupID(CustomerServicer cs)
+        {
+            return Servicers.Where(x => string.IsNullOrEmpty(cs.ProductID) || x.ProductID == cs.ProductID).ToArray();
+        }
+
+        /// <summary>
         /// Records that the customer cs.CustomerID clicked the servicer whose QQ is cs.ServicerID.
         /// </summary>
         public void ServicerClick(CommonServicers cs, string token)

@@ -10,13 +10,14 @@ namespace FENTERIOServer
     public class GlobalSearchSrv
     {
         /// <summary>
-        /// The items whose title or keywords hold the word g.Tb_TSS (every item when it is empty),
-        /// rows g.StartNum to g.EndNum; count is the total.
+        /// The items whose title or keywords hold the word g.Tb_TSS (every item when it is empty)
+        /// and that belong to the product g.ProductId or to no product (every item when it is
+        /// null), rows g.StartNum to g.EndNum; count is the total.
         /// </summary>
         public GlobalSearch[] GetTheGlobalSearchPaging(GlobalSearch g, out int count)
         {
             string[] words = string.IsNullOrEmpty(g.Tb_TSS) ? null : new string[] { g.Tb_TSS };
-            List<GlobalSearch> found = Documents(words).Concat(Videos(words)).Concat(Questions(words)).Concat(Knowledge(words)).Concat(News(words)).Concat(Tools(words)).ToList();
+            List<GlobalSearch> found = Documents(words, g.ProductId).Concat(Videos(words, g.ProductId)).Concat(Questions(words, g.ProductId)).Concat(Knowledge(words, g.ProductId)).Concat(News(words)).Concat(Tools(words, g.ProductId)).ToList();
             count = found.Count;
             return Rows.Page(found, g.StartNum, g.EndNum);
         }
@@ -26,24 +27,29 @@ namespace FENTERIOServer
             return new GlobalSearch { Id = id, Type = type };
         }
 
-        private static IEnumerable<GlobalSearch> Documents(string[] words)
+        private static bool Of(string itemProduct, string product)
         {
-            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Documents.Where(x => Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
+            return product == null || itemProduct == null || itemProduct == product;
         }
 
-        private static IEnumerable<GlobalSearch> Videos(string[] words)
+        private static IEnumerable<GlobalSearch> Documents(string[] words, string product)
         {
-            return ((VideoSrv)SoapServer.Service("VideoSrv")).Videos.Where(x => Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
+            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Documents.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
         }
 
-        private static IEnumerable<GlobalSearch> Questions(string[] words)
+        private static IEnumerable<GlobalSearch> Videos(string[] words, string product)
         {
-            return ((QuestionsSrv)SoapServer.Service("QuestionsSrv")).Questions.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.QusestionID, "问题解答"));
+            return ((VideoSrv)SoapServer.Service("VideoSrv")).Videos.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
         }
 
-        private static IEnumerable<GlobalSearch> Knowledge(string[] words)
+        private static IEnumerable<GlobalSearch> Questions(string[] words, string product)
         {
-            return ((KnowledgeSrv)SoapServer.Service("KnowledgeSrv")).Knowledges.Where(x => Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "知识库"));
+            return ((QuestionsSrv)SoapServer.Service("QuestionsSrv")).Questions.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, null)).Select(x => Found(x.QusestionID, "问题解答"));
+        }
+
+        private static IEnumerable<GlobalSearch> Knowledge(string[] words, string product)
+        {
+            return ((KnowledgeSrv)SoapServer.Service("KnowledgeSrv")).Knowledges.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "知识库"));
         }
 
         private static IEnumerable<GlobalSearch> News(string[] words)
@@ -51,9 +57,9 @@ namespace FENTERIOServer
             return ((NewsSrv)SoapServer.Service("NewsSrv")).NewsList.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.ID, "新闻中心"));
         }
 
-        private static IEnumerable<GlobalSearch> Tools(string[] words)
+        private static IEnumerable<GlobalSearch> Tools(string[] words, string product)
         {
-            return ((ToolsSrv)SoapServer.Service("ToolsSrv")).Tools.Where(x => Rows.Finds(words, x.Name, null)).Select(x => Found(x.ToolID, "补丁下载"));
+            return ((ToolsSrv)SoapServer.Service("ToolsSrv")).Tools.Where(x => Of(x.ProductID, product) && Rows.Finds(words, x.Name, null)).Select(x => Found(x.ToolID, "补丁下载"));
         }
     }
 }

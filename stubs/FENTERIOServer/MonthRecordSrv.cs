@@ -83,11 +83,12 @@ namespace FENTERIOServer
         }
 
         /// <summary>
-        /// The company's questions in the span of q by their type.
+        /// The company's questions in the span of q by their type (QuestionTypeSrv's type QtID).
         /// </summary>
         public showQuestion[] GetMoreMonthQueastionRecords(ServeRecord sr, Question q, string serviceNo)
         {
-            return Table<showQuestion>(QuestionColumns, QuestionTypes, "total", Questions(q).Select(x => x.QuestionTypeName));
+            List<FENTERIO.Client.QuestionTypeSrv.QuestionType> types = ((QuestionTypeSrv)SoapServer.Service("QuestionTypeSrv")).QuestionTypes;
+            return Table<showQuestion>(QuestionColumns, QuestionTypes, "total", Questions(q).Select(x => types.Where(t => t.ID == x.QtID).Select(t => t.TypeName).FirstOrDefault()));
         }
 
         /// <summary>

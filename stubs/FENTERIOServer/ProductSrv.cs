@@ -24,9 +24,12 @@ namespace FENTERIOServer
             return Products.ToArray();
         }
 
+        /// <summary>
+        /// The product p.ID; every product when it is null (the product line that covers them all).
+        /// </summary>
         public Product[] GetTheProduct(Product p)
         {
-            return Products.Where(x => x.ID == p.ID).ToArray();
+            return Products.Where(x => p.ID == null || x.ID == p.ID).ToArray();
         }
 
         /// <summary>

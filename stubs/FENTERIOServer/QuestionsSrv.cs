@@ -89,14 +89,20 @@ namespace FENTERIOServer
             return Questions.OrderByDescending(x => x.ReadingTimes).ToArray();
         }
 
+        /// <summary>
+        /// The answered questions whose title holds every word of q.key (all of them without words).
+        /// </summary>
         public Question[] GetResolvedQuestionAll(Question q, string token, out int count)
         {
-            return Page(Questions.Where(x => x.AuthenState == "2"), q, out count);
+            return Page(Questions.Where(x => x.AuthenState == "2" && Rows.Finds(q.key, x.Title, null)), q, out count);
         }
 
+        /// <summary>
+        /// The questions not yet answered whose title holds every word of q.key.
+        /// </summary>
         public Question[] GetWaitQuestionAll(Question q, string token, out int count)
         {
-            return Page(Questions.Where(x => x.AuthenState != "2"), q, out count);
+            return Page(Questions.Where(x => x.AuthenState != "2" && Rows.Finds(q.key, x.Title, null)), q, out count);
         }
 
         public bool UpdateQuestionReadingTimes(Question q, string token, out Question question)

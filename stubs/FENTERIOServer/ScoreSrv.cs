@@ -10,8 +10,14 @@ namespace FENTERIOServer
     {
         public List<Score> Scores = new List<Score>();
 
+        /// <summary>
+        /// Stores one use of the module s.Mark with the points its model score (ModelScoreSrv)
+        /// gives, none for a module without one.
+        /// </summary>
         public object AddScore(Score s)
         {
+            FENTERIO.Client.ModelScoreSrv.ModelScore item = ((ModelScoreSrv)SoapServer.Service("ModelScoreSrv")).SelectModelScoreDaoBy(new FENTERIO.Client.ModelScoreSrv.ModelScore { Mark = s.Mark });
+            s.Integral = item == null ? 0 : item.Score;
             Scores.Add(s);
             return true;
         }

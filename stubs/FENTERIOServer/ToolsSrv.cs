@@ -35,9 +35,13 @@ namespace FENTERIOServer
             return Tools.Where(x => x.Type == "1").ToArray();
         }
 
+        /// <summary>
+        /// The system-check tools (those of a product) of the product t.ProductID, of every product
+        /// when it is null.
+        /// </summary>
         public Tool[] SelectAllSystemTool(Tool t, string token)
         {
-            return Tools.Where(x => x.ProductID != null && x.ProductID == t.ProductID).ToArray();
+            return Tools.Where(x => x.ProductID != null && (t.ProductID == null || x.ProductID == t.ProductID)).ToArray();
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using FENTERIO.Client;
 using FENTERIO.Client.CustomerSrv;
 using FENTERIO.Client.ICONSrv;
@@ -103,11 +104,22 @@ namespace FENTERIO.Tests
         {
             string id = Guid.NewGuid().ToString();
             Assert.Null(ScoreClient.Current.GetSoresSum(id));
-            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "ZXJL", Integral = 2 });
-            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "ZXJL", Integral = 2 });
-            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "WDZXCK", Integral = 5 });
+            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "ZXJL" });
+            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "ZXJL" });
+            ScoreClient.Current.AddScore(new Score { CustomerID = id, Mark = "WDZXCK" });
             Assert.Equal(2, ScoreClient.Current.ScoreCheck(new Score { CustomerID = id, Mark = "ZXJL" }));
-            Assert.Equal(9, Convert.ToInt32(ScoreClient.Current.GetSoresSum(id)));
+            int points = ModelScoreClient.Current.SelectAllModelScore().Where(m => m.Mark == "ZXJL" || m.Mark == "WDZXCK").Sum(m => m.Mark == "ZXJL" ? 2 * m.Score : m.Score);
+            Assert.Equal(points, Convert.ToInt32(ScoreClient.Current.GetSoresSum(id)));
+        }
+
+        [Fact]
+        public void TheServiceCustomerOfTheReadmeLogsInWithTheServiceModulesAndTheDefaultIcon()
+        {
+            Customer c = Assert.Single(CustomerClient.Current.CustomerChecking(new Customer { UserName = "service", Password = new Encryption4Net.Encryption().EnCode("service123") }));
+            Assert.Equal(new[] { 20, 1 }, new[] { c.Authentication, c.Administrators });
+            Assert.NotNull(CustomerServiceCodeClient.Current.GetCustomerServiceCodeInfoById(c.CompanyID));
+            Assert.NotEmpty(ICONClient.Current.SelectThwIconForID("Default")[0].Icon);
+            Assert.Contains(ICONClient.Current.GetAllICON("2"), i => i.ID == c.Photo);
         }
     }
 }

@@ -138,6 +138,9 @@ namespace FENTERIO.Tests
             page.AddRange(GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 3, EndNum = 9 }, out count));
             Assert.Equal(new[] { d.ID, k.ID, v.VideoID, id + "q", id + "k", id + "n", id + "t" }.OrderBy(x => x), page.Select(x => x.Id).OrderBy(x => x));
             Assert.Equal(new[] { "视频中心", "文档中心", "问题解答", "知识库", "新闻中心", "补丁下载" }, new[] { v.VideoID, d.ID, id + "q", id + "k", id + "n", id + "t" }.Select(x => page.Single(p => p.Id == x).Type));
+            // The customer's product line leaves out the items of other products.
+            GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, ProductId = "other", StartNum = 1, EndNum = 9 }, out count);
+            Assert.Equal(5, count);
         }
     }
 }

@@ -31,6 +31,8 @@ namespace FENTERIO.Tests
             Assert.True(ProductClient.Current.SaveFunctionalModelClient(new FunctionalModules { ProductID = p.ID, FuncationalModelName = "总账\r\n报表" }, 1));
             Assert.True(FunctionalVersionClient.Current.AddFunctionalVersion(new FunctionalVersion { FunctionalVersionID = Guid.NewGuid().ToString(), ProductID = p.ID, FunctionalVersionName = "V10" }));
             Assert.Equal("ERP", Assert.Single(ProductClient.Current.GetTheProduct(new Product { ID = p.ID })).Name);
+            // A GS/PS customer's line sends no product: every product is offered.
+            Assert.Contains(ProductClient.Current.GetTheProduct(new Product { ID = null }), x => x.ID == p.ID);
             List<FunctionalModules> modules = ProductClient.Current.SelectFunctionalModelListClient(p.ID);
             Assert.Equal(new[] { "总账", "报表" }, modules.Select(m => m.FuncationalModelName));
             FunctionalVersion version = Assert.Single(FunctionalVersionClient.Current.SelectFunctionalVersion(new FunctionalVersion { ProductID = p.ID }));
@@ -64,10 +66,12 @@ namespace FENTERIO.Tests
         [Fact]
         public void HotSolvedAndWaitingListsHoldTheirQuestions()
         {
+            string word = Guid.NewGuid().ToString("N");
             Question[] qs = new Question[3];
             for (int i = 0; i < qs.Length; i++)
             {
                 qs[i] = NewQuestion(Guid.NewGuid().ToString());
+                qs[i].Title += word;
                 qs[i].AuthenState = i < 2 ? "2" : "0";
                 Assert.True(QuestionsClient.Current.AddQuestion(qs[i]));
             }
@@ -90,6 +94,12 @@ namespace FENTERIO.Tests
             Assert.Contains(waiting, x => x.QusestionID == qs[2].QusestionID);
             Assert.DoesNotContain(waiting, x => x.QusestionID == qs[0].QusestionID);
             Assert.Single(QuestionsClient.Current.GetWaitQuestionAll(new Question { StartNum = count, EndNum = count + 5 }, out count));
+
+            // A search sends its words in key, 15 rows a page.
+            Assert.Equal(2, QuestionsClient.Current.GetResolvedQuestionAll(new Question { key = new[] { "结账", word }, StartNum = 1, EndNum = 15 }, out count).Count);
+            Assert.Equal(qs[2].QusestionID, Assert.Single(QuestionsClient.Current.GetWaitQuestionAll(new Question { key = new[] { word }, StartNum = 1, EndNum = 15 }, out count)).QusestionID);
+            Assert.Empty(QuestionsClient.Current.GetWaitQuestionAll(new Question { key = new[] { word, "没有" }, StartNum = 1, EndNum = 15 }, out count));
+            Assert.Equal(0, count);
         }
     }
 }

@@ -38,8 +38,9 @@ namespace FENTERIO.Tests
             Serve(company, user, "2024-03-05 10:00:00", "2");
             Serve(company, user, "2024-03-06 10:00:00", null);
             Serve(Guid.NewGuid().ToString(), user, "2024-03-06 10:00:00", "1");
-            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-02-10 09:00:00", QuestionTypeName = "数据异常" }));
-            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-04-01 09:00:00", QuestionTypeName = "数据异常" }));
+            string dataFault = QuestionTypeClient.Current.SelectAllQuestionType().Find(t => t.TypeName == "数据异常").ID;
+            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-02-10 09:00:00", QtID = dataFault }));
+            Assert.True(QuestionsClient.Current.AddQuestion(new StoredQuestion { CompanyID = company, CreateTime = "2024-04-01 09:00:00", QtID = dataFault }));
             Question q = new Question { CompanyID = company, SelectStartDate = "2024-2-01", SelectEndDate = "2024-3-31" };
             ServeRecord s = new ServeRecord { CompanyID = company, SelectStartDate = q.SelectStartDate, SelectEndDate = q.SelectEndDate };
 

@@ -48,6 +48,11 @@ namespace FENTERIO.Tests
             Assert.Equal(2, BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, StartNum = 1, EndNum = 2 }, out count).Count);
             Assert.Equal(3, count);
             Assert.Equal(first.ID, Assert.Single(BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, StartNum = 3, EndNum = 4 }, out count)).ID);
+            string today = DateTime.Today.ToShortDateString(), tomorrow = DateTime.Today.AddDays(1).ToShortDateString(), yesterday = DateTime.Today.AddDays(-1).ToShortDateString();
+            BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, SelectStartDate = today, SelectEndDate = today, EarlierCode = "", StartNum = 1, EndNum = 6 }, out count);
+            Assert.Equal(3, count);
+            Assert.Empty(BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, SelectStartDate = tomorrow, SelectEndDate = "", EarlierCode = "", StartNum = 1, EndNum = 6 }, out count));
+            Assert.Empty(BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, SelectStartDate = "", SelectEndDate = yesterday, EarlierCode = "", StartNum = 1, EndNum = 6 }, out count));
 
             Assert.Equal(1, BeSpeakClient.Current.UpdateBeSpeakState(first, new EarlierDetailEntity { StateCode = 20, UserCode = "007" }));
             Assert.Equal(0, BeSpeakClient.Current.UpdateBeSpeakState(first, new EarlierDetailEntity { StateCode = 55 }));
@@ -92,7 +97,7 @@ namespace FENTERIO.Tests
         public void CustomersReachTheirServicersByGroupAndByUse()
         {
             string customerId = Guid.NewGuid().ToString(), groupId = Guid.NewGuid().ToString();
-            CustomerServicer own = new CustomerServicer { ID = Guid.NewGuid().ToString(), Name = "李四", Code = "KF001", QQ = Guid.NewGuid().ToString(), QQNew = "10001", CustomerID = customerId, GroupID = groupId };
+            CustomerServicer own = new CustomerServicer { ID = Guid.NewGuid().ToString(), Name = "李四", Code = "KF001", QQ = Guid.NewGuid().ToString(), QQNew = "10001", CustomerID = customerId, ProductID = groupId, GroupID = groupId };
             CustomerServicer other = new CustomerServicer { ID = Guid.NewGuid().ToString(), Name = "王五", Code = "KF002", QQ = Guid.NewGuid().ToString(), QQNew = "10002", GroupID = groupId };
             Assert.True(CustomerServiceClient.Current.AddCustomerService(own));
             Assert.True(CustomerServiceClient.Current.AddCustomerService(other));
@@ -102,6 +107,9 @@ namespace FENTERIO.Tests
             Assert.Contains(CustomerServiceClient.Current.GetAllServicerGroup(), g => g.ID == groupId);
             Assert.Equal(new[] { "KF001", "KF002" }, CustomerServiceClient.Current.SelectAllCustomerServicerForGroup(groupId).Select(x => x.Code));
             Assert.Equal("KF001", CustomerServiceClient.Current.GetUserServiceCodeInfo(own.QQ).Code);
+            // The remote-help tab: the servicers of the product picked, of all products before one is.
+            Assert.Equal(own.ID, Assert.Single(CustomerServiceClient.Current.GetCustomerServicerByGroupID(new CustomerServicer { CustomerID = customerId, ProductID = own.ProductID })).ID);
+            Assert.Equal(CustomerServiceClient.Current.GetAllCustomerService().Count, CustomerServiceClient.Current.GetCustomerServicerByGroupID(new CustomerServicer { CustomerID = customerId, ProductID = "" }).Count);
 
             Assert.Empty(CustomerServiceClient.Current.SelectAllCommonServicers(customerId));
             CustomerServiceClient.Current.ServicerClick(new CommonServicers { CustomerID = customerId, ServicerID = own.QQ });

@@ -34,6 +34,7 @@ namespace FENTERIO.Tests
             Assert.Empty(new[] { key + "1", key + "2", key + "3", key + "s" }.Except(all));
             Assert.DoesNotContain(key + "w", all);
             Assert.Equal(key + "s", Assert.Single(ToolsClient.Current.SelectAllSystemTool(new Tool { ProductID = product })).ToolID);
+            Assert.Contains(ToolsClient.Current.SelectAllSystemTool(new Tool { ProductID = null }), t => t.ToolID == key + "s");
             Assert.Contains(ToolsClient.Current.GetAllOnlineTool(), t => t.ToolID == key + "w");
 
             Assert.Empty(ToolsClient.Current.SelectAllCommonTools(customer));

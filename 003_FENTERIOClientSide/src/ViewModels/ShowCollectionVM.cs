@@ -507,7 +507,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (obj != null)
             {
                 GlobalSearch GlobalSearch = obj as GlobalSearch;
-                Collection theDeleteCollect = new Collection { CollectObjectID = GlobalSearch.EntityID };
+                Collection theDeleteCollect = new Collection { CustomerID = (Common.CommonData.Instance.CustomerInfo as Customer).ID, CollectObjectID = GlobalSearch.EntityID };
                 // Maps the kind to the CollectType code sent for deletion: questions "0",
                 // documents "1", videos "2". Any other Type leaves CollectType unset.
                 switch (GlobalSearch.Type)
