@@ -102,6 +102,11 @@ namespace FENTERIO.ClientSide
             ((CustomerSignUpWindowVM)this.Resources["vm"]).RePassword = this.txtPasswordConfirm.Password;
         }
 
+        private void txtUserName_LostFocus(object sender, RoutedEventArgs e)
+        {
+            ((CustomerSignUpWindowVM)this.Resources["vm"]).LostFocusUsernameCommand.Execute(null);
+        }
+
         private void IsJoinVIP_Click(object sender, RoutedEventArgs e)
         {
             if (this.IsJoinVIP.IsChecked == true)

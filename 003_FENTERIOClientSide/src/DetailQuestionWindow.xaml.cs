@@ -23,6 +23,10 @@ namespace FENTERIO.ClientSide
             // SetResult lets the view model close the window, which is opened with Show.
             dqvm = new DetailQuestionControlViewModel(SetResult);
             this.DataContext = dqvm;
+            // The attachments of all the question's details, fetched again whenever the question
+            // is reloaded (a follow-up or an edit).
+            dqvm.PropertyChanged += (s, e) => detailQuestion.listbox1.ItemsSource = dqvm.Question.QuesDetail
+                .SelectMany(d => FENTERIO.Client.QuestionAttachmentClient.Current.SelectQuestionAttachment(new FENTERIO.Client.QuestionAttachmentSrv.QuestionAttachment { QueDetailID = d.ID })).ToList();
         }
         private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {

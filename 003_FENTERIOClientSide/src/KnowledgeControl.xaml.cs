@@ -262,5 +262,10 @@ namespace FENTERIO.ClientSide
             else if (sender == ButtonGo3) vm.GoToPage3();
             else vm.GoToPage4();
         }
+
+        private void QuestionList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            vm.BehaviourCommand.Execute((sender as ListView).SelectedItem);
+        }
     }
 }

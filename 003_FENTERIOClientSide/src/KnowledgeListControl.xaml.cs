@@ -158,5 +158,9 @@ namespace FENTERIO.ClientSide
 
         }
 
+        private void lvKnowledgeList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            vm.BehaviourCommand.Execute(lvKnowledgeList.SelectedItem);
+        }
     }
 }

@@ -811,6 +811,7 @@ namespace FENTERIO.ClientSide
             ViewModels.HomePageControlViewModel.news = new List<ViewModels.NewsReader<Client.NewsSrv.News, NewsReaderWindow>>();
             ViewModels.NewsControlViewModel.newsNews = new List<ViewModels.NewsReader<Client.NewsSrv.News, NewsReaderWindow>>();
             ViewModels.CustomServiceDetailsControlVM.uid = new List<ViewModels.OpenDialog>();
+            ViewModels.GovernControl.Current.ChatList.Clear();
             // Closes every window except this one.
             foreach (System.Windows.Window win in System.Windows.Application.Current.Windows)
             {

@@ -198,6 +198,21 @@ namespace FENTERIO.ClientSide
 
         #region 富文本框以及附件相关的扩展方法。
         /// <summary>
+        /// Opens the attachment window with the booking's files and takes its list back when it
+        /// closes.
+        /// </summary>
+        private void btnAttachment_Click(object sender, RoutedEventArgs e)
+        {
+            BeSpeakAttachmentWindow baw = new BeSpeakAttachmentWindow();
+            foreach (FENTERIO.Client.QuestionAttachmentSrv.BeSpeakAttachment item in bevm.QueAttList)
+            {
+                baw.QueAttList.Add(item);
+            }
+            baw.ShowDialog();
+            bevm.QueAttList = baw.QueAttList;
+        }
+
+        /// <summary>
         /// 鼠标左键双击打开附件
         /// </summary>
         private void TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)

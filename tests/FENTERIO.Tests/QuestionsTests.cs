@@ -46,12 +46,16 @@ namespace FENTERIO.Tests
             Assert.True(QuestionsClient.Current.AddQuestion(q));
             Question mine = Assert.Single(QuestionsClient.Current.GetMyQuestionAll(new Question { Questioner = customer }));
             Assert.Equal(modules[0].ID, mine.ProductModelID);
-            Assert.Equal(a.Path, Assert.Single(QuestionAttachmentClient.Current.SelectQuestionAttachment(new QuestionAttachment { QueDetailID = q.QuesDetail[0].ID })).Path);
             Assert.Equal(new byte[] { 7, 8, 9 }, QuestionAttachmentClient.Current.DownLoads(a.Path));
 
-            Assert.True(QuestionsClient.Current.InsertQuestionDetail(new QuestionDetail { ID = Guid.NewGuid().ToString(), QuestionID = q.QusestionID, Ordinal = 2, Content = "补充：只有本月" }));
+            QuestionDetail more = new QuestionDetail { ID = Guid.NewGuid().ToString(), QuestionID = q.QusestionID, Ordinal = 2, Content = "补充：只有本月" };
+            QuestionAttachment b = new QuestionAttachment { ID = Guid.NewGuid().ToString(), QueDetailID = more.ID, Title = "日志.txt", Path = @"Questions\" + Guid.NewGuid().ToString("N") + ".txt", AskAnswer = 1 };
+            Assert.True(QuestionAttachmentClient.Current.AddQuestionAttachment(b, new byte[] { 1 }));
+            Assert.True(QuestionsClient.Current.InsertQuestionDetail(more));
             List<QuestionDetail> details = QuestionsClient.Current.GetDetailByQuestionId(q.QusestionID);
             Assert.Equal(new[] { "结账时提示凭证未记账", "补充：只有本月" }, details.Select(d => d.Content));
+            // The detail window lists the attachments of each of the question's details.
+            Assert.Equal(new[] { a.Path, b.Path }, details.SelectMany(d => QuestionAttachmentClient.Current.SelectQuestionAttachment(new QuestionAttachment { QueDetailID = d.ID })).Select(x => x.Path));
 
             q.Evaluation = "1";
             Assert.True(QuestionsClient.Current.UpdateQuestionEvaluation(q));

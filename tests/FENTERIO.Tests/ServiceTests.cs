@@ -45,18 +45,22 @@ namespace FENTERIO.Tests
             Book(customerId);
             Book(customerId);
             int count;
-            Assert.Equal(2, BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, StartNum = 1, EndNum = 2 }, out count).Count);
+            List<BeSpeak> page = BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CompanyID = "1", CustomerID = customerId, StartNum = 1, EndNum = 2 }, out count);
+            Assert.Equal(2, page.Count);
             Assert.Equal(3, count);
-            Assert.Equal(first.ID, Assert.Single(BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CustomerID = customerId, StartNum = 3, EndNum = 4 }, out count)).ID);
+            BeSpeak selected = Assert.Single(BeSpeakClient.Current.GetAllServeStatePaging(new BeSpeak { CompanyID = "1", CustomerID = customerId, StartNum = 3, EndNum = 4 }, out count));
+            Assert.Equal(first.ID, selected.ID);
 
             Assert.Equal(1, BeSpeakClient.Current.UpdateBeSpeakState(first, new EarlierDetailEntity { StateCode = 20, UserCode = "007" }));
             Assert.Equal(0, BeSpeakClient.Current.UpdateBeSpeakState(first, new EarlierDetailEntity { StateCode = 55 }));
             BeSpeak state = BeSpeakClient.Current.GetTheServeStateInfoByID(first.ID);
             Assert.Equal(20, state.Flag);
             Assert.Equal("云桌面处理中", state.StateName);
-            List<EarlierDetailEntity> steps = EarlierDetailClient.Current.GetEarlierState(first.EarlierCode);
+            // The progress line follows the booking selected in the list, not the first row.
+            List<EarlierDetailEntity> steps = EarlierDetailClient.Current.GetEarlierState(selected.EarlierCode);
             Assert.Equal(new[] { 0, 20 }, steps.Select(x => x.StateCode));
             Assert.Equal("007", steps[1].UserCode);
+            Assert.Equal(new[] { 0 }, EarlierDetailClient.Current.GetEarlierState(page[0].EarlierCode).Select(x => x.StateCode));
         }
 
         [Fact]

@@ -35,5 +35,10 @@ namespace FENTERIO.ClientSide.UserControls
                 ButtonGo.Focus();
             }                
         }
+
+        private void lvGlobalSearchList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            vm.BehaviourCommand.Execute(lvGlobalSearchList.SelectedItem);
+        }
     }
 }

@@ -125,5 +125,9 @@ namespace FENTERIO.ClientSide.UserControls
         }
 
 
+        private void HotlineSerList_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            vm.BehaviourCommand.Execute(HotlineSerList.SelectedItem);
+        }
     }
 }

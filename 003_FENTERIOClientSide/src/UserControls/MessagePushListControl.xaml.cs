@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using FENTERIO.ClientSide.ViewModels;
 
 namespace FENTERIO.ClientSide.UserControls
@@ -35,6 +36,11 @@ namespace FENTERIO.ClientSide.UserControls
             window.WindowStartupLocation = MW == null ? WindowStartupLocation.CenterScreen : WindowStartupLocation.CenterOwner;
             window.Content = this;
             return window.ShowDialog();
+        }
+
+        private void lvMessage_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            (DataContext as MessagePushListVM).BehaviourCommand.Execute(lvMessage.SelectedItem);
         }
     }
 }

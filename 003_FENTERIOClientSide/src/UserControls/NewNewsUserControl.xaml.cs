@@ -60,5 +60,9 @@ namespace FENTERIO.ClientSide.UserControls
 
         #endregion
 
+        private void ButtonGo_Click(object sender, RoutedEventArgs e)
+        {
+            vm.GoToPage();
+        }
     }
 }

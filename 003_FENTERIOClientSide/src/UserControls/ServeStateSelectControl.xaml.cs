@@ -232,5 +232,15 @@ namespace FENTERIO.ClientSide.UserControls
             }
 
         }
+
+        private void historyGridListView_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            vm.BehaviourCommand.Execute(historyGridListView.SelectedItem);
+        }
+
+        private void historyGridListView_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            vm.GetEarlierStateCommand.Execute(historyGridListView.SelectedItem);
+        }
     }
 }
