@@ -63,9 +63,12 @@ namespace FENTERIOServer
             return Questions.Where(x => CollectSrv.Collected(CustomerId).Contains(x.QusestionID)).ToArray();
         }
 
+        /// <summary>
+        /// The question's details, the latest first (the program follows up and rates [0]).
+        /// </summary>
         public QuestionDetail[] GetDetailByQuestionId(string id, string token)
         {
-            return Details.Where(x => x.QuestionID == id).OrderBy(x => x.Ordinal).ToArray();
+            return Details.Where(x => x.QuestionID == id).OrderByDescending(x => x.Ordinal).ToArray();
         }
 
         public Question GetQuestionById(Question q, string token)
