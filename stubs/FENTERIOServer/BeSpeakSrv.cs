@@ -46,6 +46,45 @@ namespace FENTERIOServer
             return 1;
         }
 
+        public bool UpdateCompanyId(BeSpeak b)
+        {
+            BeSpeak stored = BeSpeaks.FirstOrDefault(x => x.ID == b.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.CompanyID = b.CompanyID;
+            return true;
+        }
+
+        /// <summary>
+        /// The bookings whose booking number is b.EarlierCode.
+        /// </summary>
+        public BeSpeak[] SelectBeSpeak(BeSpeak b)
+        {
+            return BeSpeaks.Where(x => x.EarlierCode == b.EarlierCode).ToArray();
+        }
+
+        /// <summary>
+        /// The bookings not read yet (AreRead 0), newest first.
+        /// </summary>
+        public BeSpeak[] GetNewBeSpeak()
+        {
+            return Enumerable.Reverse(BeSpeaks).Where(x => x.AreRead == 0).ToArray();
+        }
+
+        /// <summary>
+        /// Marks the booking b.ID read (AreRead 1).
+        /// </summary>
+        public void UpdateBeSpeakAreRead(BeSpeak b)
+        {
+            BeSpeak stored = BeSpeaks.FirstOrDefault(x => x.ID == b.ID);
+            if (stored != null)
+            {
+                stored.AreRead = 1;
+            }
+        }
+
         /// <summary>
         /// The bookings made today.
         /// </summary>

@@ -15,6 +15,21 @@ namespace FENTERIOServer
             return Replies.Where(x => x.Encodes == encode).ToArray();
         }
 
+        /// <summary>
+        /// Deletes the reply c.ID and its reply text (ReplyContentSrv, RCID).
+        /// </summary>
+        public bool DeleteChatReplyAndReplyContent(ChatReply c)
+        {
+            ChatReply stored = Replies.FirstOrDefault(x => x.ID == c.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            Replies.Remove(stored);
+            ((ReplyContentSrv)SoapServer.Service("ReplyContentSrv")).Contents.RemoveAll(x => x.RCID == stored.RCID);
+            return true;
+        }
+
         public ChatReply[] SelectChatReplyLikeEncodes(string encode)
         {
             return Replies.Where(x => x.Encodes.Contains(encode)).ToArray();

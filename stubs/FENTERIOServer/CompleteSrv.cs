@@ -29,6 +29,26 @@ namespace FENTERIOServer
             return Completes.ToArray();
         }
 
+        public bool UpdateCompleteByID(Complete c)
+        {
+            Complete stored = Completes.FirstOrDefault(x => x.ID == c.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.Talk = c.Talk;
+            stored.Reply = c.Reply;
+            return true;
+        }
+
+        /// <summary>
+        /// The answers whose question or answer holds str.
+        /// </summary>
+        public Complete[] SelectCompleteLikeTalkOrReply(string str)
+        {
+            return Completes.Where(x => (x.Talk ?? "").Contains(str) || (x.Reply ?? "").Contains(str)).ToArray();
+        }
+
         public bool DeleteCompleteByID(string id)
         {
             return Completes.RemoveAll(x => x.ID == id) > 0;

@@ -126,6 +126,125 @@ namespace FENTERIOServer
             return true;
         }
 
+        public bool DeleteCustomerByID(Customer c, string token)
+        {
+            return Customers.RemoveAll(x => x.ID == c.ID) > 0;
+        }
+
+        /// <summary>
+        /// Gives the customer c.ID the level c.Authentication and the service end date
+        /// c.ServiceToDate the client set with it.
+        /// </summary>
+        public bool SetCustomerRole(Customer c, string token)
+        {
+            Customer stored = Find(c.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.Authentication = c.Authentication;
+            stored.ServiceToDate = c.ServiceToDate;
+            return true;
+        }
+
+        public bool SetFlag(Customer c)
+        {
+            Customer stored = Find(c.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.Flag = c.Flag;
+            return true;
+        }
+
+        /// <summary>
+        /// Stores c.Administrators on the customer c.ID: 0 none, 1 the company's administrator, 2
+        /// applying.
+        /// </summary>
+        public bool SetAdministrators(Customer c)
+        {
+            Customer stored = Find(c.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.Administrators = c.Administrators;
+            return true;
+        }
+
+        public Customer[] GetOnLineCustomer(string token)
+        {
+            return Customers.Where(x => x.OnLineState == 1).ToArray();
+        }
+
+        public Customer[] GetAllCustomer(string token)
+        {
+            return Customers.ToArray();
+        }
+
+        public Customer[] GetTheCustomer(Customer c, string token)
+        {
+            return Customers.Where(x => x.ID == c.ID).ToArray();
+        }
+
+        /// <summary>
+        /// The customers whose name holds c.Name.
+        /// </summary>
+        public Customer[] SelectCustomerByName(Customer c, string token)
+        {
+            return Customers.Where(x => (x.Name ?? "").Contains(c.Name ?? "")).ToArray();
+        }
+
+        public Customer[] GetCustomerByUserName(Customer c)
+        {
+            return Customers.Where(x => x.UserName == c.UserName).ToArray();
+        }
+
+        public Customer[] GetCustomerByUnitName(Customer c)
+        {
+            return Customers.Where(x => x.UnitName == c.UnitName).ToArray();
+        }
+
+        /// <summary>
+        /// The user name of the administrator (Administrators 1) of the company c.CompanyID, empty
+        /// while it has none.
+        /// </summary>
+        public string HaveAdministratorsInCompany(Customer c)
+        {
+            return Customers.Where(x => x.CompanyID == c.CompanyID && x.Administrators == 1).Select(x => x.UserName).FirstOrDefault() ?? "";
+        }
+
+        /// <summary>
+        /// The customer's Administrators value, 0 for an unknown customer.
+        /// </summary>
+        public int GetAdminState(string customerid)
+        {
+            Customer stored = Find(customerid);
+            return stored == null ? 0 : stored.Administrators;
+        }
+
+        public int GetAdminCount(string companyid)
+        {
+            return Customers.Count(x => x.CompanyID == companyid && x.Administrators == 1);
+        }
+
+        /// <summary>
+        /// The company's sub-accounts: its customers but its administrators.
+        /// </summary>
+        public int GetZhuCeCount(string companyid)
+        {
+            return Customers.Count(x => x.CompanyID == companyid && x.Administrators != 1);
+        }
+
+        /// <summary>
+        /// The company's sub-accounts already authorized: at level 10 (CanWarrant) or above.
+        /// </summary>
+        public int GetShouQuanCount(string companyid)
+        {
+            return Customers.Count(x => x.CompanyID == companyid && x.Administrators != 1 && x.Authentication >= 10);
+        }
+
         /// <summary>
         /// The company's customers at the VIP level (4, which RegisterVIP sends).
         /// </summary>

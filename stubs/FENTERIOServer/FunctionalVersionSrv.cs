@@ -16,6 +16,27 @@ namespace FENTERIOServer
             return true;
         }
 
+        public bool UpdateFunctionalVersion(FunctionalVersion f)
+        {
+            int index = Versions.FindIndex(x => x.FunctionalVersionID == f.FunctionalVersionID);
+            if (index < 0)
+            {
+                return false;
+            }
+            Versions[index] = f;
+            return true;
+        }
+
+        public bool DeleteFunctionalVersion(string id)
+        {
+            return Versions.RemoveAll(x => x.FunctionalVersionID == id) > 0;
+        }
+
+        public bool DeleteFunctionalVersionByProductID(string productid)
+        {
+            return Versions.RemoveAll(x => x.ProductID == productid) > 0;
+        }
+
         /// <summary>
         /// The versions of the product f.ProductID.
         /// </summary>

@@ -22,6 +22,16 @@ namespace FENTERIOServer
             return Rows.Page(found, g.StartNum, g.EndNum);
         }
 
+        /// <summary>
+        /// How many items the search finds with no word and no product: all there are.
+        /// </summary>
+        public long GetGlobalSearchCount()
+        {
+            int count;
+            GetTheGlobalSearchPaging(new GlobalSearch { StartNum = 1, EndNum = 0 }, out count);
+            return count;
+        }
+
         private static GlobalSearch Found(string id, string type)
         {
             return new GlobalSearch { Id = id, Type = type };

@@ -15,6 +15,11 @@ namespace FENTERIOServer
             return true;
         }
 
+        public bool DeleICON(ICON i, string token)
+        {
+            return ICONs.RemoveAll(x => x.ID == i.ID) > 0;
+        }
+
         /// <summary>
         /// The icons of type t.
         /// </summary>

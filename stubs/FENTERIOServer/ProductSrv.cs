@@ -19,6 +19,44 @@ namespace FENTERIOServer
             return true;
         }
 
+        public bool DeleteProduct(Product p, string token)
+        {
+            return Products.RemoveAll(x => x.ID == p.ID) > 0;
+        }
+
+        public bool UpdateProduct(Product p, string token)
+        {
+            int index = Products.FindIndex(x => x.ID == p.ID);
+            if (index < 0)
+            {
+                return false;
+            }
+            Products[index] = p;
+            return true;
+        }
+
+        public Product[] CheckProductName(Product p, string token)
+        {
+            return Products.Where(x => x.Name == p.Name).ToArray();
+        }
+
+        /// <summary>
+        /// The products whose code is p.ID: the proxy's product carries no code beside its ID.
+        /// </summary>
+        public Product[] CheckProductCode(Product p, string token)
+        {
+            return Products.Where(x => x.ID == p.ID).ToArray();
+        }
+
+        /// <summary>
+        /// The products of the product line whose code is type: a line names its products' IDs,
+        /// joined by "/" ("GS/PS").
+        /// </summary>
+        public Product[] SelelctProductByType(string type, string token)
+        {
+            return Products.Where(x => type.Split('/').Contains(x.ID)).ToArray();
+        }
+
         public Product[] GetAllProduct(string token)
         {
             return Products.ToArray();
@@ -47,6 +85,19 @@ namespace FENTERIOServer
                 Modules.Add(new FunctionalModules { ID = Guid.NewGuid().ToString(), ProductID = fm.ProductID, FuncationalModelName = line.Trim() });
             }
             return true;
+        }
+
+        public bool DeleteFunctionalModelService(FunctionalModules fm, string token)
+        {
+            return Modules.RemoveAll(x => x.ID == fm.ID) > 0;
+        }
+
+        /// <summary>
+        /// How many modules of the product fm.ProductID are named fm.FuncationalModelName already.
+        /// </summary>
+        public int RepeatedFunctionalModeService(FunctionalModules fm, string token)
+        {
+            return Modules.Count(x => x.ProductID == fm.ProductID && x.FuncationalModelName == fm.FuncationalModelName);
         }
 
         public FunctionalModules[] SelectFunctionalModelListService(string strProductId, string token)

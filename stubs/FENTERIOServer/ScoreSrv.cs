@@ -31,6 +31,17 @@ namespace FENTERIOServer
         }
 
         /// <summary>
+        /// The service code of the customer's company (CustomerServiceCodeSrv), null for a customer
+        /// without one.
+        /// </summary>
+        public object GetServiceCodeByCustomerId(string id)
+        {
+            FENTERIO.Client.CustomerSrv.Customer customer = ((CustomerSrv)SoapServer.Service("CustomerSrv")).GetCustomerByCustomerID(new FENTERIO.Client.CustomerSrv.Customer { ID = id }, null);
+            FENTERIO.Client.CustomerServiceCodeSrv.CustomerServiceCode code = customer == null ? null : ((CustomerServiceCodeSrv)SoapServer.Service("CustomerServiceCodeSrv")).GetCustomerServiceCodeInfoById(customer.CompanyID);
+            return code == null ? null : code.CSC_ServiceCodeCode;
+        }
+
+        /// <summary>
         /// The sum of the customer's points, null while there are none.
         /// </summary>
         public object GetSoresSum(string C_Id)
