@@ -61,7 +61,7 @@ namespace FENTERIOServer
                 int n = hits.Count(h => h == i);
                 Set(rows[0], columns[i], labels[i]);
                 Set(rows[1], columns[i], n.ToString());
-                Set(rows[2], columns[i], (hits.Count == 0 ? 0 : 100.0 * n / hits.Count).ToString("0.##", CultureInfo.InvariantCulture) + "%");
+                Set(rows[2], columns[i], Share(n, hits.Count));
             }
             Set(rows[1], total, hits.Count.ToString());
             return rows;
@@ -70,6 +70,22 @@ namespace FENTERIOServer
         private static void Set(object row, string column, string value)
         {
             row.GetType().GetProperty(column).SetValue(row, value, null);
+        }
+
+        /// <summary>
+        /// n as a share of total in percent ("50%", "0%" of none).
+        /// </summary>
+        private static string Share(int n, int total)
+        {
+            return (total == 0 ? 0 : 100.0 * n / total).ToString("0.##", CultureInfo.InvariantCulture) + "%";
+        }
+
+        /// <summary>
+        /// The question filter of the company and span of sr, for the calls that send only sr.
+        /// </summary>
+        private static Question Asked(ServeRecord sr)
+        {
+            return new Question { CompanyID = sr.CompanyID, SelectStartDate = sr.SelectStartDate, SelectEndDate = sr.SelectEndDate };
         }
 
         /// <summary>
@@ -98,6 +114,66 @@ namespace FENTERIOServer
         {
             ServiceModuleSrv modules = (ServiceModuleSrv)SoapServer.Service("ServiceModuleSrv");
             return Table<showModule>(ModuleColumns, Modules, "str90", ServeRecords(sr).Select(x => modules.Name(x.FunctionalModuleID)));
+        }
+
+        /// <summary>
+        /// The report of one month: the same counts over the span of q and s. The stand-in keeps no
+        /// phone or e-mail services, so ps and es find none.
+        /// </summary>
+        public GeneralRecord GetGeneralRecord(Question q, ServeRecord s, PhoneService ps, EmailService es, string serviceNO)
+        {
+            return GetMoreMonthGeneralRecord(q, s, serviceNO);
+        }
+
+        /// <summary>
+        /// The company's questions in the span of sr by their type, as GetMoreMonthQueastionRecords.
+        /// </summary>
+        public showQuestion[] GetQueastionRecord(ServeRecord sr)
+        {
+            return GetMoreMonthQueastionRecords(sr, Asked(sr), null);
+        }
+
+        /// <summary>
+        /// Every question type (QuestionTypeSrv) with how many of the company's questions in the
+        /// span of sr are of it and their share of them all.
+        /// </summary>
+        public QuestionRecord[] GetAllQueastionRecord(ServeRecord sr)
+        {
+            List<string> types = Questions(Asked(sr)).Select(x => x.QtID).ToList();
+            return ((QuestionTypeSrv)SoapServer.Service("QuestionTypeSrv")).QuestionTypes
+                .Select(t => new QuestionRecord { Type = t.TypeName, Count = types.Count(x => x == t.ID), Proportion = Share(types.Count(x => x == t.ID), types.Count) }).ToArray();
+        }
+
+        /// <summary>
+        /// As GetAllQueastionRecord: both count the span sr.SelectStartDate to sr.SelectEndDate.
+        /// </summary>
+        public QuestionRecord[] GetAllMoreMonthQueastionRecord(ServeRecord sr)
+        {
+            return GetAllQueastionRecord(sr);
+        }
+
+        public showModule[] GetServiceModule(ServeRecord sr)
+        {
+            return GetMoreMonthServiceModule(sr, null, null);
+        }
+
+        /// <summary>
+        /// Every module (ServiceModuleSrv) with how many of the company's service records in the
+        /// span of sr are about it and their share of them all.
+        /// </summary>
+        public ModuleRecord[] GetDynaminServiceModule(ServeRecord sr)
+        {
+            List<string> modules = ServeRecords(sr).Select(x => x.FunctionalModuleID).ToList();
+            return ((ServiceModuleSrv)SoapServer.Service("ServiceModuleSrv")).ServiceModules
+                .Select(m => new ModuleRecord { Module = m.Name, Count = modules.Count(x => x == m.ID), Proportion = Share(modules.Count(x => x == m.ID), modules.Count) }).ToArray();
+        }
+
+        /// <summary>
+        /// As GetDynaminServiceModule, over the same span.
+        /// </summary>
+        public ModuleRecord[] GetDynamicMoreMonthServiceModule(ServeRecord sr)
+        {
+            return GetDynaminServiceModule(sr);
         }
     }
 }
