@@ -1,6 +1,6 @@
 // Stand-in for the platform's DocumentSrv.asmx (the document centre): the documents are kept in
 // memory, their files on the file server (Files). A document's product is its Product, its
-// product type its Tags (the product-type tag). Its AuthenState is its review: "2" passed, "1"
+// product type its Tags (the product-type tag). Its AuthenState is its review: "2" passed, "3"
 // failed (it leaves the lists customers are shown until it passes), anything else not reviewed yet.
 using System;
 using System.Collections.Generic;
@@ -21,9 +21,9 @@ namespace FENTERIOServer
         /// <summary>
         /// The documents customers are shown: all but the failed ones.
         /// </summary>
-        private IEnumerable<Document> Shown
+        internal IEnumerable<Document> Shown
         {
-            get { return Documents.Where(x => x.AuthenState != "1"); }
+            get { return Documents.Where(x => x.AuthenState != "3"); }
         }
 
         public bool AddDocument(Document d, string token)
@@ -101,7 +101,7 @@ namespace FENTERIOServer
 
         public bool AnthenDocumentFailure(Document d, string token)
         {
-            return Review(d, "1");
+            return Review(d, "3");
         }
 
         public Document GetTheDocumentByID(string ID)
@@ -121,7 +121,7 @@ namespace FENTERIOServer
 
         public Document[] GetReviewDocument(string token)
         {
-            return Documents.Where(x => x.AuthenState != "1" && x.AuthenState != "2").ToArray();
+            return Documents.Where(x => x.AuthenState != "3" && x.AuthenState != "2").ToArray();
         }
 
         public Document[] GetDocumentByPublisher(string publisherId, string token)

@@ -1,5 +1,6 @@
 // Stand-in for the platform's GlobalSearchSrv.asmx (the search of the whole platform by a word):
-// it searches the stores of the other services, one private method a kind of item, each found
+// it searches the items the other services show customers (no failed document, video or news, no
+// knowledge before its approval, no stopped tool), one private method a kind of item, each found
 // item under the caption the program opens it by.
 using System.Collections.Generic;
 using System.Linq;
@@ -44,12 +45,12 @@ namespace FENTERIOServer
 
         private static IEnumerable<GlobalSearch> Documents(string[] words, string product)
         {
-            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Documents.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
+            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Shown.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
         }
 
         private static IEnumerable<GlobalSearch> Videos(string[] words, string product)
         {
-            return ((VideoSrv)SoapServer.Service("VideoSrv")).Videos.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
+            return ((VideoSrv)SoapServer.Service("VideoSrv")).Shown.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
         }
 
         private static IEnumerable<GlobalSearch> Questions(string[] words, string product)
@@ -59,12 +60,12 @@ namespace FENTERIOServer
 
         private static IEnumerable<GlobalSearch> Knowledge(string[] words, string product)
         {
-            return ((KnowledgeSrv)SoapServer.Service("KnowledgeSrv")).Knowledges.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "知识库"));
+            return ((KnowledgeSrv)SoapServer.Service("KnowledgeSrv")).Knowledges.Where(x => x.AuthenState == "2" && Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "知识库"));
         }
 
         private static IEnumerable<GlobalSearch> News(string[] words)
         {
-            return ((NewsSrv)SoapServer.Service("NewsSrv")).NewsList.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.ID, "新闻中心"));
+            return ((NewsSrv)SoapServer.Service("NewsSrv")).Shown.Where(x => Rows.Finds(words, x.Title, null)).Select(x => Found(x.ID, "新闻中心"));
         }
 
         private static IEnumerable<GlobalSearch> Tools(string[] words, string product)

@@ -2,7 +2,7 @@
 // kept in memory. A customer is sent the messages for his role band and service area. A message
 // with an Image is a picture message, the greater ImageSite (listsort) first; the others are text
 // messages, newest first. Column is the program's: "1" general news (the latest), "2" product
-// news, "3" service news (technology). AuthenState is the review: "2" passed, "1" failed (it
+// news, "3" service news (technology). AuthenState is the review: "2" passed, "3" failed (it
 // leaves the lists customers are shown until it passes), anything else not reviewed yet.
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace FENTERIOServer
         /// </summary>
         private IEnumerable<MessageBoxs> Shown
         {
-            get { return Messages.Where(x => x.AuthenState != "1"); }
+            get { return Messages.Where(x => x.AuthenState != "3"); }
         }
 
         private static MessageBoxs[] Text(IEnumerable<MessageBoxs> messages)
@@ -102,12 +102,12 @@ namespace FENTERIOServer
 
         public bool AnthenMessageBoxFailure(MessageBoxs n, string token)
         {
-            return Review(n, "1");
+            return Review(n, "3");
         }
 
         public MessageBoxs[] GetReviewMessageBox(string token)
         {
-            return Text(Messages.Where(x => x.AuthenState != "1" && x.AuthenState != "2"));
+            return Text(Messages.Where(x => x.AuthenState != "3" && x.AuthenState != "2"));
         }
 
         public bool UpdateMessageBoxForReadTime(MessageBoxs n, string token)

@@ -24,7 +24,7 @@ namespace FENTERIOServer
         /// <summary>
         /// The news customers are shown: all but the failed ones.
         /// </summary>
-        private IEnumerable<News> Shown
+        internal IEnumerable<News> Shown
         {
             get { return NewsList.Where(x => !Failed.Contains(x.ID)); }
         }

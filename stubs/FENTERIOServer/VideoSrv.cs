@@ -1,6 +1,6 @@
 // Stand-in for the platform's VideoSrv.asmx (the video centre): the videos are kept in memory,
 // their files on the file server (Files). A video's product is its Product, its product type its
-// Tags (the product-type tag). Its AuthenState is its review: "2" passed, "1" failed (it leaves the
+// Tags (the product-type tag). Its AuthenState is its review: "2" passed, "3" failed (it leaves the
 // lists customers are shown until it passes), anything else not reviewed yet.
 using System;
 using System.Collections.Generic;
@@ -21,9 +21,9 @@ namespace FENTERIOServer
         /// <summary>
         /// The videos customers are shown: all but the failed ones.
         /// </summary>
-        private IEnumerable<Video> Shown
+        internal IEnumerable<Video> Shown
         {
-            get { return Videos.Where(x => x.AuthenState != "1"); }
+            get { return Videos.Where(x => x.AuthenState != "3"); }
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace FENTERIOServer
 
         public bool AnthenVideoFailure(Video v, string token)
         {
-            return Review(v, "1");
+            return Review(v, "3");
         }
 
         public Video GetTheVideoByID(string ID)
@@ -116,7 +116,7 @@ namespace FENTERIOServer
 
         public Video[] GetReviewVideo(string token)
         {
-            return Videos.Where(x => x.AuthenState != "1" && x.AuthenState != "2").ToArray();
+            return Videos.Where(x => x.AuthenState != "3" && x.AuthenState != "2").ToArray();
         }
 
         public Video[] GetVideoByPublisher(string publisherID, string token)

@@ -298,7 +298,7 @@ namespace FENTERIO.Tests
             Assert.Empty(ICONClient.Current.SelectThwIconForID(icon.ID));
 
             int count = GlobalSearchClient.Current.GetGlobalSearchCount();
-            Assert.True(KnowledgeClient.Current.AddKnowledge(new Knowledge { ID = Guid.NewGuid().ToString(), Title = Guid.NewGuid().ToString() }));
+            Assert.True(KnowledgeClient.Current.AddKnowledge(new Knowledge { ID = Guid.NewGuid().ToString(), Title = Guid.NewGuid().ToString(), AuthenState = "2" }));
             Assert.Equal(count + 1, GlobalSearchClient.Current.GetGlobalSearchCount());
         }
     }

@@ -127,7 +127,7 @@ namespace FENTERIO.Tests
             AddDocument("type", "product", "另一份手册");
             string id = Guid.NewGuid().ToString();
             Assert.True(QuestionsClient.Current.AddQuestion(new FENTERIO.Client.QuestionsSrv.Question { QusestionID = id + "q", Title = "问题" + word }));
-            Assert.True(KnowledgeClient.Current.AddKnowledge(new FENTERIO.Client.KnowledgeSrv.Knowledge { ID = id + "k", Title = "知识", Key = new[] { word } }));
+            Assert.True(KnowledgeClient.Current.AddKnowledge(new FENTERIO.Client.KnowledgeSrv.Knowledge { ID = id + "k", Title = "知识", Key = new[] { word }, AuthenState = "2" }));
             Assert.True(NewsClient.Current.AddText(new FENTERIO.Client.NewsSrv.News { ID = id + "n", Title = word }));
             Assert.True(ToolsClient.Current.ReleaseOnlineTool(new FENTERIO.Client.ToolsSrv.Tool { ToolID = id + "t", Name = "补丁" + word }));
 
@@ -141,6 +141,10 @@ namespace FENTERIO.Tests
             // The customer's product line leaves out the items of other products.
             GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, ProductId = "other", StartNum = 1, EndNum = 9 }, out count);
             Assert.Equal(5, count);
+            // A document that failed its review is no longer found.
+            Assert.True(DocumentClient.Current.AnthenDocumentFailure(k));
+            GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 1, EndNum = 9 }, out count);
+            Assert.Equal(6, count);
         }
     }
 }

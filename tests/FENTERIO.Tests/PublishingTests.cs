@@ -57,7 +57,7 @@ namespace FENTERIO.Tests
             Assert.Equal(1, count);
             Assert.Equal(total - 1, DocumentClient.Current.GetAllDocumentCount());
             Assert.DoesNotContain(DocumentClient.Current.GetReviewDocument(), x => x.ID == d.ID);
-            Assert.Equal("1", DocumentClient.Current.GetAllDocument().Single(x => x.ID == d.ID).AuthenState);
+            Assert.Equal("3", DocumentClient.Current.GetAllDocument().Single(x => x.ID == d.ID).AuthenState);
             Assert.Empty(DocumentClient.Current.GetDocumentByProductIdY(type));
 
             Assert.True(DocumentClient.Current.AnthenDocumentSuccess(new Document { ID = d.ID, Auditor = "审核员" }));
