@@ -14,11 +14,6 @@ namespace FENTERIOServer
         public List<Document> Documents = new List<Document>();
 
         /// <summary>
-        /// The parts of big documents' files received so far, by path.
-        /// </summary>
-        private readonly Dictionary<string, byte[]> parts = new Dictionary<string, byte[]>();
-
-        /// <summary>
         /// The documents customers are shown: all but the failed ones.
         /// </summary>
         internal IEnumerable<Document> Shown
@@ -47,15 +42,8 @@ namespace FENTERIOServer
         /// </summary>
         public bool AddPartDocumentWithBytes(Document d, byte[] f, long fileLength, string token)
         {
-            byte[] had;
-            byte[] file = (parts.TryGetValue(d.Path, out had) ? had : new byte[0]).Concat(f).ToArray();
-            if (file.Length < fileLength)
-            {
-                parts[d.Path] = file;
-                return true;
-            }
-            parts.Remove(d.Path);
-            return AddDocumentWithBytes(d, file, token);
+            byte[] file = Files.Part(d.Path, f, fileLength);
+            return file == null || AddDocumentWithBytes(d, file, token);
         }
 
         public bool DeleteDocument(Document d, string token)

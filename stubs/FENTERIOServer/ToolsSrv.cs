@@ -17,11 +17,6 @@ namespace FENTERIOServer
         public List<Tool> Stopped = new List<Tool>();
 
         /// <summary>
-        /// The parts come so far of the files sent apart, by tool.
-        /// </summary>
-        private readonly Dictionary<string, List<byte>> parts = new Dictionary<string, List<byte>>();
-
-        /// <summary>
         /// Stores the tool and puts its file f into the tool's folder t.Path of the file store.
         /// </summary>
         public bool ReleaseTool(Tool t, byte[] f, string fileName, string token)
@@ -53,7 +48,7 @@ namespace FENTERIOServer
         /// </summary>
         public bool ReleaseToolApart(Tool t, byte[] f, string fileName, long toollength, long partLength, string token)
         {
-            byte[] file = Part(t, f, toollength);
+            byte[] file = Files.Part(t.ToolID, f, toollength);
             return file == null || ReleaseTool(t, file, fileName, token);
         }
 
@@ -62,27 +57,8 @@ namespace FENTERIOServer
         /// </summary>
         public bool UpdateToolsApart(Tool t, byte[] f, string fileName, long toollength, long partLength, string token)
         {
-            byte[] file = Part(t, f, toollength);
+            byte[] file = Files.Part(t.ToolID, f, toollength);
             return file == null || UpdateTools(t, file, fileName, token);
-        }
-
-        /// <summary>
-        /// The tool's whole file once f completes it, else null.
-        /// </summary>
-        private byte[] Part(Tool t, byte[] f, long toollength)
-        {
-            List<byte> file;
-            if (!parts.TryGetValue(t.ToolID, out file))
-            {
-                parts[t.ToolID] = file = new List<byte>();
-            }
-            file.AddRange(f);
-            if (file.Count < toollength)
-            {
-                return null;
-            }
-            parts.Remove(t.ToolID);
-            return file.ToArray();
         }
 
         /// <summary>

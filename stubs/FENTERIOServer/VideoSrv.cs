@@ -14,11 +14,6 @@ namespace FENTERIOServer
         public List<Video> Videos = new List<Video>();
 
         /// <summary>
-        /// The parts of big videos' files received so far, by path.
-        /// </summary>
-        private readonly Dictionary<string, byte[]> parts = new Dictionary<string, byte[]>();
-
-        /// <summary>
         /// The videos customers are shown: all but the failed ones.
         /// </summary>
         internal IEnumerable<Video> Shown
@@ -42,15 +37,8 @@ namespace FENTERIOServer
         /// </summary>
         public bool AddPartVideo(Video v, byte[] f, long videolength, string token)
         {
-            byte[] had;
-            byte[] file = (parts.TryGetValue(v.Path, out had) ? had : new byte[0]).Concat(f).ToArray();
-            if (file.Length < videolength)
-            {
-                parts[v.Path] = file;
-                return true;
-            }
-            parts.Remove(v.Path);
-            return AddVideo(v, file, token);
+            byte[] file = Files.Part(v.Path, f, videolength);
+            return file == null || AddVideo(v, file, token);
         }
 
         public bool DeleVideo(string VideoID, string token)
