@@ -73,7 +73,7 @@ namespace FENTERIO.ClientSide
                     commonServicers = new CommonServicers();
                     // The click is recorded only after one of the two launches succeeds.
                     commonServicers.CustomerID = (Common.CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer).ID;
-                    commonServicers.ServicerID = ((e.OriginalSource as Button).Tag as CustomerServicer).ID;
+                    commonServicers.ServicerID = ((e.OriginalSource as Button).Tag as CustomerServicer).QQ;
                     CustomerServiceClient.Current.ServicerClick(commonServicers);
                 }
                 // Stops the click from bubbling further, even when the Tag is not an agent.

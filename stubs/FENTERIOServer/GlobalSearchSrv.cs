@@ -12,8 +12,8 @@ namespace FENTERIOServer
     {
         /// <summary>
         /// The items whose title or keywords hold the word g.Tb_TSS (every item when it is empty)
-        /// and that belong to the product g.ProductId or to no product (every item when it is
-        /// null), rows g.StartNum to g.EndNum; count is the total.
+        /// and that belong to the product g.ProductId (documents and videos to the product line of
+        /// their Tags, as their services match it) or to no product (every item when it is null), rows g.StartNum to g.EndNum; count is the total.
         /// </summary>
         public GlobalSearch[] GetTheGlobalSearchPaging(GlobalSearch g, out int count)
         {
@@ -45,12 +45,12 @@ namespace FENTERIOServer
 
         private static IEnumerable<GlobalSearch> Documents(string[] words, string product)
         {
-            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Shown.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
+            return ((DocumentSrv)SoapServer.Service("DocumentSrv")).Shown.Where(x => Of(x.Tags, product) && Rows.Finds(words, x.Title, x.Key)).Select(x => Found(x.ID, "文档中心"));
         }
 
         private static IEnumerable<GlobalSearch> Videos(string[] words, string product)
         {
-            return ((VideoSrv)SoapServer.Service("VideoSrv")).Shown.Where(x => Of(x.Product, product) && Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
+            return ((VideoSrv)SoapServer.Service("VideoSrv")).Shown.Where(x => Of(x.Tags, product) && Rows.Finds(words, x.Name, x.Key)).Select(x => Found(x.VideoID, "视频中心"));
         }
 
         private static IEnumerable<GlobalSearch> Questions(string[] words, string product)

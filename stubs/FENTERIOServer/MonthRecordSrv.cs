@@ -1,6 +1,6 @@
 // Stand-in for the platform's MonthRecordSrv.asmx (a company's service report over a span of
 // months): it counts the questions of QuestionsSrv, the records of ServeRecordSrv and their
-// modules (ServiceModuleSrv).
+// modules (ServiceModuleSrv), and the hotline records of HotlineServiceListingSrv.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -89,13 +89,15 @@ namespace FENTERIOServer
         }
 
         /// <summary>
-        /// The company's questions and service records (online service) in the span. The
-        /// stand-in keeps no phone, e-mail, remote or on-site services: those stay empty.
+        /// The company's questions, service records (online service) and the hotline records of
+        /// the service number serviceNO (phone service, HotlineServiceListingSrv's) in the span.
+        /// The stand-in keeps no e-mail, remote or on-site services: those stay empty.
         /// </summary>
         public GeneralRecord GetMoreMonthGeneralRecord(Question q, ServeRecord s, string serviceNO)
         {
             int questions = Questions(q).Count(), online = ServeRecords(s).Count();
-            return new GeneralRecord { QuestionServe = questions.ToString(), OnlineServe = online.ToString(), Total = (questions + online).ToString() };
+            int phone = ((HotlineServiceListingSrv)SoapServer.Service("HotlineServiceListingSrv")).HotLines.Count(x => x.HLSL_ServiceNO == serviceNO && Within(x.HLSL_StartTime, s.SelectStartDate, s.SelectEndDate));
+            return new GeneralRecord { QuestionServe = questions.ToString(), OnlineServe = online.ToString(), PhoneServe = phone.ToString(), Total = (questions + online + phone).ToString() };
         }
 
         /// <summary>
@@ -117,8 +119,8 @@ namespace FENTERIOServer
         }
 
         /// <summary>
-        /// The report of one month: the same counts over the span of q and s. The stand-in keeps no
-        /// phone or e-mail services, so ps and es find none.
+        /// The report of one month: the same counts over the span of q and s. The phone services are
+        /// the hotline records of serviceNO; the stand-in keeps no e-mail services.
         /// </summary>
         public GeneralRecord GetGeneralRecord(Question q, ServeRecord s, PhoneService ps, EmailService es, string serviceNO)
         {

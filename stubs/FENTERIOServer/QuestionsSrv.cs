@@ -36,11 +36,12 @@ namespace FENTERIOServer
 
         /// <summary>
         /// Stores the question and its first details, stamped with the time it was asked when the
-        /// program sent none.
+        /// program sent none, with the name of its product (ProductSrv's product q.Product).
         /// </summary>
         public bool AddQuestion(Question q, string token)
         {
             q.CreateTime = q.CreateTime ?? System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            q.ProductName = ((ProductSrv)SoapServer.Service("ProductSrv")).Products.Where(x => x.ID == q.Product).Select(x => x.Name).FirstOrDefault();
             Details.AddRange(q.QuesDetail ?? new QuestionDetail[0]);
             q.QuesDetail = null;
             Questions.Add(q);
@@ -48,14 +49,16 @@ namespace FENTERIOServer
         }
 
         /// <summary>
-        /// A follow-up of a stored question.
+        /// A follow-up of a stored question; the question takes its state, as it waits again.
         /// </summary>
         public bool InsertQuestionDetail(QuestionDetail qd, string token)
         {
-            if (Find(qd.QuestionID) == null)
+            Question stored = Find(qd.QuestionID);
+            if (stored == null)
             {
                 return false;
             }
+            stored.AuthenState = qd.AuthenState;
             Details.Add(qd);
             return true;
         }

@@ -64,6 +64,11 @@ namespace FENTERIO.Tests
             Assert.Single(QuestionsClient.Current.GetAnswerQuestionByProductId(product));
             QuestionDetail shown = QuestionsClient.Current.GetDetailByQuestionId(q.QusestionID)[0];
             Assert.Equal(new[] { "先审核凭证再记账", "客服", "审核员" }, new[] { shown.Answer, shown.Solver, shown.Auditor });
+
+            // A follow-up (QuestioningControlViewModel's) makes the question wait again.
+            Assert.True(QuestionsClient.Current.InsertQuestionDetail(new QuestionDetail { ID = Guid.NewGuid().ToString(), QuestionID = q.QusestionID, Ordinal = shown.Ordinal + 1, Content = "月末仍提示", AuthenState = "0" }));
+            Assert.Single(QuestionsClient.Current.GetWaitQuestionAll(words, out count));
+            Assert.Empty(QuestionsClient.Current.GetResolvedQuestionAll(words, out count));
         }
 
         [Fact]

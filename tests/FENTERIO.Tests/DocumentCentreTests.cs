@@ -141,6 +141,9 @@ namespace FENTERIO.Tests
             // The customer's product line leaves out the items of other products.
             GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, ProductId = "other", StartNum = 1, EndNum = 9 }, out count);
             Assert.Equal(5, count);
+            // Documents and videos belong to the product line of their Tags, as their services match it.
+            GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, ProductId = "type", StartNum = 1, EndNum = 9 }, out count);
+            Assert.Equal(7, count);
             // A document that failed its review is no longer found.
             Assert.True(DocumentClient.Current.AnthenDocumentFailure(k));
             GlobalSearchClient.Current.GetTheGlobalSearchPaging(new Search { Tb_TSS = word, StartNum = 1, EndNum = 9 }, out count);

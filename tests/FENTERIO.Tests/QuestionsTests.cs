@@ -47,7 +47,7 @@ namespace FENTERIO.Tests
             Assert.True(QuestionAttachmentClient.Current.AddQuestionAttachment(a, new byte[] { 7, 8, 9 }));
             Assert.True(QuestionsClient.Current.AddQuestion(q));
             Question mine = Assert.Single(QuestionsClient.Current.GetMyQuestionAll(new Question { Questioner = customer }));
-            Assert.Equal(modules[0].ID, mine.ProductModelID);
+            Assert.Equal(new[] { modules[0].ID, "ERP" }, new[] { mine.ProductModelID, mine.ProductName });
             Assert.Equal(new byte[] { 7, 8, 9 }, QuestionAttachmentClient.Current.DownLoads(a.Path));
 
             // A follow-up takes the number after the latest detail's, as DetailQuestionControlViewModel gives it.

@@ -56,7 +56,9 @@ namespace FENTERIO.Tests
             GeneralRecord general = MonthRecordClient.Current.GetMoreMonthGeneralRecord(q, s, "0001");
             Assert.Equal("4", general.OnlineServe);
             Assert.Equal("1", general.QuestionServe);
-            Assert.Equal("5", general.Total);
+            // The seeded hotline records of service number 0001 on 2024-03-01 and 2024-03-31.
+            Assert.Equal("2", general.PhoneServe);
+            Assert.Equal("7", general.Total);
             List<showModule> modules = MonthRecordClient.Current.GetMoreMonthServiceModule(s, q, "0001");
             Assert.Equal(new[] { "2", "1", "1", "4" }, new[] { modules[1].str1, modules[1].str2, modules[1].str9, modules[1].str90 });
             Assert.Equal("50%", modules[2].str1);
@@ -86,7 +88,7 @@ namespace FENTERIO.Tests
             Question q = new Question { CompanyID = company, SelectStartDate = s.SelectStartDate, SelectEndDate = s.SelectEndDate };
 
             GeneralRecord general = MonthRecordClient.Current.GetGeneralRecord(q, s, new PhoneService(), new EmailService(), "0001");
-            Assert.Equal(new[] { "3", "2", "5" }, new[] { general.OnlineServe, general.QuestionServe, general.Total });
+            Assert.Equal(new[] { "3", "2", "1", "6" }, new[] { general.OnlineServe, general.QuestionServe, general.PhoneServe, general.Total });
             showQuestion counted = MonthRecordClient.Current.GetQueastionRecord(s)[1];
             Assert.Equal(new[] { "1", "1", "2" }, new[] { counted.ying, counted.shu, counted.total });
             foreach (List<QuestionRecord> records in new[] { MonthRecordClient.Current.GetAllQueastionRecord(s), MonthRecordClient.Current.GetAllMoreMonthQueastionRecord(s) })
