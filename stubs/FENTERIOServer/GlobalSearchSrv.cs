@@ -13,7 +13,8 @@ namespace FENTERIOServer
         /// <summary>
         /// The items whose title or keywords hold the word g.Tb_TSS (every item when it is empty)
         /// and that belong to the product g.ProductId (documents and videos to the product line of
-        /// their Tags, as their services match it) or to no product (every item when it is null), rows g.StartNum to g.EndNum; count is the total.
+        /// their Tags, as their services match it) or to no product (every item when it is null),
+        /// rows g.StartNum to g.EndNum; count is the total.
         /// </summary>
         public GlobalSearch[] GetTheGlobalSearchPaging(GlobalSearch g, out int count)
         {
