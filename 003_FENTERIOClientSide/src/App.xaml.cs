@@ -54,6 +54,7 @@ namespace FENTERIO.ClientSide
                 else
                 {
                     MessageBox.Show("网络错误！", "系统消息", MessageBoxButton.OK, MessageBoxImage.Warning);
+                    Application.Current.Shutdown();
                     return;
                 }
 

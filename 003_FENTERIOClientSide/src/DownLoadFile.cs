@@ -90,6 +90,7 @@ namespace FENTERIO.ClientSide
                     if (IsDispose)
                     {
                         IsDispose = false;
+                        isDowload = false;
                         return false;
                     }
                     pro.progressBar.Value += length;
@@ -109,6 +110,11 @@ namespace FENTERIO.ClientSide
             }
             catch (Exception)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
+                IsDispose = false;
                 pro.Close();
                 isDowload = false;
                 return false;
@@ -143,6 +149,9 @@ namespace FENTERIO.ClientSide
                 }
                 Directory.CreateDirectory(varToDirectory);
 
+                // Every subfolder and file must succeed. A folder with nothing to fetch counts as
+                // downloaded, so an empty subfolder does not fail the folder.
+                bool result1 = true;
                 if (directories != null && directories.Length > 0)
                 {
                     foreach (string d in directories)
@@ -154,10 +163,9 @@ namespace FENTERIO.ClientSide
                             continue;
                         }
                         b = true;
-                        DownLoadFolder(varFromDirectory + d, varToDirectory + d);
+                        result1 &= DownLoadFolder(varFromDirectory + d, varToDirectory + d);
                     }
                 }
-                bool result1 = false;
                 if (files != null && files.Length > 0)
                 {
                     foreach (string file in files)
@@ -166,9 +174,7 @@ namespace FENTERIO.ClientSide
                         {
                             continue;
                         }
-                        // result1 keeps only the last file's outcome. With no files it stays
-                        // false, which closes the window and returns false.
-                        result1 = DownLoadStream(varFromDirectory + file, varToDirectory + "\\" + file);
+                        result1 &= DownLoadStream(varFromDirectory + file, varToDirectory + "\\" + file);
                     }
                 }
                 if (!result1)
@@ -197,6 +203,8 @@ namespace FENTERIO.ClientSide
                 #region client
                 try
                 {
+                    st = null;
+                    so = null;
                     if (File.Exists(strLocalPath))
                     {
                         File.SetAttributes(strLocalPath, FileAttributes.Normal);
@@ -235,7 +243,10 @@ namespace FENTERIO.ClientSide
                     {
                         if (IsDispose)
                         {
+                            // Dispose has closed both streams; the partial file is removed.
                             IsDispose = false;
+                            isDowload = false;
+                            File.Delete(strLocalPath);
                             return false;
                         }
                         pro.progressBar.Value += length;
@@ -261,8 +272,14 @@ namespace FENTERIO.ClientSide
                 catch (Exception)
                 {
                     // A partial file is closed and deleted. If that fails, the user is asked to
-                    // delete it by hand.
-                    if (File.Exists(strLocalPath))
+                    // delete it by hand. A file this call never opened is left as it is.
+                    IsDispose = false;
+                    isDowload = false;
+                    if (st != null)
+                    {
+                        st.Close();
+                    }
+                    if (so != null && File.Exists(strLocalPath))
                     {
                         try
                         {
@@ -360,7 +377,7 @@ namespace FENTERIO.ClientSide
                 fs.Close();
                 fs.Dispose();
             }
-            else if (st != null && so != null)
+            if (st != null && so != null)
             {
                 st.Close();
                 so.Close();

@@ -625,7 +625,7 @@ namespace FENTERIO.ClientSide
                 }
                 else
                 {
-                    File.Delete("CheckUpdateList.xml");
+                    File.Delete(Common.CommonData.Instance.CurrentDir + "CheckUpdateList.xml");
                 }
             }
             else
@@ -678,7 +678,7 @@ namespace FENTERIO.ClientSide
                         return RetRes;
                     }
                     //如果升级文件中的文件版本大于原文件版本(原程序有)
-                    else if (HasSameKeyFlag && ServerVer.CompareTo(LocalFileHash[ServerName].ToString()) > 0)
+                    else if (HasSameKeyFlag && new Version(ServerVer).CompareTo(new Version(LocalFileHash[ServerName].ToString())) > 0)
                     {
                         GetUpDateFile[0] = ServerName;
                         GetUpDateFile[1] = ServerVer;

@@ -49,6 +49,7 @@ namespace FENTERIO.ClientSide
                         if (!loaddfControl.DownLoadFolder(this.toolClick.Path, Common.CommonData.Instance.CurrentDir))
                         {
                             MessageBox.Show("下载工具失败！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                            return;
                         }
                         loaddfControl.pro.Close();
                     }
@@ -102,7 +103,8 @@ namespace FENTERIO.ClientSide
                     }
                     catch
                     {
-
+                        MessageBox.Show("启动工具失败！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                        return;
                     }
                     #endregion
                 }

@@ -144,6 +144,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     if (!downloadfile.DownLoadFolder(tl.Path, Common.CommonData.Instance.CurrentDir))
                     {
                         System.Windows.MessageBox.Show("下载工具失败！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                        return;
                     }
                     downloadfile.pro.Close();
                 }
@@ -198,6 +199,8 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
                 catch
                 {
+                    System.Windows.MessageBox.Show("启动工具失败！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                    return;
                 }
             }
             CommonTools comtol = new CommonTools();
