@@ -103,7 +103,7 @@ namespace FENTERIO.ClientSide
                 FileInfo fi = new FileInfo(filename);
 
                 //如果文件大小大于5M,不能上传
-                if (fi.Length / 1024 / 1024 > 5)
+                if (fi.Length > 5 * 1024 * 1024)
                 {
                     MessageBox.Show("对不起,你上传的文件过大!文件大小不能超过5MB!", "系统提示",
                         MessageBoxButton.OK, MessageBoxImage.Asterisk);

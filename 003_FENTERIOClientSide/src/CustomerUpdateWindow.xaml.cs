@@ -56,8 +56,9 @@ namespace FENTERIO.ClientSide
                 }
             }
             // Attached to a static event, so this runs whenever JoinVIPViewModel raises MyChange,
-            // including from a JoinVIPWindow opened above.
+            // including from a JoinVIPWindow opened above, until this window closes.
             ViewModels.JoinVIPViewModel.MyChange += new JoinVIPViewModel.VIPChange(ChangeVIP);
+            this.Closed += (sender, e) => ViewModels.JoinVIPViewModel.MyChange -= new JoinVIPViewModel.VIPChange(ChangeVIP);
         }
    
         private void closeButton_Click(object sender, RoutedEventArgs e)

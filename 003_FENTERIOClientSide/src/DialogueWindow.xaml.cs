@@ -34,6 +34,8 @@ namespace FENTERIO.ClientSide
         BinaryFormatter formatterWriter = null;
         [DllImport("user32.dll")]
         public static extern bool FlashWindow(IntPtr handle, bool bInvert);   //调用系统API使窗口闪烁，没找到WINDOW可用的方法      
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// 判断是否是第一次打开这个窗体
@@ -86,9 +88,15 @@ namespace FENTERIO.ClientSide
             formatterWriter = new BinaryFormatter();
             chattcp2pc = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
             tcp = chattcp2pc.LinkRequest(Code);
-            streamToserver = tcp.GetStream();
-            Thread thread1 = new Thread(new ThreadStart(Read));
-            thread1.Start();
+            // With the agent offline there is no client yet; the first send then tries again and
+            // leaves a note.
+            if (tcp != null)
+            {
+                streamToserver = tcp.GetStream();
+                Thread thread1 = new Thread(new ThreadStart(Read));
+                thread1.IsBackground = true;
+                thread1.Start();
+            }
             GovernControl.Current.ChatList.Add(Code);
             isopenchat = false;
             userCode = Client.CustomerServiceClient.Current.GetUserServiceCodeInfo(code).Code;
@@ -108,8 +116,8 @@ namespace FENTERIO.ClientSide
             maxButton1.Visibility = Visibility.Collapsed;
             maxButton2.Visibility = Visibility.Visible;
             rcnormal = new Rect(this.Left, this.Top, this.Width, this.Height);
-            this.Left = 0;
-            this.Top = 0;
+            this.Left = SystemParameters.WorkArea.Left;
+            this.Top = SystemParameters.WorkArea.Top;
             Rect rc = SystemParameters.WorkArea;//获取工作区大小
             this.Width = rc.Width;
             this.Height = rc.Height;
@@ -185,6 +193,8 @@ namespace FENTERIO.ClientSide
                         // short pause comes before the link is torn down. Errors are ignored so
                         // the window always closes.
                         SendMessage(TCPP2P.ChatTCPP2PCONST.initiativeclose);//发出主动关闭的信息
+                        // Nothing more is written, and the reader ends silently when the link drops.
+                        serverlink = false;
                         Thread.Sleep(100);
                         ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.linkClose(Code);
                     }
@@ -353,6 +363,7 @@ namespace FENTERIO.ClientSide
                     {
                         streamToserver = tcp.GetStream();
                         Thread thread1 = new Thread(new ThreadStart(Read));
+                        thread1.IsBackground = true;
                         thread1.Start();
                     }
                     catch
@@ -582,7 +593,7 @@ namespace FENTERIO.ClientSide
                     {
                         content.Append(customer.Name + "  " + DataRw["CD_DateTime"].ToString() + "\r\n" + Foo);
                         ChartRecordSpeaker.Add(customer.Name + "  " + DataRw["CD_DateTime"].ToString());
-                        // Stored content holds "!@#$%" where a single quote is shown; it is turned
+                        // Older records hold "!@#$%" where a single quote is shown; it is turned
                         // back before display.
                         content.Append(DataRw["CD_Content"].ToString().Replace("!@#$%", "'") + Foo + "\r\n");
 
@@ -659,8 +670,8 @@ namespace FENTERIO.ClientSide
 
         /// <summary>
         /// Runs on its own thread and blocks on the stream. It ends on the peer's close notice or
-        /// on any exception. Only an exception whose message contains the text below is reported as
-        /// a dropped connection; other errors end the loop without notice.
+        /// on any exception. An exception is reported as a dropped connection unless this side has
+        /// already closed the link.
         /// </summary>
         public void Read()
         {
@@ -696,7 +707,7 @@ namespace FENTERIO.ClientSide
                 }
                 catch (Exception ex)
                 {
-                    if (ex.Message.Contains("远程主机强迫关闭了一个现有的连接"))
+                    if (serverlink)
                     {
                         MessageBox.Show("网络不稳定，通信被中断。");
                         serverlink = false;
@@ -795,7 +806,7 @@ namespace FENTERIO.ClientSide
             // marked handled even when sending is disabled, so no line break is inserted.
             if ((Keyboard.IsKeyDown(Key.LeftCtrl) || Keyboard.IsKeyDown(Key.RightCtrl)) && Keyboard.IsKeyDown(Key.Return))
             {
-                TextRange nowText = new TextRange(mes.Document.ContentStart, mes.Document.ContentEnd);
+                TextRange nowText = new TextRange(mes.Document.ContentEnd, mes.Document.ContentEnd);
                 nowText.Text += "\r\n";
             }
             else if (e.Key == Key.Return)
@@ -847,7 +858,10 @@ namespace FENTERIO.ClientSide
             {
                 //并截图到剪贴板
                 System.Windows.Controls.Image pic = new System.Windows.Controls.Image();
-                pic.Source = Imaging.CreateBitmapSourceFromHBitmap(capControl.CapturedPic.GetHbitmap(), IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(capControl.CapturedPic.Width, capControl.CapturedPic.Height));
+                IntPtr hBitmap = capControl.CapturedPic.GetHbitmap();
+                pic.Source = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, System.Windows.Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromWidthAndHeight(capControl.CapturedPic.Width, capControl.CapturedPic.Height));
+                // The bitmap source holds its own copy, so the GDI bitmap is freed at once.
+                DeleteObject(hBitmap);
                 pic.Width = capControl.CapturedPic.Width;
                 pic.Height = capControl.CapturedPic.Height;
                 //计算最后一段的长度

@@ -112,8 +112,8 @@ namespace FENTERIO.ClientSide
             this.maxButton2.Visibility = Visibility.Visible;
             // The current bounds are saved so BackNormal_Click can restore them.
             rcnormal = new Rect(this.Left, this.Top, this.Width, this.Height);
-            this.Left = 0;
-            this.Top = 0;
+            this.Left = SystemParameters.WorkArea.Left;
+            this.Top = SystemParameters.WorkArea.Top;
             // Sizing to WorkArea rather than setting WindowState.Maximized keeps the taskbar
             // visible for a window with WindowStyle None.
             Rect rc = SystemParameters.WorkArea;

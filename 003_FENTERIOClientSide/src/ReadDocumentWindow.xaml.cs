@@ -31,11 +31,12 @@ namespace FENTERIO.ClientSide
         /// <param name="_xpsfile">xps文件地址</param>
         private void LoadXPSFile(string _xpsfile)
         {
-            using (XpsDocument xpsDoc = new XpsDocument(_xpsfile, FileAccess.Read))
-            {
-                FixedDocumentSequence fds = xpsDoc.GetFixedDocumentSequence();
-                this.docViewer.Document = fds;
-            }
+            XpsDocument xpsDoc = new XpsDocument(_xpsfile, FileAccess.Read);
+            FixedDocumentSequence fds = xpsDoc.GetFixedDocumentSequence();
+            this.docViewer.Document = fds;
+            // The viewer reads pages from the package as they are shown, so it is closed with the
+            // window.
+            this.Closed += (sender, e) => xpsDoc.Close();
         }
 
         /// <summary>
@@ -72,8 +73,8 @@ namespace FENTERIO.ClientSide
                 rcnormal = new Rect(this.Left, this.Top, this.Width, this.Height);
                 // Fills SystemParameters.WorkArea instead of using WindowState.Maximized, so the
                 // taskbar stays uncovered.
-                this.Left = 0;
-                this.Top = 0;
+                this.Left = System.Windows.SystemParameters.WorkArea.Left;
+                this.Top = System.Windows.SystemParameters.WorkArea.Top;
                 //获取可用的宽和高
                 Rect rcMax = System.Windows.SystemParameters.WorkArea;
                 this.Width = rcMax.Width;

@@ -45,7 +45,7 @@ namespace FENTERIO.ClientSide
             }
             catch (FileNotFoundException e)
             {
-                MessageBox.Show(e.ToString() + "/n 建议：删除文件夹VideoLAN，重新下载！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
+                MessageBox.Show(e.ToString() + "\n 建议：删除文件夹VideoLAN，重新下载！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
             }
             catch (Exception e)
             {
@@ -84,6 +84,9 @@ namespace FENTERIO.ClientSide
 
         void RefreshProsess()
         {
+            // A tick queued before the timer stopped finds it stopped and leaves the player alone.
+            if (!timer.Enabled)
+                return;
             // Skip moving the thumb while the user is dragging it, so the playback time does not
             // pull it out from under the mouse.
             if (!slider1.IsMouseCaptureWithin)
@@ -120,8 +123,8 @@ namespace FENTERIO.ClientSide
                 // The normal bounds are saved before resizing so the restore branch can put them
                 // back.
                 rcnormal = new Rect(Left, Top, this.Width, this.Height);
-                Left = 0;
-                Top = 0;
+                Left = System.Windows.SystemParameters.WorkArea.Left;
+                Top = System.Windows.SystemParameters.WorkArea.Top;
                 // The work area excludes the taskbar, so the enlarged window does not cover it.
                 Rect rc = System.Windows.SystemParameters.WorkArea; 
                 this.Width = rc.Width;
@@ -231,6 +234,7 @@ namespace FENTERIO.ClientSide
             playing = false;
             vlcPlayer.Stop();
             timer.Stop();
+            slider1.Value = 0;
         }
 
         private void btnPlay_Click(object sender, RoutedEventArgs e)
@@ -250,7 +254,7 @@ namespace FENTERIO.ClientSide
 
         private void slider1_Drop(object sender, DragEventArgs e)
         {
-            vlcPlayer.Position = Convert.ToSingle(slider1.Value);
+            vlcPlayer.Position = Convert.ToSingle(slider1.Value / slider1.Maximum);
         }
 
         private void slider1_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)

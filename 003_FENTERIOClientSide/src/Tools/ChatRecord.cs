@@ -102,9 +102,7 @@ namespace FENTERIO.ClientSide.Tools
                     comd.Connection = conn;
                     comd.ExecuteNonQuery();
                 }
-                // Stored text is altered: "it's, ok" is saved as "it!@#$%s ok". Commas cannot be
-                // restored.
-                content = content.Replace("'", "!@#$%").Replace(",", "");
+                // The text is stored as it was said; the values go in as parameters.
                 string sql3 = "insert into ChatDetail Values(null,@p0,@p1,@p2,@p3,@p4)";
                 comd.CommandText = sql3;
                 SetParameters(crid, content, time, type, speaker);

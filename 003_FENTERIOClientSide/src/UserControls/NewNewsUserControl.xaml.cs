@@ -40,7 +40,7 @@ namespace FENTERIO.ClientSide.UserControls
                 vm.SearchCommandExecute();
                 // Marks Return as consumed so no other handler acts on it.
                 e.Handled = true;
-                this.Button.Focus();
+                this.textBlockKeyword.Focus();
             }
         }
         //跳转页面的时候enter

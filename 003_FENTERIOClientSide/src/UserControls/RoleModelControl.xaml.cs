@@ -39,7 +39,7 @@ namespace FENTERIO.ClientSide.UserControls
         /// </summary>
         public static void BackEvent(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            d.SetValue(ShowConverProperty, e.NewValue);
+            d.SetCurrentValue(ShowConverProperty, e.NewValue);
         }
         #endregion
     }
