@@ -116,9 +116,8 @@ namespace FENTERIO.ClientSide.UserControls
             if (e.Key == Key.Return)
             {
                 btnSearch.Focus();
-                // This runs the query with whatever StartTime and EndTime already hold. The picker
-                // values are not read or checked here.
-                vm.ShowHotlineServiceCommandExecute();
+                // Enter in the end-date picker searches as the search button does.
+                btnSearch_Click(btnSearch, null);
                 e.Handled = true;
                 btnSearch.Focus();
             }

@@ -20,7 +20,7 @@ namespace FENTERIO.ClientSide.ViewModels
     class HotlineServiceListingControlVM : NotificationObject
     {
         /// <summary>
-        /// These are static defaults that bound the date range for every load after the first.
+        /// These are static and bound the date range for every load after the first.
         /// </summary>
         public static DateTime StartTime = Convert.ToDateTime("1900-01-01");
 
@@ -72,11 +72,12 @@ namespace FENTERIO.ClientSide.ViewModels
             // reading ServiceNO throws.
             Customer customerInfo = CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer;
             HotLine hotline = new HotLine();
-            // Only the first Load after construction uses the three-month window. Every later call
-            // sends StartTime instead.
+            // The first Load after construction sets StartTime to three months ago, so the later
+            // pages of that list query the same window. Every later call sends StartTime.
             if (isFirst)
             {
-                hotline.HLSL_StartTime = DateTime.Now.AddMonths(-3).ToShortDateString();
+                StartTime = DateTime.Now.AddMonths(-3);
+                hotline.HLSL_StartTime = StartTime.ToShortDateString();
                 if (StartTime.ToShortDateString() == null)
                 {
                     hotline.HLSL_StartTime = "";
@@ -327,6 +328,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
         public void PageSizeChanged(int pagesize)
         {
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(PageCount) / PageSize));
             this.Load(pagesize, PageIndex);
         }

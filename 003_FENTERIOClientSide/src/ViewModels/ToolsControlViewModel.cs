@@ -402,7 +402,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
         public void PageSizeChanged(int pagesize)
         {
-
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling((Double)ZipToolListCount / PageSize));
             GetVideoByPaging(pagesize, CurrentPage);
         }
