@@ -52,8 +52,8 @@ namespace FENTERIO.ClientSide.ViewModels
             CanCurrentPage = 1;
             PageSize = 20;
 
-            // Marks this as the first load, so the stale-record cleanup is queued once here and
-            // not on the reloads after a message is opened.
+            // Marks this as the first load, so the stale-record cleanup runs once here and not
+            // on the reloads after a message is opened.
             IsFistList = true;
 
             LoadMessageBoxListNoRead();
@@ -360,13 +360,9 @@ namespace FENTERIO.ClientSide.ViewModels
 
             if (IsFistList)
             {
-                // This cap applies to the process-wide thread pool, not only to the work item
-                // queued below.
-                ThreadPool.SetMaxThreads(1, 1);
-
-                // Runs on a pool thread after the fetch above has filled NewsID, which the cleanup
-                // compares against.
-                ThreadPool.QueueUserWorkItem(ClearNewsCache);
+                // Runs here, after the fetch above has filled NewsID, which the cleanup compares
+                // against, and before a message can be opened and recorded as read.
+                ClearNewsCache(null);
             }
         }
 
@@ -430,8 +426,6 @@ namespace FENTERIO.ClientSide.ViewModels
 
                 MessageBoxList = new ObservableCollection<MessageBoxs>();
 
-                NewsID = new List<string>();
-
                 for (int i = 0; i < messageboxList.Count; i++)
                 {
                     // An ID found in the local record means the message has been opened before.
@@ -444,10 +438,6 @@ namespace FENTERIO.ClientSide.ViewModels
                         messageboxList[i].Status = "已阅读";
                     }
 
-                    // NewsID holds only the IDs of the page just loaded, and ClearNewsCache keeps
-                    // only records that appear in it.
-                    NewsID.Add(messageboxList[i].ID);
-
                     MessageBoxListTemp.Add(messageboxList[i]);
 
                     MessageBoxList.Add(messageboxList[i]);
@@ -457,12 +447,18 @@ namespace FENTERIO.ClientSide.ViewModels
                     messageboxList[i].Column = ConvertType(messageboxList[i].Column);
                 }
 
-                MessageBoxCount = MessageBoxList.Count;
+                // The service sends no total, so every row for the same filter is fetched: its
+                // count gives the pages, and its IDs are the read records ClearNewsCache keeps.
+                condition.StartNum = 1;
+                condition.EndNum = int.MaxValue;
+                List<MessageBoxs> allList = MessageBoxClient.Current.GetMessageBoxListByMessageBox(condition);
+                NewsID = allList.Select(m => m.ID).ToList();
+                MessageBoxCount = allList.Count;
             }
         }
 
         /// <summary>
-        /// Deletes local read records whose ID is not on the loaded page. If no page has been
+        /// Deletes local read records whose ID the service no longer sends. If nothing has been
         /// loaded yet (NewsID is null), nothing is deleted.
         /// </summary>
         private void ClearNewsCache(object obj)
@@ -504,9 +500,9 @@ namespace FENTERIO.ClientSide.ViewModels
             if (obj == null)
                 return;
             MessageBoxs curNews = obj as MessageBoxs;
-            // Windows are matched by Title, not ID, so two messages with the same title share one
-            // window. obj must be a MessageBoxs, or curNews is null and this line throws.
-            var nw = news.FirstOrDefault(t => t.nw.Title == curNews.Title);
+            // Windows are matched by ID, so two messages with the same title get a window each.
+            // obj must be a MessageBoxs, or curNews is null and this line throws.
+            var nw = news.FirstOrDefault(t => t.nw.ID == curNews.ID);
             if (nw == null)
             {
                 // Only a message on the current page is recorded as read. The reload then rebuilds

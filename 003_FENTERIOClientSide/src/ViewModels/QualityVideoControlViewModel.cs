@@ -74,7 +74,8 @@ namespace FENTERIO.ClientSide.ViewModels
         public void LoadVideoList(string ProductID)
         {
             this.VideoList = VideoClient.Current.GetVideoByProductId(ProductID);
-
+            // A new product starts at its first page.
+            this.PageIndex = 1;
             this.PageChangedCommandExecute();
 
         }
