@@ -40,8 +40,12 @@ namespace FENTERIO.ClientSide.ViewModels
             set
             {
                 inputUser = value;
-                // Raises through the NotificationObject base, not through theEvent.
-                this.RaisePropertyChanged("InputUser");
+                // Raised through theEvent, the event that bindings subscribe to.
+                PropertyChangedEventHandler handler = theEvent;
+                if (handler != null)
+                {
+                    handler(this, new PropertyChangedEventArgs("InputUser"));
+                }
             }
         }
 
