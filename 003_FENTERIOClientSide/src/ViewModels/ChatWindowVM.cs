@@ -385,8 +385,11 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 KFlag = false;
                 // place keeps the search term, so later "p+" requests repeat the same query on the
-                // next page.
-                place = str;
+                // next page. A number chosen from a waiting list (QFlag false) keeps it.
+                if (QFlag)
+                {
+                    place = str;
+                }
             }
             Knowledge k = new Knowledge();
             k.Key = new string[] { place };
