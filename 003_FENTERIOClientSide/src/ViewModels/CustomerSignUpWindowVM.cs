@@ -116,10 +116,14 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             get
             {
-                ProType = new ProductType();
-                ProType.ID = "GS/PS";
-                ProType.TypeName = "示例ERP-GS/PS";
-                this.protypelist.Add(ProType);
+                // The sample product line is added once to each list set.
+                if (!this.protypelist.Contains(ProType))
+                {
+                    ProType = new ProductType();
+                    ProType.ID = "GS/PS";
+                    ProType.TypeName = "示例ERP-GS/PS";
+                    this.protypelist.Add(ProType);
+                }
                 return protypelist;
             }
             set
