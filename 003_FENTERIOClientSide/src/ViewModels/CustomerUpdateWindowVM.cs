@@ -195,12 +195,17 @@ namespace FENTERIO.ClientSide.ViewModels
                             if (!string.IsNullOrEmpty(customer.TelPhone))
                             {
                                 // A non-empty birthday is normalised to
-                                // SysConst.BUSINESSDATEFORMATE before sending. This runs outside
-                                // the try block, so text Convert.ToDateTime cannot parse throws
-                                // out of Update.
-                                if (Customer.Birthday != "")
+                                // SysConst.BUSINESSDATEFORMATE before sending; text that is no
+                                // date is reported and nothing is sent.
+                                if (!string.IsNullOrEmpty(Customer.Birthday))
                                 {
-                                    Customer.Birthday = Convert.ToDateTime(Customer.Birthday).ToString(Common.SysConst.BUSINESSDATEFORMATE);
+                                    DateTime birthday;
+                                    if (!DateTime.TryParse(Customer.Birthday, out birthday))
+                                    {
+                                        MessageBox.Show("请输入正确的出生日期");
+                                        return;
+                                    }
+                                    Customer.Birthday = birthday.ToString(Common.SysConst.BUSINESSDATEFORMATE);
                                 }
                                 if (!string.IsNullOrEmpty(customer.ServiceDepartment))
                                 {

@@ -118,9 +118,18 @@ namespace FENTERIO.ClientSide.ViewModels
         private void UpdateUserCommandExecute()
         {
             // The birthday is parsed with the current culture and written back in the
-            // BUSINESSDATEFORMATE form. A null birthday becomes DateTime.MinValue, and unparseable
-            // text throws FormatException before the service call.
-            this.UpdateUser.Birthday = Convert.ToDateTime(this.UpdateUser.Birthday).ToString(Common.SysConst.BUSINESSDATEFORMATE);
+            // BUSINESSDATEFORMATE form. An empty birthday is sent as it is; text that is no date
+            // is reported and nothing is sent.
+            if (!string.IsNullOrEmpty(this.UpdateUser.Birthday))
+            {
+                DateTime birthday;
+                if (!DateTime.TryParse(this.UpdateUser.Birthday, out birthday))
+                {
+                    MessageBox.Show("请输入正确的出生日期！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    return;
+                }
+                this.UpdateUser.Birthday = birthday.ToString(Common.SysConst.BUSINESSDATEFORMATE);
+            }
             if (CustomerClient.Current.UpdateCustomer(this.UpdateUser))
             {
                 MessageBox.Show("修改用户信息成功！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
