@@ -133,8 +133,11 @@ namespace FENTERIO.ClientSide.ViewModels
                         att.ID = Guid.NewGuid().ToString();
                         att.AskAnswer = 1;
                         byte[] bData = File.ReadAllBytes(att.Path);
+                        // The server name is sent, and the local path is put back for a retry.
+                        string localPath = att.Path;
                         att.Path = "Questions\\" + DateTime.Now.ToString("yyyyMMdd") + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + BeSpeakEditWindowVM.GenerateRandomNumber(6) + att.Path.Substring(att.Path.LastIndexOf("."));
                         QuestionAttachmentClient.Current.AddQuestionAttachment(att, bData);
+                        att.Path = localPath;
                     }
                 }
             }

@@ -197,11 +197,14 @@ namespace FENTERIO.ClientSide.ViewModels
                         //提问或回答字段 1：提问 0：回答
                         //问题附件表
                         byte[] bytes = System.IO.File.ReadAllBytes(item.Path);
+                        // The server name is sent, and the local path is put back for a retry.
+                        string localPath = item.Path;
                         // The name is built as
                         // Questions\<yyyyMMdd>\<yyyyMMddHHmmss><GenerateRandomNumber(6)><original
                         // extension>, so only the extension of the local file is kept.
                         item.Path = "Questions" + "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + BeSpeakEditWindowVM.GenerateRandomNumber(6) + System.IO.Path.GetExtension(item.Path);
                         QuestionAttachmentClient.Current.AddQuestionAttachment(item, bytes);
+                        item.Path = localPath;
 
                     }
                 }
