@@ -101,7 +101,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     else
                     {
                         ///验证客户姓名是否为空并更新。
-                        if (this.customer.Name == null)
+                        if (string.IsNullOrEmpty(this.customer.Name))
                         {
                             MessageBox.Show("请输入正确的姓名!", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
                             this.customer.Name = null;
@@ -110,7 +110,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         else
                         {
                             ///验证Email是否为空并更新。
-                            if (this.customer.Email == null)
+                            if (string.IsNullOrEmpty(this.customer.Email))
                             {
                                 MessageBox.Show("请输入正确的Email!", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
                                 this.customer.Email = null;

@@ -189,6 +189,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         private void UpdateEvaluation()
         {
+            string oldEvaluation = Question.Evaluation;
             if (evaluationState == 1)
             {
                 Question.Evaluation = "1";
@@ -210,14 +211,17 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
             }
             // The window is closed only when the update succeeds; on failure it stays open for a
-            // retry.
+            // retry, with the evaluation it had before.
             if (QuestionsClient.Current.UpdateQuestionEvaluation(Question))
             {
                 MessageBox.Show("评价成功！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                 _closeAction.Invoke();
             }
             else
+            {
+                Question.Evaluation = oldEvaluation;
                 MessageBox.Show("评价失败！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+            }
         }
         #endregion
         #region 属性

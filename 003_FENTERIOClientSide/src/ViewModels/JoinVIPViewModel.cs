@@ -153,9 +153,11 @@ namespace FENTERIO.ClientSide.ViewModels
         public static void ChangeEvent(string cuid)
         {
             // im is null while nobody is subscribed. Being static, every subscriber hears changes
-            // from any view model instance.
-            if (im != null)
-                im(cuid);
+            // from any view model instance. It is read once, so a handler removed meanwhile cannot
+            // leave a null to call.
+            VIPChange handler = im;
+            if (handler != null)
+                handler(cuid);
         }
         //   切换vip
         public delegate void VIPChange(string cuid);
