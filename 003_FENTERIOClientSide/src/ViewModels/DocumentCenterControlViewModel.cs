@@ -235,7 +235,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private int docCount;
         private string title;
         private bool titleIsFocused;
-        private List<Document> docList;
+        private List<Document> docList = new List<Document>();
         private ObservableCollection<Document> docListShow;
         private List<Product> proList;
         private List<ProductType> protypelist;
@@ -519,9 +519,9 @@ namespace FENTERIO.ClientSide.ViewModels
                     }
                     else if (DocList1.Count == 0)//搜索失败，重新搜索后查看
                     {
-                        // On an empty result, Yes shows the empty list. No puts the last
+                        // On an empty result, No shows the empty list. Yes puts the last
                         // remembered keyword back into Title and runs the search again with it.
-                        if (MessageBoxResult.Yes == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
+                        if (MessageBoxResult.No == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
                         {
                             DocList = DocList1;
                             DocCount = total;
@@ -558,7 +558,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     }
                     else if (DocList1.Count == 0)//搜索失败，重新搜索后查看
                     {
-                        if (MessageBoxResult.Yes == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
+                        if (MessageBoxResult.No == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
                         {
                             DocList = DocList1;
                             DocCount = total;
@@ -693,8 +693,8 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="pagesize"></param>
         public void PageSizeChanged(int pagesize)
         {
-            // TotalPage uses the PageSize property, not the argument. The argument only sizes the
-            // fetched row range.
+            // The new size is stored, and TotalPage uses it.
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling(DocCount / (PageSize * 1.0)));
             GetDocumentByPaging(pagesize,CurrentPage);
         }

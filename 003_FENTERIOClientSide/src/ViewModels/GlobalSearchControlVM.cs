@@ -397,14 +397,13 @@ namespace FENTERIO.ClientSide.ViewModels
             // The service writes the count field through an out argument, which skips change notification.
             // Assigning through the property raises it.
             this.Count = count;
-            // No results while an earlier keyword is remembered. On No, the remembered keyword is
-            // put back into the shared state and the toolbar box, and Load runs again. If that
-            // keyword also finds nothing, the prompt can appear again. On Yes, the empty result
-            // stays.
+            // No results while an earlier keyword is remembered. On Yes, the remembered keyword is
+            // put back into the shared state and the toolbar box, and Load runs again. On No, the
+            // empty result stays.
             if (this.Count==0 && Common.CommonData.Instance.GlobalSearchControlCode != null)
             {
                 MessageBoxResult result = MessageBox.Show("本次搜索无数据，是否刷新？", "系统提示", MessageBoxButton.YesNo);
-                if (result == MessageBoxResult.No)
+                if (result == MessageBoxResult.Yes)
                 {
                     var mainWindow = Application.Current.MainWindow as MainWindow;
 
@@ -417,10 +416,9 @@ namespace FENTERIO.ClientSide.ViewModels
                     Load();
                 }
             }
-            else
+            else if (this.Count != 0)
             {
-                // The keyword is remembered only when results were found, or when no keyword has
-                // been remembered yet.
+                // The keyword is remembered only when results were found.
                 Common.CommonData.Instance.GlobalSearchControlCode = GlobalSearchInputText;
             }
             // TotalCount holds the number of pages, not the number of results. For example, 31
@@ -674,9 +672,9 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="pagesize"></param>
         public void PageSizeChanged(int pagesize)
         {
-            // The row range uses the pagesize argument, while TotalPage is computed from the
-            // PageSize property.
-            this.TotalPage = System.Convert.ToInt32(Math.Ceiling((double)this.PageCount / (double)this.PageSize));
+            // The new size is stored, and TotalPage is computed from the result count with it.
+            this.PageSize = pagesize;
+            this.TotalPage = System.Convert.ToInt32(Math.Ceiling((double)this.Count / (double)this.PageSize));
             this.GetKonwledgeByPaging(pagesize, this.CurrentPage);
         }
 

@@ -390,9 +390,9 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
                 else if (BeSpeakInfoList1.Count == 0)
                 {
-                    // Yes accepts the empty result and shows an empty grid. No re-runs the query
+                    // No accepts the empty result and shows an empty grid. Yes re-runs the query
                     // with the last stored code and the dates kept in BespeakInfo_pro.
-                    if (MessageBoxResult.Yes == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
+                    if (MessageBoxResult.No == MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo))
                     {
                         this.BeSpeakInfoList = this.BeSpeakInfoList1;
                         this.PageCount = count;
@@ -650,8 +650,9 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="pagesize">每页展示的数据数目</param>
         public void PageSizeChanged(int pagesize)
         {
-            // The total is recalculated from the current PageSize property before the page is
+            // The new size is stored and the total is recalculated from it before the page is
             // fetched.
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling((double)(PageCount / (double)(PageSize))));
             PageChange(pagesize, PageIndex);
         }

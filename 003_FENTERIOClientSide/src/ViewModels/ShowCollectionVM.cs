@@ -262,9 +262,9 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="currentpage"></param>
         private void GetDocumentByPaging(int pagesize, int currentpage)
         {
-            // The query always asks for rows 0 to 999, so the whole list comes back in one call.
-            Collect.StartNum = 0;
-            Collect.EndNum = 999;
+            // 1-based inclusive row range: page 3 at 20 per page asks for rows 41 to 60.
+            Collect.StartNum = (currentpage - 1) * pagesize + 1;
+            Collect.EndNum = currentpage * pagesize;
             // CustomID is only written for a signed-in Customer; otherwise Collect keeps whatever
             // CustomID it already had.
             if (Common.CommonData.Instance.CustomerInfo is Customer)
@@ -297,11 +297,11 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
                 else if (CollectListNew1.Count == 0)
                 {
-                    // Yes shows the empty result. No restores the previous search from Pro_search,
+                    // No shows the empty result. Yes restores the previous search from Pro_search,
                     // queries again and puts its title back in the box. Pro_search is already set
                     // here because the constructor loads with Flag false, which calls
                     // ProSearchTerm first.
-                    if (MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                    if (MessageBox.Show("本次搜索无数据，是否刷新？", "提示", MessageBoxButton.YesNo) == MessageBoxResult.No)
                     {
                         CollectListNew = CollectListNew1;
                         CollectCount = count;
@@ -708,7 +708,8 @@ namespace FENTERIO.ClientSide.ViewModels
         public void PageSizeChanged(int pagesize)
         {
 
-            // TotalPage uses the current CollectCount and PageSize, taken before the reload.
+            // TotalPage uses the current CollectCount and the new PageSize, taken before the reload.
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(CollectCount) / Convert.ToDouble(PageSize)));
             GetDocumentByPaging(pagesize, CurrentPage);
         }

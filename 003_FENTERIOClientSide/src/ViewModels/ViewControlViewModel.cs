@@ -278,8 +278,8 @@ namespace FENTERIO.ClientSide.ViewModels
             GetSearchVideoByPaging(PageSize, CurrentPage, out count);
             if (count == 0)
             {
-                // Answering No restores the previous results. Yes leaves VideoList empty.
-                if (MessageBoxResult.No == MessageBox.Show("本次搜索无数据，是否刷新？", "系统提示", MessageBoxButton.YesNo))
+                // Answering Yes restores the previous results. No leaves VideoList empty.
+                if (MessageBoxResult.Yes == MessageBox.Show("本次搜索无数据，是否刷新？", "系统提示", MessageBoxButton.YesNo))
                 {
                     if (isFirst == false)
                     {
@@ -415,7 +415,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// Field initializers run before the constructor body, so this holds the customer's
         /// ProductID from construction until a search with hits overwrites it.
         /// </summary>
-        string isChange =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID;
+        string isChange =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer)?.ProductID;
         /// <summary>
         /// 查询视频
         /// </summary>
@@ -593,8 +593,8 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="pagesize"></param>
         public void PageSizeChanged(int pagesize)
         {
-            // TotalPage here uses the PageSize property and the count from the previous query. The
-            // pagesize argument is only passed to the fetch and is not stored.
+            // The new size is stored, and TotalPage uses it with the count from the previous query.
+            PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling((double)VideoCount / (double)PageSize));
             int count;
             GetSearchVideoByPaging(pagesize, CurrentPage, out count);
