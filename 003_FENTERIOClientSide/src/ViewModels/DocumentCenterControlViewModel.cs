@@ -528,7 +528,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         }
                         else
                         {
-                            Title = Common.CommonData.Instance.Pro_search_Doc.ToString();
+                            Title = Convert.ToString(Common.CommonData.Instance.Pro_search_Doc);
                             if (Title == null || Title.Trim() == "")
                             {
                                 doc.Key = new string[0];//关键字初始值为空
@@ -565,7 +565,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         }
                         else
                         {
-                            Title = Common.CommonData.Instance.Pro_search_Doc.ToString();
+                            Title = Convert.ToString(Common.CommonData.Instance.Pro_search_Doc);
                             if (Title == null || Title.Trim() == "")
                             {
                                 doc.Key = new string[0];//关键字初始值为空
