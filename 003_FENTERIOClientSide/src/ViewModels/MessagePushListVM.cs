@@ -360,6 +360,10 @@ namespace FENTERIO.ClientSide.ViewModels
 
             if (IsFistList)
             {
+                // This cap applies to the process-wide thread pool. It is refused, and changes
+                // nothing, on a machine with more processors than it allows.
+                ThreadPool.SetMaxThreads(1, 1);
+
                 // Runs here, after the fetch above has filled NewsID, which the cleanup compares
                 // against, and before a message can be opened and recorded as read.
                 ClearNewsCache(null);

@@ -363,13 +363,13 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 ZipToolList = ToolsClient.Current.SelectAllZipTool(ctl, out count);
             }
-            // With no rows, answering No puts the last search text that returned rows back into
-            // Title and fetches the same page again. This repeats for as long as that text also
-            // finds nothing and the user keeps answering No. Answering Yes leaves
+            // With no rows, answering Yes (refresh) puts the last search text that returned rows
+            // back into Title and fetches the same page again. This repeats for as long as that
+            // text also finds nothing and the user keeps answering Yes. Answering No leaves
             // ShowToolCollection as it was and sets the count to 0.
             if (count == 0)
             {
-                if (MessageBoxResult.No == MessageBox.Show("本次搜索无数据，是否刷新？", "系统提示", MessageBoxButton.YesNo))
+                if (MessageBoxResult.Yes == MessageBox.Show("本次搜索无数据，是否刷新？", "系统提示", MessageBoxButton.YesNo))
                 {
 
                     Title = Common.CommonData.Instance.ToolsControlCode;
