@@ -249,9 +249,13 @@ namespace ChatTCPP2PCLIENT
             {
                 try
                 {
-                    // Any receive error stops the loop for good by clearing flag, which also stops
-                    // GetRemoteMSG.
+                    // Any receive error, or a close by the server (zero bytes), stops the loop for
+                    // good by clearing flag, which also stops GetRemoteMSG.
                     serverreaddatalen = priamrySocket.Receive(serverreaddata);
+                    if (serverreaddatalen == 0)
+                    {
+                        flag = false;
+                    }
                 }
                 catch
                 {
@@ -261,92 +265,113 @@ namespace ChatTCPP2PCLIENT
 
                 if (serverreaddatalen > 0)
                 {
-                    serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
-                    // Each receive is decoded on its own, so a message split across reads or two
-                    // messages in one read are not reassembled.
-                    serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
-
-                    if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.heartbeat))
+                    try
                     {
-                        // A push needs three prefix characters plus a 36-character news ID, so
-                        // shorter heartbeat replies carry no news and are skipped.
-                        if (serverdata.Length < 39)
-                        {
-                            continue;
-                        }
+                        serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
+                        // Each receive is decoded on its own, so a message split across reads or two
+                        // messages in one read are not reassembled.
+                        serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
 
-                        if (PushMessageEvent != null)
+                        if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.heartbeat))
                         {
-                            PushMessageEvent(serverdata.Substring(3,36));
-                        }
-                    }
-                    else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.notice))
-                    {
-                        // Characters 3 and 4 hold a two-character code: the user-list code gives
-                        // the whole list, and any other code is passed on as the direction for one
-                        // user.
-                        if (serverdata.Substring(3, 2) == TCPP2P.ChatTCPP2PCONST.users)
-                        {
-                            if (NoticeUsersEvent != null)
+                            // A push needs three prefix characters plus a 36-character news ID, so
+                            // shorter heartbeat replies carry no news and are skipped.
+                            if (serverdata.Length < 39)
                             {
-                                NoticeUsersEvent(serverdata.Substring(5));
+                                continue;
+                            }
+
+                            if (PushMessageEvent != null)
+                            {
+                                PushMessageEvent(serverdata.Substring(3,36));
                             }
                         }
-                        else
+                        else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.notice))
                         {
-                            if (NoticeEvent != null)
+                            // Characters 3 and 4 hold a two-character code: the user-list code gives
+                            // the whole list, and any other code is passed on as the direction for one
+                            // user.
+                            if (serverdata.Substring(3, 2) == TCPP2P.ChatTCPP2PCONST.users)
                             {
-                                NoticeEvent(serverdata.Substring(5), serverdata.Substring(3, 2));
+                                if (NoticeUsersEvent != null)
+                                {
+                                    NoticeUsersEvent(serverdata.Substring(5));
+                                }
+                            }
+                            else
+                            {
+                                if (NoticeEvent != null)
+                                {
+                                    NoticeEvent(serverdata.Substring(5), serverdata.Substring(3, 2));
+                                }
+                            }
+                        }
+                        else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.linkcloseReply))
+                        {
+                            // The remote user ID starts at character 2 here, not 3 as in other
+                            // replies; an unknown ID makes the dictionary lookup throw, and the
+                            // message is passed over.
+                            lock (lockobj)
+                            {
+                                if (messageClientDic[serverdata.Substring(2, 36)].CommClient != null && messageClientDic[serverdata.Substring(2, 36)].CommClient.Connected == true)
+                                {
+                                    messageClientDic[serverdata.Substring(2, 36)].CommClient.GetStream().Close();
+                                    messageClientDic[serverdata.Substring(2, 36)].CommClient.Close();
+                                }
+                                messageClientDic.Remove(serverdata.Substring(2, 36));
+                            }
+                        }
+                        else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.command))
+                        {
+                            if (serverdata.Substring(3, 1) == TCPP2P.ChatTCPP2PCONST.link)
+                            {
+                                //服务器请求tcp连接
+                            }
+                            else if (serverdata.Substring(3, 1) == TCPP2P.ChatTCPP2PCONST.transport)
+                            {
+                                #region 轨迹坐标业务.
+                                // The server asks this client to join a relay: it connects to the
+                                // transport port, answers with the requesting user's ID and stores the
+                                // connection.
+                                TcpClient client = new TcpClient();
+                                client.SendBufferSize = BUFFERSIZE;
+                                client.ReceiveBufferSize = BUFFERSIZE;
+                                client.Connect(new IPEndPoint(IPAddress.Parse(serverip), messagetransport));
+                                NetworkStream stream = client.GetStream();
+
+                                byte[] replymsg = Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.reply + serverdata.Substring(4, 36));
+                                stream.Write(replymsg, 0, replymsg.Length);
+                                stream.Flush();
+
+                                byte[] msgbuf = new byte[1024];
+                                int msgbuflen = stream.Read(msgbuf, 0, 1024);
+                                string submsg = Encoding.Unicode.GetString(msgbuf, 0, msgbuflen);
+
+                                // Add throws if the user already has an entry; the new connection is
+                                // then closed and the message passed over.
+                                lock (lockobj)
+                                {
+                                    try
+                                    {
+                                        messageClientDic.Add(serverdata.Substring(4, 36), new ClientModel() { RemoteUserID = serverdata.Substring(4, 36), CommClient = client, RemotePoint = submsg.Substring(3) });
+                                    }
+                                    catch
+                                    {
+                                        client.Close();
+                                        throw;
+                                    }
+                                }
+
+                                if (LinkedEvent != null)
+                                {
+                                    LinkedEvent(serverdata.Substring(4, 36), client);
+                                }
+                                #endregion
                             }
                         }
                     }
-                    else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.linkcloseReply))
+                    catch
                     {
-                        // The remote user ID starts at character 2 here, not 3 as in other
-                        // replies; an unknown ID makes the dictionary lookup throw.
-                        if (messageClientDic[serverdata.Substring(2, 36)].CommClient != null && messageClientDic[serverdata.Substring(2, 36)].CommClient.Connected == true)
-                        {
-                            messageClientDic[serverdata.Substring(2, 36)].CommClient.GetStream().Close();
-                            messageClientDic[serverdata.Substring(2, 36)].CommClient.Close();
-                        }
-                        messageClientDic.Remove(serverdata.Substring(2, 36));
-                    }
-                    else if (serverdata.StartsWith(TCPP2P.ChatTCPP2PCONST.command))
-                    {
-                        if (serverdata.Substring(3, 1) == TCPP2P.ChatTCPP2PCONST.link)
-                        {
-                            //服务器请求tcp连接
-                        }
-                        else if (serverdata.Substring(3, 1) == TCPP2P.ChatTCPP2PCONST.transport)
-                        {
-                            #region 轨迹坐标业务.
-                            // The server asks this client to join a relay: it connects to the
-                            // transport port, answers with the requesting user's ID and stores the
-                            // connection.
-                            TcpClient client = new TcpClient();
-                            client.SendBufferSize = BUFFERSIZE;
-                            client.ReceiveBufferSize = BUFFERSIZE;
-                            client.Connect(new IPEndPoint(IPAddress.Parse(serverip), messagetransport));
-                            NetworkStream stream = client.GetStream();
-
-                            byte[] replymsg = Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.reply + serverdata.Substring(4, 36));
-                            stream.Write(replymsg, 0, replymsg.Length);
-                            stream.Flush();
-
-                            byte[] msgbuf = new byte[1024];
-                            int msgbuflen = stream.Read(msgbuf, 0, 1024);
-                            string submsg = Encoding.Unicode.GetString(msgbuf, 0, msgbuflen);
-
-                            // Add throws if the user already has an entry, and the throw ends this
-                            // read thread.
-                            messageClientDic.Add(serverdata.Substring(4, 36), new ClientModel() { RemoteUserID = serverdata.Substring(4, 36), CommClient = client, RemotePoint = submsg.Substring(3) });
-
-                            if (LinkedEvent != null)
-                            {
-                                LinkedEvent(serverdata.Substring(4, 36), client);
-                            }
-                            #endregion
-                        }
                     }
 
                 }
@@ -362,9 +387,12 @@ namespace ChatTCPP2PCLIENT
         /// </summary>
         public TcpClient LinkRequest(string userid)
         {
-            if (messageClientDic.Keys.Contains(userid))
+            lock (lockobj)
             {
-                return messageClientDic[userid].CommClient;
+                if (messageClientDic.Keys.Contains(userid))
+                {
+                    return messageClientDic[userid].CommClient;
+                }
             }
             return TransportRequest(userid);
         }
@@ -378,7 +406,10 @@ namespace ChatTCPP2PCLIENT
             try
             {
                 byte[] readbyte = new byte[1024];
-                this.priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.linkclose + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                lock (lockobj)
+                {
+                    this.priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.linkclose + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                }
             }
             catch
             {
@@ -417,11 +448,23 @@ namespace ChatTCPP2PCLIENT
                     if (transportmsg != TCPP2P.ChatTCPP2PCONST.UserOffLine)
                     {
 
-                        messageClientDic.Add(remoteid, new ClientModel() { RemoteUserID = remoteid, CommClient = client, RemotePoint = transportmsg.Substring(3) });
+                        lock (lockobj)
+                        {
+                            try
+                            {
+                                messageClientDic.Add(remoteid, new ClientModel() { RemoteUserID = remoteid, CommClient = client, RemotePoint = transportmsg.Substring(3) });
+                            }
+                            catch
+                            {
+                                client.Close();
+                                throw;
+                            }
+                        }
 
                     }
                     else
                     {
+                        client.Close();
                         client = null;
                     }
                 }
@@ -448,14 +491,14 @@ namespace ChatTCPP2PCLIENT
             {
                 lock (lockobj)
                 {
-                    // Reads are blocking, so one quiet connection holds the lock and stalls every
-                    // other connection in the loop.
+                    // Only a connection with bytes waiting is read, so a quiet one neither blocks
+                    // under the lock nor stalls the others.
                     foreach (string userid in messageClientDic.Keys)
                     {
 
                         try
                         {
-                            if (messageClientDic[userid].CommClient.Connected != true)
+                            if (messageClientDic[userid].CommClient.Connected != true || messageClientDic[userid].CommClient.Available == 0)
                             {
                                 continue;
                             }
@@ -491,16 +534,19 @@ namespace ChatTCPP2PCLIENT
 
         public void SendMSG(string userid, string msg)
         {
-            if (!messageClientDic.Keys.Contains(userid))
+            lock (lockobj)
             {
-                // If the relay request fails no entry is added, and the lookup on the next line
-                // throws KeyNotFoundException.
-                RequestRemotePoint(userid);
+                if (!messageClientDic.Keys.Contains(userid))
+                {
+                    // If the relay request fails no entry is added, and the lookup on the next line
+                    // throws KeyNotFoundException.
+                    RequestRemotePoint(userid);
+                }
+                NetworkStream stream = messageClientDic[userid].CommClient.GetStream();
+                byte[] msgbuf = Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.message + msg);
+                stream.Write(msgbuf, 0, msgbuf.Length);
+                stream.Flush();
             }
-            NetworkStream stream = messageClientDic[userid].CommClient.GetStream();
-            byte[] msgbuf = Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.message + msg);
-            stream.Write(msgbuf, 0, msgbuf.Length);
-            stream.Flush();
         }
 
         public void Close()

@@ -173,8 +173,12 @@ namespace TCPP2PCLIENT
                 try
                 {
                     // Each receive is treated as one whole message, so two messages that arrive
-                    // together are read as one.
+                    // together are read as one. Zero bytes means the server closed the connection.
                     byteread = priamrySocket.Receive(buf);
+                    if (byteread == 0)
+                    {
+                        flag = false;
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -218,21 +222,24 @@ namespace TCPP2PCLIENT
                         }
                         else if (data.StartsWith(ChatTCPP2PCONST.linkcloseReply))
                         {
-                            try
+                            lock (lockobj)
                             {
-                                // User ids are taken as 36 characters starting after the
-                                // two-character reply prefix.
-                                messageClientDic[data.Substring(2, 36)].CommClient.GetStream().Close();
-                                messageClientDic[data.Substring(2, 36)].CommClient.Close();
-                            }
-                            catch (Exception ex)
-                            {
-                                Log("GetServerMSG linkcloseReply", ex.ToString());
-                            }
+                                try
+                                {
+                                    // User ids are taken as 36 characters starting after the
+                                    // two-character reply prefix.
+                                    messageClientDic[data.Substring(2, 36)].CommClient.GetStream().Close();
+                                    messageClientDic[data.Substring(2, 36)].CommClient.Close();
+                                }
+                                catch (Exception ex)
+                                {
+                                    Log("GetServerMSG linkcloseReply", ex.ToString());
+                                }
 
-                            // Removed even when closing the stream threw, so a broken link does
-                            // not stay in the table.
-                            messageClientDic.Remove(data.Substring(2, 36));
+                                // Removed even when closing the stream threw, so a broken link does
+                                // not stay in the table.
+                                messageClientDic.Remove(data.Substring(2, 36));
+                            }
                         }
                         else if (data.StartsWith(ChatTCPP2PCONST.remotecloseReply))
                         {
@@ -274,9 +281,20 @@ namespace TCPP2PCLIENT
 
                                 Log("GetServerMSG", "从" + link.Client.LocalEndPoint.ToString() + "收到" + loadmsg + link.Client.RemoteEndPoint.ToString());
 
-                                // Add throws if a link for this user already exists; the outer
-                                // catch then logs it and the new link is left unused.
-                                messageClientDic.Add(data.Substring(4, 36), new ClientModel { RemoteUserID = data.Substring(4, 36), CommClient = link ,RemotePoint=loadmsg.Substring(3)});
+                                // Add throws if a link for this user already exists; the new link
+                                // is then closed and the outer catch logs it.
+                                lock (lockobj)
+                                {
+                                    try
+                                    {
+                                        messageClientDic.Add(data.Substring(4, 36), new ClientModel { RemoteUserID = data.Substring(4, 36), CommClient = link ,RemotePoint=loadmsg.Substring(3)});
+                                    }
+                                    catch
+                                    {
+                                        link.Close();
+                                        throw;
+                                    }
+                                }
                                 if (LinkedEvent != null)
                                     LinkedEvent(data.Substring(4, 36),link);
                                 #endregion
@@ -294,14 +312,14 @@ namespace TCPP2PCLIENT
 
         public TcpClient  LinkRequest(string userid)
         {
-                if (messageClientDic.Keys.Contains(userid))
+                lock (lockobj)
                 {
-                    return (TcpClient)messageClientDic[userid].CommClient;
+                    if (messageClientDic.Keys.Contains(userid))
+                    {
+                        return (TcpClient)messageClientDic[userid].CommClient;
+                    }
                 }
-                else
-                {
-                    return  TransportRequest(userid);
-                }
+                return  TransportRequest(userid);
            
         }
        public void SendStopMsg(string userid)
@@ -310,7 +328,10 @@ namespace TCPP2PCLIENT
             {
                 // The remote point stored at link time is sent back so the server can name the
                 // relayed pair; an unknown user throws and nothing is sent.
-                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.remoteclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                lock (lockobj)
+                {
+                    priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.remoteclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                }
             }
             catch 
             {
@@ -321,7 +342,10 @@ namespace TCPP2PCLIENT
        {
            try
            {
-               priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.linkclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+               lock (lockobj)
+               {
+                   priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.linkclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+               }
            }
            catch 
            {
@@ -360,10 +384,22 @@ namespace TCPP2PCLIENT
                     // after the first 3 characters is kept as the remote point.
                     if (responsemsg!= ChatTCPP2PCONST.UserOffLine)
                     {
-                        messageClientDic.Add(remoteid, new ClientModel { RemoteUserID = remoteid, CommClient = requestclient,RemotePoint=responsemsg.Substring(3) });
+                        lock (lockobj)
+                        {
+                            try
+                            {
+                                messageClientDic.Add(remoteid, new ClientModel { RemoteUserID = remoteid, CommClient = requestclient,RemotePoint=responsemsg.Substring(3) });
+                            }
+                            catch
+                            {
+                                requestclient.Close();
+                                throw;
+                            }
+                        }
                     }
                     else
                     {
+                        requestclient.Close();
                         requestclient = null;
                     }
                 }
@@ -391,17 +427,17 @@ namespace TCPP2PCLIENT
                 bool ls = false;
                 try
                 {
-                    // The lock is held for the whole pass, and each Read blocks, so one quiet link
-                    // stalls the reading of every other link.
+                    // The lock is held for the whole pass; only a link with bytes waiting is read,
+                    // so a quiet link does not stall the others.
                     Monitor.Enter(lockobj, ref ls);
-                    // Changing the table while this loop runs makes the enumerator throw, which
-                    // ends the whole pass.
+                    // Other threads change the table only under the same lock, so the pass sees
+                    // it whole.
                     foreach (string keyuser in messageClientDic.Keys)
                     {
                         try
                         {
                            	
-                            if (messageClientDic[keyuser].CommClient.Connected)
+                            if (messageClientDic[keyuser].CommClient.Connected && messageClientDic[keyuser].CommClient.Available > 0)
                             {
                                
                                 NetworkStream ns = messageClientDic[keyuser].CommClient.GetStream();
@@ -443,6 +479,8 @@ namespace TCPP2PCLIENT
         public void SendMSG(string userid, string msg)
         {
            
+            lock (lockobj)
+            {
                 // If the relay request fails or the user is offline, the lookup below throws
                 // KeyNotFoundException to the caller.
                 if (!messageClientDic.Keys.Contains(userid))
@@ -455,6 +493,7 @@ namespace TCPP2PCLIENT
                 nsstream.Write(data, 0, data.Length);
                 nsstream.Flush();
                 Log("SendMSG", "发送" + msg + "到" + messageClientDic[userid].CommClient.Client.RemoteEndPoint.ToString());
+            }
           
         }
         public void Close()

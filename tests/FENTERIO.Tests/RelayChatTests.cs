@@ -7,7 +7,9 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace FENTERIO.Tests
@@ -136,6 +138,30 @@ namespace FENTERIO.Tests
             return peer;
         }
 
+        /// <summary>
+        /// Logs a client of either part in to a primary port played by the test instead of the
+        /// relay, and returns the test's end of the connection.
+        /// </summary>
+        private Socket LogInHere(string part, out Peer peer)
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            foreach (string file in new[] { "ChatServerConfig.xml", "ServerConfig.xml" })
+            {
+                File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "<PrimaryPort>\\d+", "<PrimaryPort>" + ((IPEndPoint)server.LocalEndpoint).Port));
+            }
+            Task<Socket> accepted = Task.Run(() => { Socket socket = server.AcceptSocket(); Tell(socket, "NOTUS"); return socket; });
+            peer = LogIn(part);
+            server.Stop();
+            return accepted.Result;
+        }
+
+        private static void Tell(Socket client, string message)
+        {
+            client.Send(Encoding.Unicode.GetBytes(message));
+            Thread.Sleep(100);
+        }
+
         private static void Carries(TcpClient from, TcpClient to, string text)
         {
             byte[] sent = Encoding.Unicode.GetBytes(text), received = new byte[1024];
@@ -202,6 +228,34 @@ namespace FENTERIO.Tests
             Assert.NotSame(there, again);
             Assert.NotNull(second.AwaitLink(first.ID));
             Assert.False(there.Connected || back.Connected);
+        }
+
+        [Theory]
+        [InlineData("001", "CR")]
+        [InlineData("006", "CR")]
+        [InlineData("001", "CMDT")]
+        [InlineData("006", "CMDT")]
+        public void ReadingGoesOnAfterACloseOfAnUnknownLinkOrASecondLinkForOneUser(string part, string command)
+        {
+            Peer peer;
+            Socket server = LogInHere(part, out peer);
+            string other = Guid.NewGuid().ToString();
+            Tell(server, command + other);
+            Tell(server, command + other);
+            Tell(server, "NOTON" + other);
+            peer.Await("ON " + other);
+        }
+
+        [Theory]
+        [InlineData("001")]
+        [InlineData("006")]
+        public void ReadingStopsWhenTheServerClosesTheConnection(string part)
+        {
+            Peer peer;
+            LogInHere(part, out peer).Shutdown(SocketShutdown.Send);
+            object client = (object)peer.Chat ?? peer.Relay;
+            Thread reader = (Thread)client.GetType().GetField("readPriamryThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            Assert.True(reader.Join(Timeout));
         }
 
         [Fact]
