@@ -1,4 +1,4 @@
-// Stand-in for the TCP relay chat server that ChatTCPP2PCLIENT (001) and TCPP2PCLIENT (006) log in
+// Stand-in for the TCP relay chat server that ChatTCPP2PCLIENT and TCPP2PCLIENT log in
 // to and relay their links through; the real server is not part of the project.
 // Usage: mono RelayServer.exe <primary port> <transport port> [<primary port> <transport port> ...]
 // Each port pair has its own user table. Messages are UTF-16 text, one per write, as the clients read them.
@@ -134,7 +134,7 @@ namespace RelayServer
 
         /// <summary>
         /// True when a message ends at i: client messages start with L, H or R, which no user ID
-        /// (hexadecimal) or 001 header (digits) does.
+        /// (hexadecimal) or ChatTCPP2PCLIENT header (digits) does.
         /// </summary>
         private static bool Ends(string data, int i)
         {
@@ -187,7 +187,7 @@ namespace RelayServer
                 string newsID = "";
                 if (!Ends(data, end))
                 {
-                    // 001: a ten-character header "zone length,rights length", zone, rights, news ID.
+                    // ChatTCPP2PCLIENT: a ten-character header "zone length,rights length", zone, rights, news ID.
                     string[] lengths = data.Substring(end, 10).Split(',');
                     end += 10 + int.Parse(lengths[0]) + int.Parse(lengths[1]);
                     newsID = data.Substring(end, 36);

@@ -11,7 +11,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The account jobs, through the 002 clients against the web-service stand-in.
+    /// The account jobs, through the web-service clients against the web-service stand-in.
     /// </summary>
     public class AccountTests : IClassFixture<StandIn>
     {

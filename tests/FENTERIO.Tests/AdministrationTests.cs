@@ -23,7 +23,7 @@ namespace FENTERIO.Tests
 {
     /// <summary>
     /// The jobs of the platform's administration programs (customers, servicers, products, the
-    /// lists they keep), through the 002 clients against the web-service stand-in.
+    /// lists they keep), through the web-service clients against the web-service stand-in.
     /// </summary>
     public class AdministrationTests : IClassFixture<StandIn>
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The chat robot's answers and the stored chat records, through the 002 clients against the
+    /// The chat robot's answers and the stored chat records, through the web-service clients against the
     /// web-service stand-in.
     /// </summary>
     public class ChatRobotTests : IClassFixture<StandIn>

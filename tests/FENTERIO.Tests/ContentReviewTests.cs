@@ -11,7 +11,7 @@ namespace FENTERIO.Tests
 {
     /// <summary>
     /// The platform's upkeep of its content: answers and audits of questions, the review of the
-    /// knowledge, the tools' life, through the 002 clients against the web-service stand-in.
+    /// knowledge, the tools' life, through the web-service clients against the web-service stand-in.
     /// </summary>
     public class ContentReviewTests : IClassFixture<StandIn>
     {

@@ -13,7 +13,7 @@ using Search = FENTERIO.Client.GlobalSearchSrv.GlobalSearch;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The document and video centres, the favourites and the global search, through the 002
+    /// The document and video centres, the favourites and the global search, through the web-service
     /// clients against the web-service stand-in.
     /// </summary>
     public class DocumentCentreTests : IClassFixture<StandIn>

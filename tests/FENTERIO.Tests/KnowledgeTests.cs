@@ -8,7 +8,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// Browsing the knowledge base, through the 002 clients against the web-service stand-in.
+    /// Browsing the knowledge base, through the web-service clients against the web-service stand-in.
     /// </summary>
     public class KnowledgeTests : IClassFixture<StandIn>
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The push-message and message-board jobs, through the 002 clients against the web-service
+    /// The push-message and message-board jobs, through the web-service clients against the web-service
     /// stand-in.
     /// </summary>
     public class MessageTests : IClassFixture<StandIn>

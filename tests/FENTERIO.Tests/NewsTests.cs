@@ -8,7 +8,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The news job, through the 002 clients against the web-service stand-in.
+    /// The news job, through the web-service clients against the web-service stand-in.
     /// </summary>
     public class NewsTests : IClassFixture<StandIn>
     {

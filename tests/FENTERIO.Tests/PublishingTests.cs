@@ -14,7 +14,7 @@ namespace FENTERIO.Tests
 {
     /// <summary>
     /// What the platform's administrators publish: documents, videos, news and pushed messages,
-    /// their review, editing, pictures and counts, through the 002 clients against the
+    /// their review, editing, pictures and counts, through the web-service clients against the
     /// web-service stand-in.
     /// </summary>
     public class PublishingTests : IClassFixture<StandIn>

@@ -11,7 +11,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// Asking, following and rating questions, and the question lists, through the 002 clients
+    /// Asking, following and rating questions, and the question lists, through the web-service clients
     /// against the web-service stand-in.
     /// </summary>
     public class QuestionsTests : IClassFixture<StandIn>

@@ -15,7 +15,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The chat clients (001 and 006) against the relay server stand-in, started on free loopback
+    /// The chat clients (ChatTCPP2PCLIENT and TCPP2PCLIENT) against the relay server stand-in, started on free loopback
     /// ports that the settings files in the working directory name.
     /// </summary>
     [Collection("chat")]

@@ -28,7 +28,7 @@ namespace FENTERIO.Tests
 {
     /// <summary>
     /// The monthly report, the service records, the reports and the other record services, through
-    /// the 002 clients against the web-service stand-in.
+    /// the web-service clients against the web-service stand-in.
     /// </summary>
     public class ReportTests : IClassFixture<StandIn>
     {

@@ -14,7 +14,7 @@ namespace FENTERIO.Tests
 {
     /// <summary>
     /// The service jobs (booking and tracking, hotline and on-site records, customer service, home
-    /// modules), through the 002 clients against the web-service stand-in.
+    /// modules), through the web-service clients against the web-service stand-in.
     /// </summary>
     public class ServiceTests : IClassFixture<StandIn>
     {

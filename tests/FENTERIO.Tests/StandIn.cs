@@ -7,7 +7,7 @@ using System.Net.Sockets;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// Starts the web-service stand-in once, on a free loopback port, and points the 002 clients at
+    /// Starts the web-service stand-in once, on a free loopback port, and points the web-service clients at
     /// it before any of them builds its proxy. Test classes take it as IClassFixture&lt;StandIn&gt;.
     /// </summary>
     public class StandIn

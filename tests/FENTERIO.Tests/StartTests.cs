@@ -17,7 +17,7 @@ namespace FENTERIO.Tests
         [Fact]
         public void TheStartFetchesTheCurrentUpdateListAndTheSQLiteAssembly()
         {
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "003_FENTERIOClientSide", "src", "UpdateList.xml");
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "FENTERIO.ClientSide", "UpdateList.xml");
             string fetched = Path.GetTempFileName();
             new WebClient().DownloadFile(CommonData.Instance.UpdateSeverAddress + "UpdateList.xml", fetched);
             Assert.NotEmpty(new XmlFiles(fetched).GetNodeList("AutoUpdater/Files"));

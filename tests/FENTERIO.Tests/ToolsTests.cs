@@ -9,7 +9,7 @@ using Xunit;
 namespace FENTERIO.Tests
 {
     /// <summary>
-    /// The tools job, through the 002 clients against the web-service stand-in.
+    /// The tools job, through the web-service clients against the web-service stand-in.
     /// </summary>
     public class ToolsTests : IClassFixture<StandIn>
     {
