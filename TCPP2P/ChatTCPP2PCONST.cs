@@ -15,12 +15,12 @@ namespace TCPP2P
         #region 标识协议的类型标识
 
         /// <summary>
-        /// The CLOU d_ SID e_ USE r_ FLAG.
+        /// The cloud side user flag.
         /// </summary>
         public static readonly string cloudSideUserFlag = "S";
 
         /// <summary>
-        /// The CLIEN t_ SID e_ USE r_ FLAG.
+        /// The client side user flag.
         /// </summary>
         public static readonly string clientSideUserFlag = "U";
         #endregion
@@ -73,9 +73,9 @@ namespace TCPP2P
         public static readonly string logout = "LGO";
 
         /// <summary>
-        /// The LINKCOMPLATE.
+        /// The LINKCOMPLETE.
         /// </summary>
-        public static readonly string linkcomplate = "LCP";
+        public static readonly string linkcomplete = "LCP";
 
         /// <summary>
         /// The LINKCLOSE.
@@ -98,7 +98,7 @@ namespace TCPP2P
         public static readonly string onLine = "ON";
 
         /// <summary>
-        /// The OF f_ LINE.
+        /// The OFF LINE.
         /// </summary>
         public static readonly string offLine = "OF";
 
@@ -108,7 +108,7 @@ namespace TCPP2P
         public static readonly string users = "US";
 
         /// <summary>
-        /// The LINKCLOSER eply.
+        /// The LINKCLOSE reply.
         /// </summary>
         public static readonly string linkcloseReply = "CR";
 

@@ -418,7 +418,7 @@ namespace RelayServer
                 }
             }
             // Every reply is answered, with at least three characters, since the client reads it at once.
-            Answer(socket, ChatTCPP2PCONST.linkcomplate + pair.ID);
+            Answer(socket, ChatTCPP2PCONST.linkcomplete + pair.ID);
             if (pair.RequesterSocket == null)
             {
                 socket.Close();
@@ -428,7 +428,7 @@ namespace RelayServer
                 }
                 return;
             }
-            Answer(pair.RequesterSocket, ChatTCPP2PCONST.linkcomplate + pair.ID);
+            Answer(pair.RequesterSocket, ChatTCPP2PCONST.linkcomplete + pair.ID);
             Thread.Sleep(Gap);
             Run(() => Pipe(pair, pair.RequesterSocket, pair.AccepterSocket));
             Run(() => Pipe(pair, pair.AccepterSocket, pair.RequesterSocket));
