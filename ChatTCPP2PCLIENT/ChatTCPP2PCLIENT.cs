@@ -16,9 +16,9 @@ namespace ChatTCPP2PCLIENT
 
         #region 属性.
         private const int BUFFERSIZE = 1048576;
-        private bool flag = true;
+        private bool running = true;
         private string userid;
-        private bool _isConnetced = false;
+        private bool _isConnected = false;
         private string userstatus;
 
         private string _userZone;
@@ -29,20 +29,20 @@ namespace ChatTCPP2PCLIENT
         private int primaryport;
         private int messagetransport;
         private string serverip;
-        private Thread readPriamryThread;
+        private Thread readPrimaryThread;
         private Thread readRemoteThread;
         private System.Threading.Timer HeartBeatTimer;
-        private Socket priamrySocket = null;
+        private Socket primarySocket = null;
         private TcpClient messagingClient;
         public string UserID
         {
             get { return this.userid; }
             set { this.userid = value; }
         }
-        public bool IsConnetced
+        public bool IsConnected
         {
-            get { return this._isConnetced; }
-            set { this._isConnetced = value; }
+            get { return this._isConnected; }
+            set { this._isConnected = value; }
         }
         public string UserStatus
         {
@@ -72,7 +72,7 @@ namespace ChatTCPP2PCLIENT
         private object lockobj = new object();
 
 
-        private IPEndPoint localPriamryEndpoint;
+        private IPEndPoint localPrimaryEndpoint;
 
         private Dictionary<string, ClientModel> messageClientDic;
 
@@ -117,7 +117,7 @@ namespace ChatTCPP2PCLIENT
             {
                 // Waits up to 100 ms on the read thread before each beat; it does not stop the
                 // beat if the thread is still running.
-                readPriamryThread.Join(100);
+                readPrimaryThread.Join(100);
 
                 if (oldnewid != NewsID)
                 {
@@ -135,7 +135,7 @@ namespace ChatTCPP2PCLIENT
                 // ten-character header, zone, rights, then the news ID padded to 36 characters.
                 string pushdata = TCPP2P.ChatTCPP2PCONST.heartbeat + UserStatus + this.UserID + headerstr + UserZone + UserPower + NewsID.PadRight(36, ' ');
 
-                this.priamrySocket.Send(Encoding.Unicode.GetBytes(pushdata));
+                this.primarySocket.Send(Encoding.Unicode.GetBytes(pushdata));
 
                 // The news ID is sent once and then cleared, so later beats carry 36 spaces until
                 // NewsID is set again.
@@ -143,7 +143,7 @@ namespace ChatTCPP2PCLIENT
             }
             catch (Exception)
             {
-                this.IsConnetced = false;
+                this.IsConnected = false;
             }
         }
 
@@ -164,17 +164,17 @@ namespace ChatTCPP2PCLIENT
             messageClientDic = new Dictionary<string, ClientModel>();
 
             //Client模块监听端口通过本身win30s自动随机分配.
-            localPriamryEndpoint = new IPEndPoint(IPAddress.Any, 0);
+            localPrimaryEndpoint = new IPEndPoint(IPAddress.Any, 0);
             // Binding to port 0 lets the system pick a free local port for the connection to the
             // server.
-            priamrySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            priamrySocket.Bind(localPriamryEndpoint);
+            primarySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            primarySocket.Bind(localPrimaryEndpoint);
 
             IPEndPoint localendpoint = new IPEndPoint(IPAddress.Any, 0);
             messagingClient = new TcpClient(localendpoint);
 
 
-            readPriamryThread = new Thread(this.GetServerMSG);
+            readPrimaryThread = new Thread(this.GetServerMSG);
 
             //设置二十秒后，自动开启心跳包回应函数.
             HeartBeatTimer = new System.Threading.Timer(this.HeartBeat, null, 20000, 30000);
@@ -190,7 +190,7 @@ namespace ChatTCPP2PCLIENT
             {
                 // The socket must connect before the login is sent and before the read thread
                 // starts; a failed connect leaves the thread unstarted.
-                priamrySocket.Connect(new IPEndPoint(IPAddress.Parse(serverip), primaryport));
+                primarySocket.Connect(new IPEndPoint(IPAddress.Parse(serverip), primaryport));
 
                 if (UserZone == null)
                 {
@@ -211,23 +211,23 @@ namespace ChatTCPP2PCLIENT
 
 
                 string pushdata = TCPP2P.ChatTCPP2PCONST.login + UserStatus + this.UserID + headerstr + UserZone + UserPower + NewsID.PadRight(36, ' ');
-                priamrySocket.Send(Encoding.Unicode.GetBytes(pushdata));
+                primarySocket.Send(Encoding.Unicode.GetBytes(pushdata));
 
                 // A Thread can be started only once, so a second LinkServer call after success
                 // fails at this point.
-                readPriamryThread.Start();
+                readPrimaryThread.Start();
 
-                IsConnetced = true;
+                IsConnected = true;
             }
             catch (SocketException)
             {
                 errorstr = "服务器连接失败！";
-                IsConnetced = false;
+                IsConnected = false;
             }
             catch (ThreadStartException)
             {
                 errorstr = "服务器连接失败！";
-                IsConnetced = false;
+                IsConnected = false;
             }
             return errorstr;
         }
@@ -243,23 +243,23 @@ namespace ChatTCPP2PCLIENT
             int serverreaddatalen = 0;
             string serverdata = "";
 
-            priamrySocket.Blocking = true;
+            primarySocket.Blocking = true;
 
-            while (flag)
+            while (running)
             {
                 try
                 {
                     // Any receive error, or a close by the server (zero bytes), stops the loop for
-                    // good by clearing flag, which also stops GetRemoteMSG.
-                    serverreaddatalen = priamrySocket.Receive(serverreaddata);
+                    // good by clearing running, which also stops GetRemoteMSG.
+                    serverreaddatalen = primarySocket.Receive(serverreaddata);
                     if (serverreaddatalen == 0)
                     {
-                        flag = false;
+                        running = false;
                     }
                 }
                 catch
                 {
-                    flag = false;
+                    running = false;
                     serverreaddatalen = 0;
                 }
 
@@ -267,7 +267,6 @@ namespace ChatTCPP2PCLIENT
                 {
                     try
                     {
-                        serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
                         // Each receive is decoded on its own, so a message split across reads or two
                         // messages in one read are not reassembled.
                         serverdata = Encoding.Unicode.GetString(serverreaddata, 0, serverreaddatalen);
@@ -329,7 +328,7 @@ namespace ChatTCPP2PCLIENT
                             }
                             else if (serverdata.Substring(3, 1) == TCPP2P.ChatTCPP2PCONST.transport)
                             {
-                                #region 轨迹坐标业务.
+                                #region 中转连接.
                                 // The server asks this client to join a relay: it connects to the
                                 // transport port, answers with the requesting user's ID and stores the
                                 // connection.
@@ -405,10 +404,9 @@ namespace ChatTCPP2PCLIENT
         {
             try
             {
-                byte[] readbyte = new byte[1024];
                 lock (lockobj)
                 {
-                    this.priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.linkclose + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                    this.primarySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.linkclose + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
                 }
             }
             catch
@@ -418,7 +416,7 @@ namespace ChatTCPP2PCLIENT
         }
         #endregion
 
-        #region 轨迹坐标业务部分
+        #region 中转连接部分
         private TcpClient TransportRequest(string remoteid)
         {
             try
@@ -487,7 +485,7 @@ namespace ChatTCPP2PCLIENT
             byte[] msgbuf = new byte[BUFFERSIZE];
             int msgbuflen = 0;
             string submsg = "";
-            while (flag)
+            while (running)
             {
                 lock (lockobj)
                 {
@@ -551,17 +549,17 @@ namespace ChatTCPP2PCLIENT
 
         public void Close()
         {
-            if (priamrySocket.Connected)
+            if (primarySocket.Connected)
             {
                 // The logout is sent before the disconnect; both run only while the primary socket
                 // is still connected.
-                priamrySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.logout + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid));
-                priamrySocket.Disconnect(false);
-                flag = false;
-                if (readPriamryThread != null)
+                primarySocket.Send(Encoding.Unicode.GetBytes(TCPP2P.ChatTCPP2PCONST.logout + TCPP2P.ChatTCPP2PCONST.clientSideUserFlag + userid));
+                primarySocket.Disconnect(false);
+                running = false;
+                if (readPrimaryThread != null)
                 {
 
-                    readPriamryThread.Abort();
+                    readPrimaryThread.Abort();
                 }
                 if (readRemoteThread != null)
                 {

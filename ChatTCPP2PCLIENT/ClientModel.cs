@@ -8,7 +8,7 @@ namespace ChatTCPP2PCLIENT
     /// </summary>
     public class ClientModel
     {
-        private string userID;
+        private string _remoteUserID;
 
         private TcpClient _commClient;
 
@@ -16,8 +16,8 @@ namespace ChatTCPP2PCLIENT
 
         public string RemoteUserID
         {
-            get { return userID; }
-            set { userID = value; }
+            get { return _remoteUserID; }
+            set { _remoteUserID = value; }
         }
 
         public TcpClient CommClient
