@@ -26,8 +26,8 @@ namespace TCPP2PCLIENT
             {
                 // Waits at most 100 ms on the reader thread before sending; if the login has
                 // failed, this send throws and the error is only logged.
-                readPriamryThread.Join(100);
-                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.heartbeat));
+                readPrimaryThread.Join(100);
+                primarySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.heartbeat));
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace TCPP2PCLIENT
         /// <summary>
         /// Cleared by a receive failure or by Close; both reader loops stop once it is false.
         /// </summary>
-        private bool flag = true;
+        private bool running = true;
 
         private object lockobj = new object();
 
@@ -53,7 +53,7 @@ namespace TCPP2PCLIENT
         Common.Logger log ;
 
         private object locklogobj ;
-        private bool loger = true;
+        private bool logging = true;
         #endregion
 
         private string userid;
@@ -66,17 +66,17 @@ namespace TCPP2PCLIENT
 
         string serverip;
 
-        Thread readPriamryThread;
+        Thread readPrimaryThread;
 
         Thread readRemoteThread;
 
         System.Threading.Timer HeartBeatTimer;
 
-        Socket priamrySocket;
+        Socket primarySocket;
 
         TcpClient messagingClient;
 
-        IPEndPoint localPriamryEndpoint;
+        IPEndPoint localPrimaryEndpoint;
 
         Dictionary<string, ClientModel> messageClientDic;
 
@@ -98,18 +98,18 @@ namespace TCPP2PCLIENT
             messageClientDic = new Dictionary<string, ClientModel>();
 
             //本地连接地址
-            localPriamryEndpoint = new IPEndPoint(IPAddress.Any, 0);
+            localPrimaryEndpoint = new IPEndPoint(IPAddress.Any, 0);
 
-            priamrySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            primarySocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             // Binding to port 0 lets the system pick a free local port before the connect.
-            priamrySocket.Bind(localPriamryEndpoint);
+            primarySocket.Bind(localPrimaryEndpoint);
 
             IPEndPoint localTransportEndpoint = new IPEndPoint(IPAddress.Any, 0);
             // This client is created but nothing shown here connects or reads it.
             messagingClient = new TcpClient(localTransportEndpoint);
 
-            readPriamryThread = new Thread(new ThreadStart(GetServerMSG));
+            readPrimaryThread = new Thread(new ThreadStart(GetServerMSG));
 
             // The first heartbeat fires after 20 s, then every 30 s, whether or not the login has
             // happened.
@@ -128,13 +128,13 @@ namespace TCPP2PCLIENT
             {
                 // The login text is the status followed by the user id with no separator, so the
                 // server must know the length of the status.
-                priamrySocket.Connect(new IPEndPoint(IPAddress.Parse(serverip), primaryport));
+                primarySocket.Connect(new IPEndPoint(IPAddress.Parse(serverip), primaryport));
                 //report userinfo
-                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.login + UserStatus + userid));
+                primarySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.login + UserStatus + userid));
 
                 // Starting the thread a second time throws ThreadStartException, so LinkServer can
                 // only succeed once per instance.
-                readPriamryThread.Start();
+                readPrimaryThread.Start();
             }
             catch (SocketException)
             {
@@ -167,22 +167,22 @@ namespace TCPP2PCLIENT
             byte[] buf = new byte[1024];
             int byteread = 0;
             string data = "";           
-            priamrySocket.Blocking = true;
-            while (flag )
+            primarySocket.Blocking = true;
+            while (running )
             {
                 try
                 {
                     // Each receive is treated as one whole message, so two messages that arrive
                     // together are read as one. Zero bytes means the server closed the connection.
-                    byteread = priamrySocket.Receive(buf);
+                    byteread = primarySocket.Receive(buf);
                     if (byteread == 0)
                     {
-                        flag = false;
+                        running = false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    flag = false;
+                    running = false;
                     byteread = 0;
                     Log("GetServerMSG", ex.ToString());
                     
@@ -195,7 +195,7 @@ namespace TCPP2PCLIENT
                         data = Encoding.Unicode.GetString(buf, 0, byteread);
                         // Heartbeat echoes are skipped before logging or dispatch.
                         if(!data.StartsWith(ChatTCPP2PCONST.heartbeat)){
-                              Log("GetServerMSG", "收到" + data + "来自" + priamrySocket.RemoteEndPoint.ToString());
+                              Log("GetServerMSG", "收到" + data + "来自" + primarySocket.RemoteEndPoint.ToString());
                         }
                         else
                         {
@@ -267,9 +267,9 @@ namespace TCPP2PCLIENT
                                 NetworkStream linkStream = link.GetStream();
                                 // Echoes the 36-character requester id back on the transport port
                                 // so the server can pair this socket with the request.
-                                byte[] b = Encoding.Unicode.GetBytes(ChatTCPP2PCONST.reply + data.Substring(4,36));
+                                byte[] replymsg = Encoding.Unicode.GetBytes(ChatTCPP2PCONST.reply + data.Substring(4,36));
                                 
-                                linkStream.Write(b, 0, b.Length);
+                                linkStream.Write(replymsg, 0, replymsg.Length);
                                 linkStream.Flush();
                                 Log("GetServerMSG", "从" + link.Client.LocalEndPoint.ToString() + "发送" + ChatTCPP2PCONST.reply  +data.Substring(4, 36) + "到" + link.Client.RemoteEndPoint.ToString());
 
@@ -316,7 +316,7 @@ namespace TCPP2PCLIENT
                 {
                     if (messageClientDic.Keys.Contains(userid))
                     {
-                        return (TcpClient)messageClientDic[userid].CommClient;
+                        return messageClientDic[userid].CommClient;
                     }
                 }
                 return  TransportRequest(userid);
@@ -330,7 +330,7 @@ namespace TCPP2PCLIENT
                 // relayed pair; an unknown user throws and nothing is sent.
                 lock (lockobj)
                 {
-                    priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.remoteclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                    primarySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.remoteclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
                 }
             }
             catch 
@@ -344,7 +344,7 @@ namespace TCPP2PCLIENT
            {
                lock (lockobj)
                {
-                   priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.linkclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
+                   primarySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.linkclose + ChatTCPP2PCONST.clientSideUserFlag + userid + messageClientDic[userid].RemotePoint));
                }
            }
            catch 
@@ -421,15 +421,15 @@ namespace TCPP2PCLIENT
             int byteread = 0;
             string data = "";
 
-            while (flag)
+            while (running)
             {
                
-                bool ls = false;
+                bool lockTaken = false;
                 try
                 {
                     // The lock is held for the whole pass; only a link with bytes waiting is read,
                     // so a quiet link does not stall the others.
-                    Monitor.Enter(lockobj, ref ls);
+                    Monitor.Enter(lockobj, ref lockTaken);
                     // Other threads change the table only under the same lock, so the pass sees
                     // it whole.
                     foreach (string keyuser in messageClientDic.Keys)
@@ -464,7 +464,7 @@ namespace TCPP2PCLIENT
                 }
                 finally
                 {
-                    if (ls) Monitor.Exit(lockobj);
+                    if (lockTaken) Monitor.Exit(lockobj);
                 }
                 
                 // The pause keeps the loop from spinning when no link is connected.
@@ -498,37 +498,37 @@ namespace TCPP2PCLIENT
         }
         public void Close()
         {
-            if (priamrySocket.Connected)
+            if (primarySocket.Connected)
             {
-                priamrySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.logout + ChatTCPP2PCONST.clientSideUserFlag + userid));
-                // The flag is cleared only after the disconnect, so the reader sees the receive
+                primarySocket.Send(Encoding.Unicode.GetBytes(ChatTCPP2PCONST.logout + ChatTCPP2PCONST.clientSideUserFlag + userid));
+                // The running is cleared only after the disconnect, so the reader sees the receive
                 // fail and logs it before stopping.
-                priamrySocket.Disconnect(false);
-                flag = false;
+                primarySocket.Disconnect(false);
+                running = false;
                 // Abort stops reader threads that may be blocked in Receive; this only runs while
                 // the main socket is still connected.
-                if (readPriamryThread != null) readPriamryThread.Abort();
+                if (readPrimaryThread != null) readPrimaryThread.Abort();
                 if (readRemoteThread != null) readRemoteThread.Abort();
             }
         }
 
         
 
-        private void Log(string func, string ex)
+        private void Log(string func, string text)
         {
-            bool ls = false;
+            bool lockTaken = false;
             // Logging runs under a lock because both reader threads and callers write to the same
             // logger.
-            if(loger)
+            if(logging)
             {
                 try
 	            {
-                    Monitor.Enter(locklogobj, ref ls);
-                       log.LogWrite(Common.Logger.LogLevel.Error, func, ex);
+                    Monitor.Enter(locklogobj, ref lockTaken);
+                       log.LogWrite(Common.Logger.LogLevel.Error, func, text);
 	            }
 	            finally
 	            {
-                   if (ls) Monitor.Exit(locklogobj);
+                   if (lockTaken) Monitor.Exit(locklogobj);
 	            }  
             }
         }

@@ -7,7 +7,7 @@ namespace TCPP2PCLIENT
     public partial class TCPP2PCLIENT
     {
 
-        #region  Delgeagte
+        #region  Delegate
  
         /// <summary>
         /// Raised after the server asks this client to open a relayed link, once the link is

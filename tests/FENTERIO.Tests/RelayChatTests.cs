@@ -254,7 +254,7 @@ namespace FENTERIO.Tests
             Peer peer;
             LogInHere(part, out peer).Shutdown(SocketShutdown.Send);
             object client = (object)peer.Chat ?? peer.Relay;
-            Thread reader = (Thread)client.GetType().GetField("readPriamryThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            Thread reader = (Thread)client.GetType().GetField("readPrimaryThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
             Assert.True(reader.Join(Timeout));
         }
 
