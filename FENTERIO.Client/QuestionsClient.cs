@@ -48,8 +48,7 @@ namespace FENTERIO.Client
             // Most calls pass CommonData.Instance.MyToken, so the caller must be signed in before
             // calling. The token is read on every call rather than cached, so a refreshed token
             // takes effect straight away.
-            bool bl = qsrv.AddQuestion(q, CommonData.Instance.MyToken);
-            return bl;
+            return qsrv.AddQuestion(q, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// 新增咨询记录明细表
@@ -59,8 +58,7 @@ namespace FENTERIO.Client
         public bool InsertQuestionDetail(QuestionDetail qd)
         {
            
-            bool bl = qsrv.InsertQuestionDetail(qd, CommonData.Instance.MyToken);
-            return bl;
+            return qsrv.InsertQuestionDetail(qd, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// 删除咨询记录
@@ -70,8 +68,7 @@ namespace FENTERIO.Client
         public bool DeleteQuestion(Question q)
         {
             
-            bool bl = qsrv.DeleteQuestion(q, CommonData.Instance.MyToken);
-            return bl;
+            return qsrv.DeleteQuestion(q, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// 审核不通过
@@ -82,8 +79,7 @@ namespace FENTERIO.Client
         {
             // The audit time and date come back from the service as strings, filled in by the
             // server rather than the client.
-            bool bl = qsrv.AnthenQuestionFailure(qd, CommonData.Instance.MyToken, out AuditTime, out AuditDate);
-            return bl;
+            return qsrv.AnthenQuestionFailure(qd, CommonData.Instance.MyToken, out AuditTime, out AuditDate);
         }
         /// <summary>
         /// 回复问题
@@ -92,8 +88,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool UpdateQuestionAnswer(QuestionDetail qd, out string AnswerTime, out string AnswerDate)
         {
-            bool bl = qsrv.UpdateQuestionAnswer(qd, CommonData.Instance.MyToken, out AnswerTime, out AnswerDate);
-            return bl;
+            return qsrv.UpdateQuestionAnswer(qd, CommonData.Instance.MyToken, out AnswerTime, out AnswerDate);
         }
         /// <summary>
         /// 审核通过
@@ -102,8 +97,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool UpdateQuestionAudit(QuestionDetail qd, out string AuditTime, out string AuditDate)
         {
-            bool bl = qsrv.UpdateQuestionAudit(qd, CommonData.Instance.MyToken, out AuditTime, out AuditDate);
-            return bl;
+            return qsrv.UpdateQuestionAudit(qd, CommonData.Instance.MyToken, out AuditTime, out AuditDate);
         }
         /// <summary>
         /// 客户评价
@@ -112,8 +106,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool UpdateQuestionEvaluation(Question q)
         {
-            bool bl = qsrv.UpdateQuestionEvaluation(q, CommonData.Instance.MyToken);
-            return bl;
+            return qsrv.UpdateQuestionEvaluation(q, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// 阅读次数+1
@@ -124,8 +117,7 @@ namespace FENTERIO.Client
         {
             // The updated record comes back through question, so the caller can show the new
             // reading count without a second fetch.
-            bool bl = qsrv.UpdateQuestionReadingTimes(q, CommonData.Instance.MyToken, out question);
-            return bl;
+            return qsrv.UpdateQuestionReadingTimes(q, CommonData.Instance.MyToken, out question);
         }
         /// <summary>
         /// 添加收藏记录
@@ -134,8 +126,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool UpdateQuestionCollectionTimes(Question q, out Question question)
         {
-            bool bl = qsrv.UpdateQuestionCollectionTimes(q, CommonData.Instance.MyToken, out question);
-            return bl;
+            return qsrv.UpdateQuestionCollectionTimes(q, CommonData.Instance.MyToken, out question);
         }
         /// <summary>
         /// 取消收藏（屏蔽)
@@ -145,8 +136,7 @@ namespace FENTERIO.Client
         public bool CutQuestionCollectionTimes(Question q)
         {
             // Unlike the add side, this call sends no token.
-            bool bl = qsrv.CutQuestionCollectionTimes(q);
-            return bl;
+            return qsrv.CutQuestionCollectionTimes(q);
         }
         /// <summary>
         /// 获取全部的咨询
