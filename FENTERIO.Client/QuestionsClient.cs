@@ -220,7 +220,7 @@ namespace FENTERIO.Client
         /// 获取最近两个月没有回复的咨询记录-回复阈值提醒
         /// </summary>
         /// <returns></returns>
-        public List<Question> GetNoAnserNewQuestion()
+        public List<Question> GetNoAnswerNewQuestion()
         {
             return new List<Question>(qsrv.GetNoAnswerNewQuestion(CommonData.Instance.MyToken));
         }

@@ -37,13 +37,13 @@ namespace FENTERIO.Tests
             string time, date;
             int count;
             Assert.False(QuestionsClient.Current.UpdateQuestionAudit(audit, out time, out date));
-            Assert.Contains(QuestionsClient.Current.GetNoAnserNewQuestion(), x => x.QusestionID == q.QusestionID);
+            Assert.Contains(QuestionsClient.Current.GetNoAnswerNewQuestion(), x => x.QusestionID == q.QusestionID);
 
             Assert.True(QuestionsClient.Current.UpdateQuestionAnswer(new QuestionDetail { ID = audit.ID, Answer = "先记账", Solver = "客服" }, out time, out date));
             Assert.NotNull(date);
             Assert.Contains(QuestionsClient.Current.GetReviewQuestion(), x => x.QusestionID == q.QusestionID);
             Assert.Single(QuestionsClient.Current.GetReviewQuestionPaging(words, out count));
-            Assert.DoesNotContain(QuestionsClient.Current.GetNoAnserNewQuestion(), x => x.QusestionID == q.QusestionID);
+            Assert.DoesNotContain(QuestionsClient.Current.GetNoAnswerNewQuestion(), x => x.QusestionID == q.QusestionID);
 
             // A failed answer leaves the review and stays hidden: the question waits for another.
             Assert.True(QuestionsClient.Current.AnthenQuestionFailure(audit, out time, out date));
@@ -51,7 +51,7 @@ namespace FENTERIO.Tests
             Assert.Single(QuestionsClient.Current.GetWaitQuestionAll(words, out count));
             Assert.Empty(QuestionsClient.Current.GetResolvedQuestionAll(words, out count));
             Assert.NotEqual("2", QuestionsClient.Current.GetQuestionById(q).AuthenState);
-            Assert.Contains(QuestionsClient.Current.GetNoAnserNewQuestion(), x => x.QusestionID == q.QusestionID);
+            Assert.Contains(QuestionsClient.Current.GetNoAnswerNewQuestion(), x => x.QusestionID == q.QusestionID);
 
             Assert.True(QuestionsClient.Current.UpdateQuestionAnswer(new QuestionDetail { ID = audit.ID, Answer = "先审核凭证再记账", Solver = "客服" }, out time, out date));
             Assert.True(QuestionsClient.Current.UpdateQuestionAudit(audit, out time, out date));
