@@ -42,14 +42,12 @@ namespace FENTERIO.Client
             // The service array is copied into a new list, so callers may change it freely. A null
             // array from the service throws ArgumentNullException here instead of giving an empty
             // list.
-            List<ReportTableSrv.CustomerQuestion> cq=new List<CustomerQuestion>(rtsrv.GetAllCustomerQuestion());
-            return cq;
+            return new List<CustomerQuestion>(rtsrv.GetAllCustomerQuestion());
         }
         //通过客户查询信息
         public List<ReportTableSrv.CustomerQuestion> GetTheCustomerQuestion(ReportTableSrv.CustomerQuestion cq)
         {
-            List<ReportTableSrv.CustomerQuestion> cqs = new List<CustomerQuestion>(rtsrv.GetTheCustomerQuestion(cq));
-            return cqs;
+            return new List<CustomerQuestion>(rtsrv.GetTheCustomerQuestion(cq));
         }
         //通过客户查询信息  分页
         public List<ReportTableSrv.CustomerQuestion> GetTheCustomerQuestionPaging(ReportTableSrv.CustomerQuestion cq, out int count)
@@ -62,8 +60,7 @@ namespace FENTERIO.Client
         /// </summary>
         public List<ReportTableSrv.ProductQuestion> GetAllProductQuestion()
         {
-            List<ReportTableSrv.ProductQuestion> pq = new List<ReportTableSrv.ProductQuestion>(rtsrv.GetAllProductQuestion());
-            return pq;
+            return new List<ReportTableSrv.ProductQuestion>(rtsrv.GetAllProductQuestion());
         }
 
         /// <summary>
@@ -71,46 +68,40 @@ namespace FENTERIO.Client
         /// </summary>
         public List<ReportTableSrv.QuestionsReport> GetAllQuestionsReport()
         {
-            List<ReportTableSrv.QuestionsReport> rr = new List<ReportTableSrv.QuestionsReport>(rtsrv.GetAllQuestionsReport());
-            return rr;
+            return new List<ReportTableSrv.QuestionsReport>(rtsrv.GetAllQuestionsReport());
         }
         /// <summary>
         /// 问题统计查找
         /// </summary>
         public List<ReportTableSrv.QuestionsReport> GetTheQuestionsReport(ReportTableSrv.QuestionsReport qr)
         {
-            List<ReportTableSrv.QuestionsReport> rr = new List<ReportTableSrv.QuestionsReport>(rtsrv.GetTheQuestionsReport(qr));
-            return rr;
+            return new List<ReportTableSrv.QuestionsReport>(rtsrv.GetTheQuestionsReport(qr));
         }
         /// <summary>
         /// 发布统计
         /// </summary>
         public List<ReportTableSrv.ReleaseReport> GetAllReleaseReport()
         {
-            List<ReportTableSrv.ReleaseReport> rr = new List<ReportTableSrv.ReleaseReport>(rtsrv.GetAllReleaseReport());
-            return rr;
+            return new List<ReportTableSrv.ReleaseReport>(rtsrv.GetAllReleaseReport());
         }
         /// <summary>
         /// 产品发布统计
         /// </summary>
         public List<ReportTableSrv.ProductReleaseReport> GetAllProductReleaseReport()
         {
-            List<ReportTableSrv.ProductReleaseReport> r = new List<ReportTableSrv.ProductReleaseReport>(rtsrv.GetAllProductReleaseReport());
-            return r;
+            return new List<ReportTableSrv.ProductReleaseReport>(rtsrv.GetAllProductReleaseReport());
         }
         /// <summary>
         /// 客户信息统计
         /// </summary>
         public List<ReportTableSrv.CustomerInfoReport> GetAllCustomerInfoReport()
         {
-            List<ReportTableSrv.CustomerInfoReport> cr = new List<ReportTableSrv.CustomerInfoReport>(rtsrv.GetAllCustomerInfoReport());
-            return cr;
+            return new List<ReportTableSrv.CustomerInfoReport>(rtsrv.GetAllCustomerInfoReport());
         }
 
         public List<ReportTableSrv.CustomerInfoReport> GetTheCustomerInfoReport(ReportTableSrv.CustomerInfoReport cr)
         {
-            List<ReportTableSrv.CustomerInfoReport> crs=new List<CustomerInfoReport>(rtsrv.GetTheCustomerInfoReport(cr));
-            return crs;
+            return new List<CustomerInfoReport>(rtsrv.GetTheCustomerInfoReport(cr));
         }
         /// <summary>
         /// 远程协助客户统计
