@@ -72,59 +72,35 @@ namespace FENTERIO.Client
 
         public List<Customer> GetOnLineCustomer()
         {
-            Customer[] c = null;
-
-            c = csrv.GetOnLineCustomer(CommonData.Instance.MyToken);
-
             // The List constructor throws if the service returns a null array, so an empty result
             // must arrive as an empty array.
-            return new List<Customer>(c);
+            return new List<Customer>(csrv.GetOnLineCustomer(CommonData.Instance.MyToken));
         }
 
         public List<Customer> GetAllCustomer()
         {
-            Customer[] c = null;
-
-            c = csrv.GetAllCustomer(CommonData.Instance.MyToken);
-
-            return new List<Customer>(c);
+            return new List<Customer>(csrv.GetAllCustomer(CommonData.Instance.MyToken));
         }
 
         public List<Customer> GetTheCustomer(Customer c)
         {
-            Customer[] c2 = null;
-
-            c2 = csrv.GetTheCustomer(c, CommonData.Instance.MyToken);
-
-            return new List<Customer>(c2);
+            return new List<Customer>(csrv.GetTheCustomer(c, CommonData.Instance.MyToken));
         }
 
         public List<Customer> CustomerFindPassword(Customer c)
         {
-            Customer[] c2 = null;
-
-            c2 = csrv.CustomerFindPassword(c, CommonData.Instance.MyToken);
-
-            return new List<Customer>(c2);
+            return new List<Customer>(csrv.CustomerFindPassword(c, CommonData.Instance.MyToken));
         }
 
         //验证登录，输入  username或者Email，Password
         public List<Customer> CustomerChecking(Customer c)
         {
-            Customer[] c2 = null;
-
-            c2 = csrv.CustomerChecking(c, CommonData.Instance.MyToken);
-
-            return new List<Customer>(c2);
+            return new List<Customer>(csrv.CustomerChecking(c, CommonData.Instance.MyToken));
         }
 
         public List<Customer> CheckCustomerUsername(Customer c)
         {
-            Customer[] c2 = null;
-
-            c2 = csrv.CheckCustomerUsername(c, CommonData.Instance.MyToken);
-
-            return new List<Customer>(c2);
+            return new List<Customer>(csrv.CheckCustomerUsername(c, CommonData.Instance.MyToken));
         }
 
         public Customer GetCustomerByCustomerID(Customer c)
@@ -150,11 +126,7 @@ namespace FENTERIO.Client
 
         public List<Customer> SelectCustomerByName(Customer c)
         {
-            Customer[] c2 = null;
-
-            c2 = csrv.SelectCustomerByName(c, CommonData.Instance.MyToken);
-
-            return new List<Customer>(c2);
+            return new List<Customer>(csrv.SelectCustomerByName(c, CommonData.Instance.MyToken));
         }
 
         System.DateTime dt = new System.DateTime();
