@@ -18,7 +18,7 @@ namespace FENTERIO.Client
 
         private static RecordClient _recordClient;
         /// <summary>
-        /// The constructor is public, so callers can bypass _RecordClient, and each new instance
+        /// The constructor is public, so callers can bypass Current, and each new instance
         /// resets the shared proxy.
         /// </summary>
         public RecordClient()
@@ -26,7 +26,7 @@ namespace FENTERIO.Client
             srv = new FENTERIO.Client.RecordSrv.RecordSrv();
             CommonFunction.SetBaseWebReference(srv);
         }
-        public static RecordClient _RecordClient
+        public static RecordClient Current
         {
             get
             {

@@ -13,16 +13,16 @@ namespace FENTERIO.Client
             Common.CommonFunction.SetBaseWebReference(srv);
         }
 
-        private static WXAssistActivityClient _recordClient = null;
+        private static WXAssistActivityClient _wxAssistActivityClient = null;
 
-        public static WXAssistActivityClient _RecordClient
+        public static WXAssistActivityClient Current
         {
             get
             {
                 // Created on first access and reused afterwards.
-                if (_recordClient == null)
-                    _recordClient = new WXAssistActivityClient();
-                return _recordClient;
+                if (_wxAssistActivityClient == null)
+                    _wxAssistActivityClient = new WXAssistActivityClient();
+                return _wxAssistActivityClient;
             }
         }
 

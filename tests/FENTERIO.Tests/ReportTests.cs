@@ -222,11 +222,11 @@ namespace FENTERIO.Tests
         [Fact]
         public void CustomerPrizeIsAcceptedAndNoted()
         {
-            List<Record> own = RecordClient._RecordClient.GetTheRecord(new Record { R_CustomerID = "1" });
+            List<Record> own = RecordClient.Current.GetTheRecord(new Record { R_CustomerID = "1" });
             Assert.Equal(2, own.Count);
-            Assert.True(RecordClient._RecordClient.AcceptThePrize(own[0].R_GuID));
-            Assert.True(RecordClient._RecordClient.UpdateRecordNote(new Record { R_GuID = own[1].R_GuID, R_Note = "已寄出" }));
-            own = RecordClient._RecordClient.GetTheRecord(new Record { R_CustomerID = "1" });
+            Assert.True(RecordClient.Current.AcceptThePrize(own[0].R_GuID));
+            Assert.True(RecordClient.Current.UpdateRecordNote(new Record { R_GuID = own[1].R_GuID, R_Note = "已寄出" }));
+            own = RecordClient.Current.GetTheRecord(new Record { R_CustomerID = "1" });
             Assert.Equal("1", own[0].R_IsReceive);
             Assert.Equal("已寄出", own[1].R_Note);
         }
@@ -303,10 +303,10 @@ namespace FENTERIO.Tests
         [Fact]
         public void AssistPrizeIsAccepted()
         {
-            List<WXAssistPerson> waiting = WXAssistActivityClient._RecordClient.GetTheWXAssistPerson(new WXAssistPerson { P_IsReceive = "0" });
+            List<WXAssistPerson> waiting = WXAssistActivityClient.Current.GetTheWXAssistPerson(new WXAssistPerson { P_IsReceive = "0" });
             string id = waiting[0].P_GuID;
-            Assert.True(WXAssistActivityClient._RecordClient.AcceptThePrize(new List<string> { id }));
-            WXAssistPerson accepted = Assert.Single(WXAssistActivityClient._RecordClient.GetTheWXAssistPerson(new WXAssistPerson { P_IsReceive = "1" }));
+            Assert.True(WXAssistActivityClient.Current.AcceptThePrize(new List<string> { id }));
+            WXAssistPerson accepted = Assert.Single(WXAssistActivityClient.Current.GetTheWXAssistPerson(new WXAssistPerson { P_IsReceive = "1" }));
             Assert.Equal(id, accepted.P_GuID);
             Assert.NotNull(accepted.P_ReceiveDateTime);
         }
