@@ -14,7 +14,7 @@ namespace FENTERIO.Client
     public class NewsClient
     {
         //Web Service 对象
-        private static NewsSrv.NewsSrv nrstv;
+        private static NewsSrv.NewsSrv nsrv;
 
 
         //基于单态
@@ -27,9 +27,9 @@ namespace FENTERIO.Client
         {
             // The static proxy is rebuilt whenever an instance is created; the constructor is
             // private, so Current is the only way in.
-            nrstv = new NewsSrv.NewsSrv();
+            nsrv = new NewsSrv.NewsSrv();
             // The base reference is set up before any caller can reach the proxy through Current.
-            CommonFunction.SetBaseWebReference(nrstv);
+            CommonFunction.SetBaseWebReference(nsrv);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace FENTERIO.Client
         {
             // Every write call attaches the signed-in user's token read at call time, so a token
             // change takes effect on the next call without rebuilding the client.
-            return nrstv.AddText(n, CommonData.Instance.MyToken);
+            return nsrv.AddText(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool ModiText(News n)
         {
-            return nrstv.ModiText(n, CommonData.Instance.MyToken);
+            return nsrv.ModiText(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool DeleText(News n)
         {
-            return nrstv.DeleText(n, CommonData.Instance.MyToken);
+            return nsrv.DeleText(n, CommonData.Instance.MyToken);
  
         }
 
@@ -92,7 +92,7 @@ namespace FENTERIO.Client
         {
             // Approving with the duplicate check and approving without it (below) are separate
             // service operations; the method names alone do not tell which is which.
-            return nrstv.AnthenNewsSuccess(n, CommonData.Instance.MyToken);
+            return nsrv.AnthenNewsSuccess(n, CommonData.Instance.MyToken);
         }
 
 
@@ -103,7 +103,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool AnthenNewsFailure(News n)
         {
-            return nrstv.AnthenNewsFailure(n, CommonData.Instance.MyToken);
+            return nsrv.AnthenNewsFailure(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace FENTERIO.Client
         {
             // The returned array is copied into a new list, so the List constructor throws if the
             // service returns null rather than an empty array.
-            return new List<News>(nrstv.GetReviewNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetReviewNews(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllTextNews()
         {
-            return new List<News>(nrstv.GetAllTextNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllTextNews(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllIndexTextNews()
         {
-            return new List<News>(nrstv.GetAllIndexTextNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllIndexTextNews(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllLastTextNews()
         {
-            return new List<News>(nrstv.GetAllLastTextNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllLastTextNews(CommonData.Instance.MyToken));
         }
 
 
@@ -151,7 +151,7 @@ namespace FENTERIO.Client
         ///<returns></returns>
         public List<News> GetAllProductTextNews()
         {
-            return new List<News>(nrstv.GetAllProductTextNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllProductTextNews(CommonData.Instance.MyToken));
         }
         /// <summary>
         /// 获得所有文字新闻无图片技术所有资讯
@@ -159,7 +159,7 @@ namespace FENTERIO.Client
         ///<returns></returns>
         public List<News> GetAlltechnologyTextNews()
         {
-            return new List<News>(nrstv.GetAlltechnologyTextNews(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAlltechnologyTextNews(CommonData.Instance.MyToken));
         }
         /// <summary>
         /// 更新最新信息阅读次数
@@ -168,7 +168,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool UpdateNewsForReadTime(News n)
         {
-            return nrstv.UpdateNewsForReadTime(n, CommonData.Instance.MyToken);
+            return nsrv.UpdateNewsForReadTime(n, CommonData.Instance.MyToken);
         }
 
 
@@ -182,7 +182,7 @@ namespace FENTERIO.Client
         {
             // Paging sends no token, unlike the list calls; count receives the total from the
             // service, and ToList throws if the page array is null.
-            return nrstv.GetNewsPaging(n, out count).ToList();
+            return nsrv.GetNewsPaging(n, out count).ToList();
         }
         /// <summary>
         /// 获得一条新闻信息
@@ -192,7 +192,7 @@ namespace FENTERIO.Client
         public News GetNewByID(News n)
         {
             // This lookup also runs without the user token.
-            return nrstv.GetNewByID(n);
+            return nsrv.GetNewByID(n);
 
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool AddPic(News n)
         {
-            return nrstv.AddPic(n, CommonData.Instance.MyToken);
+            return nsrv.AddPic(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool ModiPic(News n)
         {
-            return nrstv.ModiPic(n, CommonData.Instance.MyToken);
+            return nsrv.ModiPic(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool DelePic(News n)
         {
-            return nrstv.DelePic(n, CommonData.Instance.MyToken);
+            return nsrv.DelePic(n, CommonData.Instance.MyToken);
 
         }
 
@@ -232,7 +232,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllPic()
         {
-            return new List<News>(nrstv.GetAllPic(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllPic(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllIndexPic()
         {
-            return new List<News>(nrstv.GetAllIndexPic(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllIndexPic(CommonData.Instance.MyToken));
         }
 
 
@@ -251,7 +251,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<News> GetAllNewsPic()
         {
-            return new List<News>(nrstv.GetAllNewsPic(CommonData.Instance.MyToken));
+            return new List<News>(nsrv.GetAllNewsPic(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace FENTERIO.Client
         {
             // The service returns the reordered set, which replaces what the caller shows; the
             // whole array goes in a single call.
-            return new List<News>(nrstv.siteChangeUp(n, CommonData.Instance.MyToken));
+            return new List<News>(nsrv.siteChangeUp(n, CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace FENTERIO.Client
         public List<News> siteChangeDown(News[] n)
         {
             // Moving down mirrors moving up: the full array in, the reordered list out.
-            return new List<News>(nrstv.siteChangeDown(n, CommonData.Instance.MyToken));
+            return new List<News>(nsrv.siteChangeDown(n, CommonData.Instance.MyToken));
         }
 
 

@@ -15,7 +15,7 @@ namespace FENTERIO.Client
         /// Set only in the private constructor, which only Current calls, so this proxy is built
         /// once unless _QuestionAttachmentclient is reset.
         /// </summary>
-        private static QuestionAttachmentSrv.QuestionAttachmentSrv qastv = null;
+        private static QuestionAttachmentSrv.QuestionAttachmentSrv qasrv = null;
         private static QuestionAttachmentClient _QuestionAttachmentclient;
         /// <summary>
         /// Private, so Current is the only way to get an instance. The proxy gets its base web
@@ -23,8 +23,8 @@ namespace FENTERIO.Client
         /// </summary>
         private QuestionAttachmentClient()
         {
-            qastv = new FENTERIO.Client.QuestionAttachmentSrv.QuestionAttachmentSrv();
-            CommonFunction.SetBaseWebReference(qastv);
+            qasrv = new FENTERIO.Client.QuestionAttachmentSrv.QuestionAttachmentSrv();
+            CommonFunction.SetBaseWebReference(qasrv);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace FENTERIO.Client
         {
             // The whole file is sent in one request, so its size is limited by what the service
             // accepts in a single message.
-            return qastv.AddQuestionAttachment(q,f);
+            return qasrv.AddQuestionAttachment(q,f);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace FENTERIO.Client
         public List<QuestionAttachment> SelectQuestionAttachment(QuestionAttachment q)
         {
             // ToList throws ArgumentNullException on a null service result.
-            return qastv.SelectQuestionAttachment(q).ToList();
+            return qasrv.SelectQuestionAttachment(q).ToList();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace FENTERIO.Client
         /// <param name="f">附件文件内容</param>
         public bool AddBeSpeakAttachment(BeSpeakAttachment b,Byte[] f)
         {
-            return qastv.AddBeSpeakAttachment(b,f);
+            return qasrv.AddBeSpeakAttachment(b,f);
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace FENTERIO.Client
         /// <returns>问题附件实体集</returns>
         public List<BeSpeakAttachment> SelectBeSpeakAttachment(BeSpeakAttachment b)
         {
-            return qastv.SelectBeSpeakAttachment(b).ToList();
+            return qasrv.SelectBeSpeakAttachment(b).ToList();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace FENTERIO.Client
         public byte[] DownLoads(string path)
         {
             // path is passed to the service unchanged. The client does not check it or map it.
-            return qastv.DownLoads(path);
+            return qasrv.DownLoads(path);
         }
         #endregion
     }

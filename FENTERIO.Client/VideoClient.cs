@@ -14,13 +14,13 @@ namespace FENTERIO.Client
         /// Static, so it is shared by the one instance that Current creates; the constructor
         /// assigns it.
         /// </summary>
-        private static VideoSrv.VideoSrv vstv;
+        private static VideoSrv.VideoSrv vsrv;
 
         private static VideoClient _videoClient;
         private VideoClient()
         {
-            vstv = new VideoSrv.VideoSrv();
-            Common.CommonFunction.SetBaseWebReference(vstv);
+            vsrv = new VideoSrv.VideoSrv();
+            Common.CommonFunction.SetBaseWebReference(vsrv);
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace FENTERIO.Client
         /// </summary>
         public bool AddVideo(Video v, byte[] f)
         {
-            return vstv.AddVideo(v, f, CommonData.Instance.MyToken);
+            return vsrv.AddVideo(v, f, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// The videolength argument goes to the service with this part; how the parts are put
@@ -53,27 +53,27 @@ namespace FENTERIO.Client
         /// </summary>
         public bool AddPartVideo(Video v, byte[] f, long videolength)
         {
-            return vstv.AddPartVideo(v, f, videolength, CommonData.Instance.MyToken);
+            return vsrv.AddPartVideo(v, f, videolength, CommonData.Instance.MyToken);
         }
         public bool ModiVideo(Video v)
         {
-            return vstv.ModiVideo(v, CommonData.Instance.MyToken);
+            return vsrv.ModiVideo(v, CommonData.Instance.MyToken);
         }
         public bool AnthenVideoSuccess(Video v)
         {
-            return vstv.AnthenVideoSuccess(v, CommonData.Instance.MyToken);
+            return vsrv.AnthenVideoSuccess(v, CommonData.Instance.MyToken);
         }
         public bool AnthenVideoFailure(Video v)
         {
-            return vstv.AnthenVideoFailure(v, CommonData.Instance.MyToken);
+            return vsrv.AnthenVideoFailure(v, CommonData.Instance.MyToken);
         }
         public bool UpdateVideoPlayTimes(Video v)
         {
-            return vstv.UpdateVideoPlayTimes(v, CommonData.Instance.MyToken);
+            return vsrv.UpdateVideoPlayTimes(v, CommonData.Instance.MyToken);
         }
         public bool UpdateVideoCollectionTimes(Video v)
         {
-            return vstv.UpdateVideoCollectionTimes(v, CommonData.Instance.MyToken);
+            return vsrv.UpdateVideoCollectionTimes(v, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// The video is identified by its ID string alone. The call returns the service's result
@@ -81,7 +81,7 @@ namespace FENTERIO.Client
         /// </summary>
         public bool DeleVideo(string VideoID)
         {
-            return vstv.DeleVideo(VideoID, CommonData.Instance.MyToken);
+            return vsrv.DeleVideo(VideoID, CommonData.Instance.MyToken);
         }
         /// <summary>
         /// The proxy returns an array, which is copied into a new List so callers can add to or
@@ -89,59 +89,59 @@ namespace FENTERIO.Client
         /// </summary>
         public List<Video> GetAllVideo()
         {
-            return new List<Video>(vstv.GetAllVideo(CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetAllVideo(CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByID(Video v)
         {
-            return new List<Video>(vstv.GetVideoByID(v, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByID(v, CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByProductId(string productID)
         {
-            return new List<Video>(vstv.GetVideoByProductId(productID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByProductId(productID, CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByProductIdY(string productID)
         {
-            return new List<Video>(vstv.GetVideoByProductIdY(productID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByProductIdY(productID, CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByPublisher(string publisherID)
         {
-            return new List<Video>(vstv.GetVideoByPublisher(publisherID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByPublisher(publisherID, CommonData.Instance.MyToken));
         }
         public List<Video> GetReviewVideo()
         {
-            return new List<Video>(vstv.GetReviewVideo(CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetReviewVideo(CommonData.Instance.MyToken));
         }
         public int GetAllVideoCount()
         {
-            return vstv.GetAllVideoCount(CommonData.Instance.MyToken);
+            return vsrv.GetAllVideoCount(CommonData.Instance.MyToken);
         }
         public int GetVideoSearchCount(Video v)
         {
-            return vstv.GetVideoSearchCount(v,CommonData.Instance.MyToken);
+            return vsrv.GetVideoSearchCount(v,CommonData.Instance.MyToken);
         }
         public List<Video> GetTopVideo()
         {
-            return new List<Video>(vstv.GetTopVideo(CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetTopVideo(CommonData.Instance.MyToken));
         }
         public List<Video> GetTopVideoByProductID(string ProductID)
         {
-            return new List<Video>(vstv.GetTopVideoByProductID(ProductID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetTopVideoByProductID(ProductID, CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByName(Video v)
         {
-            return new List<Video>(vstv.GetVideoByName(v,CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByName(v,CommonData.Instance.MyToken));
         }
         public List<Video> GetTheVideo(Video v)
         {
-            return new List<Video>(vstv.GetTheVideo(v, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetTheVideo(v, CommonData.Instance.MyToken));
         }
         public List<Video> GetCollectVideo(string customerId)
         {
-            return new List<Video>(vstv.GetCollectVideo(customerId,CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetCollectVideo(customerId,CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByProTypeID(string ProTypeID)
         {
-            return new List<Video>(vstv.GetVideoByProTypeID(ProTypeID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByProTypeID(ProTypeID, CommonData.Instance.MyToken));
         }
         /// <summary>
         /// Unlike the other queries, this overload sends no session token; the total count comes
@@ -149,26 +149,26 @@ namespace FENTERIO.Client
         /// </summary>
         public List<Video> GetVideoByProTypeID(Video v, out int count)
         {
-            return new List<Video>(vstv.GetVideoByProTypeIDHasNum(v,out count));
+            return new List<Video>(vsrv.GetVideoByProTypeIDHasNum(v,out count));
         }
         public List<Video> GetVideoByProTypeIDAll(string ProTypeID)
         {
-            return new List<Video>(vstv.GetVideoByProTypeIDAll(ProTypeID, CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByProTypeIDAll(ProTypeID, CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByPaging(Video v)
         {
-            return new List<Video>(vstv.GetVideoByPaging(v,CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByPaging(v,CommonData.Instance.MyToken));
         }
         public List<Video> GetVideoByNamePage(Video v)
         {
-            return new List<Video>(vstv.GetVideoByNamePage(v,CommonData.Instance.MyToken));
+            return new List<Video>(vsrv.GetVideoByNamePage(v,CommonData.Instance.MyToken));
         }
         /// <summary>
         /// This call also sends no token.
         /// </summary>
         public Video GetTheVideoByID(string ID)
         {
-            return vstv.GetTheVideoByID(ID);
+            return vsrv.GetTheVideoByID(ID);
         }
         /// <summary>
         /// Reads the current favourite count from the service and writes back one less, never below
@@ -179,7 +179,7 @@ namespace FENTERIO.Client
             // Fetching the count again avoids relying on a possibly stale CollectionTimes in v.
             // The read and write are two separate calls, so concurrent changes between them can be
             // lost.
-            Video w = vstv.GetCollectTimeByVideoID(v);
+            Video w = vsrv.GetCollectTimeByVideoID(v);
             // Throws if the service returns null for w.
             int time = w.CollectionTimes - 1;
             if (time > 0)
@@ -188,7 +188,7 @@ namespace FENTERIO.Client
             }
             else
                 v.CollectionTimes = 0;
-            return vstv.CutVideoCollectionTimes(v, CommonData.Instance.MyToken);
+            return vsrv.CutVideoCollectionTimes(v, CommonData.Instance.MyToken);
         }
     }
 }
