@@ -9,12 +9,12 @@ namespace FENTERIO.Client
         /// <summary>
         /// Static proxy shared by the single instance returned from Current.
         /// </summary>
-        private static MessageBoxSrv.MessageBoxSrv nrstv;
+        private static MessageBoxSrv.MessageBoxSrv mbsrv;
         private static MessageBoxClient _MessageBoxClient;
         private MessageBoxClient()
         {
-            nrstv = new MessageBoxSrv.MessageBoxSrv();
-            CommonFunction.SetBaseWebReference(nrstv);
+            mbsrv = new MessageBoxSrv.MessageBoxSrv();
+            CommonFunction.SetBaseWebReference(mbsrv);
         }
         public static MessageBoxClient Current
         {
@@ -36,7 +36,7 @@ namespace FENTERIO.Client
         public bool AddText(MessageBoxs n)
         {
             // Text and picture writes and approvals all send the current session token.
-            return nrstv.AddText(n, CommonData.Instance.MyToken);
+            return mbsrv.AddText(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool ModiText(MessageBoxs n)
         {
-            return nrstv.ModiText(n, CommonData.Instance.MyToken);
+            return mbsrv.ModiText(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool DeleText(MessageBoxs n)
         {
-            return nrstv.DeleText(n, CommonData.Instance.MyToken);
+            return mbsrv.DeleText(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace FENTERIO.Client
         public bool AnthenMessageBoxSuccess(MessageBoxs n)
         {
             // Approves the notice; the service alone decides whether the given state allows it.
-            return nrstv.AnthenMessageBoxSuccess(n, CommonData.Instance.MyToken);
+            return mbsrv.AnthenMessageBoxSuccess(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool AnthenMessageBoxFailure(MessageBoxs n)
         {
-            return nrstv.AnthenMessageBoxFailure(n, CommonData.Instance.MyToken);
+            return mbsrv.AnthenMessageBoxFailure(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetReviewMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetReviewMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetReviewMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllTextMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetAllTextMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllTextMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllIndexTextMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetAllIndexTextMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllIndexTextMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllLastTextMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetAllLastTextMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllLastTextMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllProductTextMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetAllProductTextMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllProductTextMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAlltechnologyTextMessageBox()
         {
-            return new List<MessageBoxs>(nrstv.GetAlltechnologyTextMessageBox(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAlltechnologyTextMessageBox(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace FENTERIO.Client
         public bool UpdateMessageBoxForReadTime(MessageBoxs n)
         {
             // Updates the notice's read-time state and returns the service's success flag.
-            return nrstv.UpdateMessageBoxForReadTime(n, CommonData.Instance.MyToken);
+            return mbsrv.UpdateMessageBoxForReadTime(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace FENTERIO.Client
         {
             // Looked up by the ID inside n and sent without a token, unlike the other calls in
             // this class.
-            return nrstv.GetMessageBoxByID(n);
+            return mbsrv.GetMessageBoxByID(n);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool AddPic(MessageBoxs n)
         {
-            return nrstv.AddPic(n, CommonData.Instance.MyToken);
+            return mbsrv.AddPic(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool ModiPic(MessageBoxs n)
         {
-            return nrstv.ModiPic(n, CommonData.Instance.MyToken);
+            return mbsrv.ModiPic(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public bool DelePic(MessageBoxs n)
         {
-            return nrstv.DelePic(n, CommonData.Instance.MyToken);
+            return mbsrv.DelePic(n, CommonData.Instance.MyToken);
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllPic()
         {
-            return new List<MessageBoxs>(nrstv.GetAllPic(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllPic(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllIndexPic()
         {
-            return new List<MessageBoxs>(nrstv.GetAllIndexPic(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllIndexPic(CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace FENTERIO.Client
         /// <returns></returns>
         public List<MessageBoxs> GetAllMessageBoxPic()
         {
-            return new List<MessageBoxs>(nrstv.GetAllMessageBoxPic(CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.GetAllMessageBoxPic(CommonData.Instance.MyToken));
         }
         /// <summary>
         /// 批量修改listsort增加
@@ -221,7 +221,7 @@ namespace FENTERIO.Client
         {
             // Sends the whole batch at once and returns the list the service sends back after
             // adjusting listsort.
-            return new List<MessageBoxs>(nrstv.siteChangeUp(n, CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.siteChangeUp(n, CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace FENTERIO.Client
         public List<MessageBoxs> siteChangeDown(MessageBoxs[] n)
         {
             // Mirror of siteChangeUp that lowers listsort.
-            return new List<MessageBoxs>(nrstv.siteChangeDown(n, CommonData.Instance.MyToken));
+            return new List<MessageBoxs>(mbsrv.siteChangeDown(n, CommonData.Instance.MyToken));
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace FENTERIO.Client
         {
             // Filter by the pictype field of me; no token is sent, and a null result throws in the
             // List constructor.
-            return new List<MessageBoxs>(nrstv.GetMessageBoxListByMessageBox(me));
+            return new List<MessageBoxs>(mbsrv.GetMessageBoxListByMessageBox(me));
         }
     }
 }
