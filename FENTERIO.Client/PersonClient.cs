@@ -32,14 +32,14 @@ namespace FENTERIO.Client
             }
         }
 
-        #region Dictionary
+        #region 添加
         public bool AddPerSon(PerSon p)
         {
             return psrv.AddPerSon(p);
         }
         #endregion
 
-        #region IDictionary
+        #region 查询
         /// <summary>
         /// 查询所有
         /// </summary>
