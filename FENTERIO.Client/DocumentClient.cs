@@ -302,9 +302,9 @@ namespace FENTERIO.Client
             // The current count is read back from the service rather than trusted from d.
             Document de = dsrv.GetCollectTimeByID(d);
             // Decrements and clamps at zero: a stored count of 3 becomes 2, while 1 or 0 become 0.
-            int nu = de.CollectionTimes - 1;
-            if (nu > 0)
-                d.CollectionTimes = nu;
+            int times = de.CollectionTimes - 1;
+            if (times > 0)
+                d.CollectionTimes = times;
             else
                 d.CollectionTimes = 0;
             // The read and the write are two separate calls, so a concurrent change between them
