@@ -59,21 +59,21 @@ namespace FENTERIO.Client
         /// null if the call fails or fewer than three arrays come back, so callers must check for
         /// null.
         /// </summary>
-        public List<object>[] GetCollect(string CustiomerId)
+        public List<object>[] GetCollect(string CustomerId)
         {
             object[][] o = null;
-            List<object>[] o2 = null;
+            List<object>[] lists = null;
             try
             {
-                o = csrv.GetCollect(CustiomerId, CommonData.Instance.MyToken);
-                // Any exception here, including a null or short result, is swallowed and leaves o2
-                // null.
-                o2 = new List<object>[] { new List<object>(o[0]), new List<object>(o[1]), new List<object>(o[2]) };
+                o = csrv.GetCollect(CustomerId, CommonData.Instance.MyToken);
+                // Any exception here, including a null or short result, is swallowed and leaves
+                // lists null.
+                lists = new List<object>[] { new List<object>(o[0]), new List<object>(o[1]), new List<object>(o[2]) };
             }
             catch (Exception)
             {
             }
-            return o2;
+            return lists;
         }
     }
 }
