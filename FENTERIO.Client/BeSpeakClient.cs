@@ -71,12 +71,12 @@ namespace FENTERIO.Client
        //1完成查看最新预约数据
         public List<BeSpeakSrv.BeSpeak> GetNewBeSpeak()
         {
-            // Step 1 of two: read the newest appointments, then pass one to UpdataBeSpeakAreRead
+            // Step 1 of two: read the newest appointments, then pass one to UpdateBeSpeakAreRead
             // to mark it as read.
             return bsrv.GetNewBeSpeak().ToList();
         }
         //2更新预约数据中的最近一条数据的阅读标识和浏览时间
-        public void UpdataBeSpeakAreRead(BeSpeakSrv.BeSpeak b)
+        public void UpdateBeSpeakAreRead(BeSpeakSrv.BeSpeak b)
         {
             // Calls UpdateBeSpeakAreRead on the proxy; this wrapper gives nothing back to the
             // caller.

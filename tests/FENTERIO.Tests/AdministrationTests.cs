@@ -225,7 +225,7 @@ namespace FENTERIO.Tests
             BeSpeak stored = BeSpeakClient.Current.GetTheServeStateInfoByID(b.ID);
             Assert.Equal(b.ID, Assert.Single(BeSpeakClient.Current.SelectBeSpeak(new BeSpeak { EarlierCode = stored.EarlierCode })).ID);
             Assert.Equal(b.ID, BeSpeakClient.Current.GetNewBeSpeak()[0].ID);
-            BeSpeakClient.Current.UpdataBeSpeakAreRead(stored);
+            BeSpeakClient.Current.UpdateBeSpeakAreRead(stored);
             Assert.DoesNotContain(BeSpeakClient.Current.GetNewBeSpeak(), x => x.ID == b.ID);
 
             b.CompanyID = Guid.NewGuid().ToString();
