@@ -84,12 +84,12 @@ namespace FENTERIO.ClientSide.ViewModels
                 this.RaisePropertyChanged("PageCount");
             }
         }
-        private List<Page1> pageEach;
-        private List<Page1> showPage;
+        private List<PageLink> pageEach;
+        private List<PageLink> showPage;
         /// <summary>
         /// 要显示的页
         /// </summary>
-        public List<Page1> PageEach
+        public List<PageLink> PageEach
         {
             get { return pageEach; }
             set
@@ -101,7 +101,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 每次展示的页
         /// </summary>
-        public List<Page1> ShowPage
+        public List<PageLink> ShowPage
         {
             get { return showPage; }
             set
@@ -427,12 +427,12 @@ namespace FENTERIO.ClientSide.ViewModels
             this.TotalCount = Convert.ToInt32(Math.Ceiling((double)this.Count / (double)this.PageSize));
 
             //分页
-            this.PageEach = new List<Page1>();
+            this.PageEach = new List<PageLink>();
             for (int i = 1; i <= TotalCount; i++)
             {
-                Page1 page = new Page1()
+                PageLink page = new PageLink()
                 {
-                    Name1 = i.ToString()
+                    Name = i.ToString()
                 };
 
                 this.PageEach.Add(page);
@@ -710,7 +710,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="name"></param>
         private void PageOpen(string name)
         {
-            // name is a link's Name1 text, which Load builds from an int. The clicked link is
+            // name is a link's Name text, which Load builds from an int. The clicked link is
             // already in the shown group, so CanCurrentPage is not changed.
             int i = Convert.ToInt32(name);
             this.CurrentPage = i;

@@ -30,9 +30,9 @@ namespace FENTERIO.ClientSide.ViewModels
         /// ID.
         /// </summary>
         public static List<NewsReader<HotLine, HolineWindow>> hotNews = new List<NewsReader<HotLine, HolineWindow>>();
-        public class Page1
+        public class PageLink
         {
-            public string Name1 { get; set; }
+            public string Name { get; set; }
         }
 
         private List<HotLine> hotlineSerList;
@@ -170,17 +170,17 @@ namespace FENTERIO.ClientSide.ViewModels
             // records at size 10 give 3 pages, and 0 records give 0 pages with an empty number
             // strip.
             TotalPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(PageCount) / PageSize));
-            PageEach = new List<Page1>();
+            PageEach = new List<PageLink>();
             for (int index = 1; index <= TotalPage; index++)
             {
-                Page1 page1 = new Page1();
-                page1.Name1 = index.ToString();
-                PageEach.Add(page1);
+                PageLink page = new PageLink();
+                page.Name = index.ToString();
+                PageEach.Add(page);
             }
             // The number strip shows five pages per group, and CanCurrentPage is the 1-based
             // group. Page p is in group ceil(p/5). For example, page 12 is in group 3, which shows
             // pages 11 to 15.
-            ShowPage = PageEach.Take<Page1>(5).ToList();
+            ShowPage = PageEach.Take<PageLink>(5).ToList();
             if (ShowHotlineServiceListing == null)
             {
                 ShowHotlineServiceListing = new ObservableCollection<HotLine>();
@@ -205,7 +205,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private int pageSize;
 
         private bool isFirst = true;
-        public List<Page1> PageEach { 
+        public List<PageLink> PageEach { 
             get 
             {
                 return pageEach;
@@ -216,7 +216,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 RaisePropertyChanged("PageEach") ;
             }
         }
-        public List<Page1> ShowPage
+        public List<PageLink> ShowPage
         { 
             get
             {
@@ -229,8 +229,8 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        private List<Page1> pageEach;
-        private List<Page1> showPage;
+        private List<PageLink> pageEach;
+        private List<PageLink> showPage;
         public int ListPageCount
         {
             get
@@ -359,7 +359,7 @@ namespace FENTERIO.ClientSide.ViewModels
         //页面显示
         private void PageOpen(string name)
         {
-            // This expects a page-number string like the ones generated for Page1.Name1.
+            // This expects a page-number string like the ones generated for PageLink.Name.
             // Non-numeric text throws.
             int index = Convert.ToInt32(name);
             PageIndex = index;

@@ -154,8 +154,8 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        private List<Page1> pageEach;
-        public List<Page1> PageEach
+        private List<PageLink> pageEach;
+        public List<PageLink> PageEach
         {
             get { return pageEach; }
             set
@@ -166,8 +166,8 @@ namespace FENTERIO.ClientSide.ViewModels
         }
 
 
-        private List<Page1> showPage;
-        public List<Page1> ShowPage
+        private List<PageLink> showPage;
+        public List<PageLink> ShowPage
         {
             get { return showPage; }
             set
@@ -177,16 +177,16 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
         /// <summary>
-        /// Label for one page button. Name1 holds the page number as text, and PageOpen parses it
+        /// Label for one page button. Name holds the page number as text, and PageOpen parses it
         /// back with Convert.ToInt32.
         /// </summary>
-        public class Page1
+        public class PageLink
         {
-            private string name1;
-            public string Name1
+            private string name;
+            public string Name
             {
-                get { return name1; }
-                set { name1 = value; }
+                get { return name; }
+                set { name = value; }
             }
         }
 
@@ -320,11 +320,11 @@ namespace FENTERIO.ClientSide.ViewModels
             // buttons show.
             TotalPage = Convert.ToInt32(Math.Ceiling((double)PageCount / (double)PageSize));
             //每页
-            PageEach = new List<Page1>();
+            PageEach = new List<PageLink>();
             for (int i = 1; i <= TotalPage; i++)
             {
-                Page1 page1 = new Page1 { Name1 = i.ToString() };
-                PageEach.Add(page1);
+                PageLink page = new PageLink { Name = i.ToString() };
+                PageEach.Add(page);
             }
             //每次加载5页
             ShowPage = PageEach.Take(5).ToList();
@@ -348,11 +348,11 @@ namespace FENTERIO.ClientSide.ViewModels
             Flag = true;
             PageChange(pageSize, PageIndex);
             TotalPage = Convert.ToInt32(Math.Ceiling((double)PageCount / (double)PageSize));
-            PageEach = new List<Page1>();
+            PageEach = new List<PageLink>();
             for (int i = 1; i <= TotalPage; i++)
             {
-                Page1 page1 = new Page1 { Name1 = i.ToString() };
-                PageEach.Add(page1);
+                PageLink page = new PageLink { Name = i.ToString() };
+                PageEach.Add(page);
             }
             // The button strip shows at most five page numbers at a time and starts at block 1.
             ShowPage = PageEach.Take(5).ToList();

@@ -1,16 +1,16 @@
 namespace FENTERIO.ClientSide.ViewModels
 {
-   public class Page1
+   public class PageLink
     {
-       private string name1;
+       private string name;
 
        /// <summary>
        /// Stores the value as is; setting it raises no change notification.
        /// </summary>
-       public string Name1
+       public string Name
        {
-           get { return name1; }
-           set { name1 = value; }
+           get { return name; }
+           set { name = value; }
        }
     }
 }
