@@ -196,7 +196,7 @@ namespace FENTERIO.ClientSide
             }
             //联系电话
             string name4 = this.txtTelephone.Text;
-            TelephoneChack t = new TelephoneChack();
+            TelephoneCheck t = new TelephoneCheck();
             t.min = 7;
             t.max = 14;
             if (t.Telephone(name4) == true)

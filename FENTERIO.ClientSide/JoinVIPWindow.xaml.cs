@@ -78,9 +78,9 @@ namespace FENTERIO.ClientSide
             //对联系方式进行判空、格式验证
             if (!string.IsNullOrWhiteSpace(telephone))
             {
-                TelephoneChack chack = new TelephoneChack();
+                TelephoneCheck check = new TelephoneCheck();
                 // A true result from Telephone is treated as a rejected number.
-                if (chack.Telephone(telephone))
+                if (check.Telephone(telephone))
                 {
                     MessageBox.Show("请输入正确的联系电话!");
                     return;

@@ -163,9 +163,9 @@ namespace FENTERIO.ClientSide
         /// </summary>
         private void btnOK_Click(object sender, RoutedEventArgs e)
         {
-            //TelephoneChack检验电话号
+            //TelephoneCheck检验电话号
             string tel = txtphone.Text;
-            TelephoneChack tc = new TelephoneChack();
+            TelephoneCheck tc = new TelephoneCheck();
             {
                 tc.max = 14;
                 tc.min = 7;

@@ -108,8 +108,8 @@ namespace FENTERIO.ClientSide
             string tele = this.txtphone.Text;
             // Phone length bounds are 7 to 14. When the check returns true the phone is sent
             // empty. Otherwise the bound text goes with the question as typed.
-            TelephoneChack chakc = new TelephoneChack() { max = 14, min = 7 };
-            bool b = chakc.Telephone(tele);
+            TelephoneCheck check = new TelephoneCheck() { max = 14, min = 7 };
+            bool b = check.Telephone(tele);
             if (b == true)
             {
                 vm.Question.Phone = "";

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace FENTERIO.ClientSide.Rules
 {
-    public class TelephoneChack
+    public class TelephoneCheck
     {
         public int max = 14;
         public int min = 7;
