@@ -21,7 +21,7 @@ namespace FENTERIO.ClientSide
     {
         private HomePageControlViewModel hpcvm;
         private Visibility loginPageVisibility = Visibility.Visible;
-        private PropertyChangedEventHandler dm;
+        private PropertyChangedEventHandler propertyChanged;
         public IViewMode VM;
         public static NewsWindow NewsWindow;
         private bool IsMsgWindowShow = false;
@@ -107,7 +107,7 @@ namespace FENTERIO.ClientSide
                 loginPageVisibility = value;
                 // The delegate is copied to a local so that a concurrent unsubscribe cannot leave
                 // it null between the check and the call.
-                var handler = dm;
+                var handler = propertyChanged;
                 if (handler != null)
                     handler(this, new PropertyChangedEventArgs("LoginPageVisibility"));
             }
@@ -116,33 +116,34 @@ namespace FENTERIO.ClientSide
         #region Implementation of INotifyPropertyChanged
 
         /// <summary>
-        /// These accessors are a lock-free compare-and-swap loop on dm. If another thread changed
-        /// dm between the read and the exchange, the loop retries on the new value, so no
-        /// subscription is lost. LoginPageVisibility raises the event by reading dm directly.
+        /// These accessors are a lock-free compare-and-swap loop on propertyChanged. If another
+        /// thread changed propertyChanged between the read and the exchange, the loop retries on the
+        /// new value, so no subscription is lost. LoginPageVisibility raises the event by reading
+        /// propertyChanged directly.
         /// </summary>
         public event PropertyChangedEventHandler PropertyChanged
         {
             add
             {
-                PropertyChangedEventHandler dm2;
-                var dm3 = dm;
+                PropertyChangedEventHandler prev;
+                var current = propertyChanged;
                 do
                 {
-                    dm2 = dm3;
-                    var dm4 = (PropertyChangedEventHandler)Delegate.Combine(dm2, value);
-                    dm3 = System.Threading.Interlocked.CompareExchange(ref dm, dm4, dm2);
-                } while ((object)dm3 != (object)dm2);
+                    prev = current;
+                    var next = (PropertyChangedEventHandler)Delegate.Combine(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, next, prev);
+                } while ((object)current != (object)prev);
             }
             remove
             {
-                PropertyChangedEventHandler dm2;
-                var dm3 = dm;
+                PropertyChangedEventHandler prev;
+                var current = propertyChanged;
                 do
                 {
-                    dm2 = dm3;
-                    var dm4 = (PropertyChangedEventHandler)Delegate.Remove(dm2, value);
-                    dm3 = System.Threading.Interlocked.CompareExchange(ref dm, dm4, dm2);
-                } while ((object)dm3 != (object)dm2);
+                    prev = current;
+                    var next = (PropertyChangedEventHandler)Delegate.Remove(prev, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref propertyChanged, next, prev);
+                } while ((object)current != (object)prev);
             }
         }
 

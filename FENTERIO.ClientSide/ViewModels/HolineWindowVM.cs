@@ -33,12 +33,12 @@ namespace FENTERIO.ClientSide.ViewModels
         private List<FunctionalVersion> funcversionList;
 
         //付件下载
-        private ICommand hc;
+        private ICommand downCommand;
 
         public ICommand DownCommand
         {
-            get { return hc; }
-            set { hc = value; }
+            get { return downCommand; }
+            set { downCommand = value; }
         }
 
         public HolineWindowVM()

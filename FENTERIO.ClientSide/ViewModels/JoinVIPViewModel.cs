@@ -18,7 +18,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
         public Action<string, bool> ResultAct;
 
-        private static VIPChange im;//事件实例
+        private static VIPChange myChange;//事件实例
         public JoinVIPViewModel()
         {
             Load();
@@ -58,30 +58,30 @@ namespace FENTERIO.ClientSide.ViewModels
             add
             {
                 VIPChange ec;
-                VIPChange oec = im;
+                VIPChange oec = myChange;
                 VIPChange cur;
                 // Lock-free subscribe: Combine builds a new delegate, and CompareExchange stores
-                // it only if im still holds the one just read. Otherwise the loop retries with the
-                // newer value, so a concurrent subscription is not lost.
+                // it only if myChange still holds the one just read. Otherwise the loop retries with
+                // the newer value, so a concurrent subscription is not lost.
                 do
                 {
                     cur = oec;
                     ec = (VIPChange)Delegate.Combine(cur, value);
-                    oec = Interlocked.CompareExchange(ref im, ec, cur);
+                    oec = Interlocked.CompareExchange(ref myChange, ec, cur);
                 }
                 while (!ReferenceEquals(oec, cur));
             }
             remove
             {
                 VIPChange ec;
-                VIPChange oec = im;
+                VIPChange oec = myChange;
                 VIPChange cur;
                 // Same retry loop as add, so a concurrent add or remove is never overwritten.
                 do
                 {
                     cur = oec;
                     ec = (VIPChange)Delegate.Remove(cur, value);
-                    oec = Interlocked.CompareExchange(ref im, ec, cur);
+                    oec = Interlocked.CompareExchange(ref myChange, ec, cur);
                 } while (!ReferenceEquals(oec, cur));
             }
         }
@@ -152,10 +152,10 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="cuid"></param>
         public static void ChangeEvent(string cuid)
         {
-            // im is null while nobody is subscribed. Being static, every subscriber hears changes
-            // from any view model instance. It is read once, so a handler removed meanwhile cannot
+            // myChange is null while nobody is subscribed. Being static, every subscriber hears
+            // changes from any view model instance. It is read once, so a handler removed meanwhile cannot
             // leave a null to call.
-            VIPChange handler = im;
+            VIPChange handler = myChange;
             if (handler != null)
                 handler(cuid);
         }

@@ -17,8 +17,8 @@ namespace FENTERIO.ClientSide.ViewModels
         private Visibility homePageVisibility = Visibility.Collapsed;
 
         private PropertyChangedEventHandler theEvent;
-        private DelegateCommand sIGNUPCommand;
-        private DelegateCommand lOGINCommand;
+        private DelegateCommand signUpCommand;
+        private DelegateCommand loginCommand;
 
         public LoginControlViewModel()
         {
@@ -105,13 +105,13 @@ namespace FENTERIO.ClientSide.ViewModels
 
         public DelegateCommand SignUpCommand
         {
-            get { return sIGNUPCommand; }
-            set { sIGNUPCommand = value; }
+            get { return signUpCommand; }
+            set { signUpCommand = value; }
         }
         public DelegateCommand LoginCommand
         {
-            get { return lOGINCommand; }
-            set { lOGINCommand = value; }
+            get { return loginCommand; }
+            set { loginCommand = value; }
         }
         public DelegateCommand FindPasswordCommand { get; set; }
         public void SignUp ()

@@ -18,10 +18,10 @@ namespace FENTERIO.ClientSide.ViewModels
     {
         #region 字段
         private QuestionDetail qDetail;
-        private FENTERIO.Common.ActionState mt;
+        private FENTERIO.Common.ActionState askState;
         private ObservableCollection<QuestionAttachment> queattlist;
-        private ICommand mu;
-        private DelegateCommand mv;
+        private ICommand questioningCommand;
+        private DelegateCommand addAttachmentCommand;
         #endregion
 
         #region 属性
@@ -50,8 +50,8 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public FENTERIO.Common.ActionState AskState
         {
-            get { return mt; }
-            set { mt = value; }
+            get { return askState; }
+            set { askState = value; }
         }
 
         /// <summary>
@@ -75,14 +75,14 @@ namespace FENTERIO.ClientSide.ViewModels
 
         public ICommand QuestioningCommand
         {
-            get { return mu; }
-            set { mu = value; }
+            get { return questioningCommand; }
+            set { questioningCommand = value; }
         }
 
         public DelegateCommand AddAttachmentCommand
         {
-            get { return mv; }
-            set { mv = value; }
+            get { return addAttachmentCommand; }
+            set { addAttachmentCommand = value; }
         }
 
         #endregion
