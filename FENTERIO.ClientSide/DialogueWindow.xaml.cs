@@ -316,7 +316,7 @@ namespace FENTERIO.ClientSide
             box.ScrollToEnd();
         }
 
-        String Foo = "$@#%";
+        String separator = "$@#%";
 
         /// <summary>
         /// 发送消息
@@ -471,11 +471,11 @@ namespace FENTERIO.ClientSide
                 nowcontent = customer.Name + "   " + now + "\r\n";
                 SpeakerInfoTwo = customer.Name + "   " + now;
             }
-            // Foo brackets the body so ShowMessage can split header from body. A body that itself
-            // contains these four characters would shift the parts.
-            nowcontent += Foo;
+            // The separator brackets the body so ShowMessage can split header from body. A body that
+            // itself contains these four characters would shift the parts.
+            nowcontent += separator;
             string strcontent = nowcontent + content;
-            strcontent = strcontent + Foo + "\r\n";
+            strcontent = strcontent + separator + "\r\n";
             // Read calls this from its worker thread, so the display is marshalled to the UI
             // thread.
             this.Dispatcher.Invoke(new Action<string>(ShowMessage), strcontent);
@@ -500,9 +500,9 @@ namespace FENTERIO.ClientSide
                 nowcontent = customer.Name + "   " + time + "\r\n";
                 SpeakerInfoTwo = customer.Name + "   " + time;
             }
-            nowcontent += Foo;
+            nowcontent += separator;
             string strcontent = nowcontent + content;
-            strcontent = strcontent + Foo + "\r\n";
+            strcontent = strcontent + separator + "\r\n";
             this.Dispatcher.Invoke(new Action<string>(ShowMessage), strcontent);
             chatrecord.Add(content, time, speak, code);
         }
@@ -514,10 +514,10 @@ namespace FENTERIO.ClientSide
 
             #region 表情以外文字转换格式显示
 
-            // The separator is written literally here, so it must stay equal to Foo. A message
-            // from ChatMessageAdd, "Name   time\r\n" + Foo + C + Foo + "\r\n", splits into ["Name
-            // time\r\n", C, "\r\n"]: the header, the RTF body and the trailing line break. Text
-            // with no separator, such as a status notice, is appended as plain text.
+            // The separator is written literally here, so it must stay equal to the separator field.
+            // A message from ChatMessageAdd, "Name   time\r\n" + separator + C + separator + "\r\n",
+            // splits into ["Name time\r\n", C, "\r\n"]: the header, the RTF body and the trailing
+            // line break. Text with no separator, such as a status notice, is appended as plain text.
             string[] speaker = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
             if (speaker.Count() <= 1)
             {
@@ -525,24 +525,24 @@ namespace FENTERIO.ClientSide
             }
             else
             {
-                Tools.DocumentConverter doc4 = new Tools.DocumentConverter();
+                Tools.DocumentConverter converter = new Tools.DocumentConverter();
                 string Rtftext = speaker[2];
                 string speakerinfo = speaker[0];
                 string text = speaker[1];
                 string t1 = string.Empty;
                 string s1 = string.Empty;
                 string all = string.Empty;
-                t1 = doc4.Str2RTF(Rtftext, "gb2312");
+                t1 = converter.Str2RTF(Rtftext, "gb2312");
                 // The header colour follows the speaker headers recorded last: blue for the agent,
                 // green for the customer. If neither matches, s1 stays empty and only the
                 // converted line break is loaded before the body.
                 if (speakerinfo.Contains(SpeakerInfoOne) && SpeakerInfoOne != "")
                 {
-                    s1 = doc4.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
+                    s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
                 }
                 else if (speakerinfo.Contains(SpeakerInfoTwo) && SpeakerInfoTwo != "")
                 {
-                    s1 = doc4.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
+                    s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
                 }
                 string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(text));
                 // The trailing line break and the coloured header are loaded first. The body RTF
@@ -591,17 +591,17 @@ namespace FENTERIO.ClientSide
                     // them green.
                     if (DataRw["CD_Type"].ToString() == "2")
                     {
-                        content.Append(customer.Name + "  " + DataRw["CD_DateTime"].ToString() + "\r\n" + Foo);
+                        content.Append(customer.Name + "  " + DataRw["CD_DateTime"].ToString() + "\r\n" + separator);
                         ChartRecordSpeaker.Add(customer.Name + "  " + DataRw["CD_DateTime"].ToString());
                         // Older records hold "!@#$%" where a single quote is shown; it is turned
                         // back before display.
-                        content.Append(DataRw["CD_Content"].ToString().Replace("!@#$%", "'") + Foo + "\r\n");
+                        content.Append(DataRw["CD_Content"].ToString().Replace("!@#$%", "'") + separator + "\r\n");
 
                     }
                     else
                     {
-                        content.Append(CodeName + "  " + DataRw["CD_DateTime"].ToString() + "\r\n" + Foo);
-                        content.Append(DataRw["CD_Content"].ToString().Replace("!@#$%", "'") + Foo + "\r\n");
+                        content.Append(CodeName + "  " + DataRw["CD_DateTime"].ToString() + "\r\n" + separator);
+                        content.Append(DataRw["CD_Content"].ToString().Replace("!@#$%", "'") + separator + "\r\n");
                     }
                     // Each row is rendered on its own, so every call receives exactly one header
                     // and one body.
@@ -636,7 +636,7 @@ namespace FENTERIO.ClientSide
             #region 表情以外文字转换格式显示
 
             string[] speaker = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
-            Tools.DocumentConverter doc4 = new Tools.DocumentConverter();
+            Tools.DocumentConverter converter = new Tools.DocumentConverter();
             // Precondition: content holds the separator twice, as every row built in
             // Button_Click_2 does; otherwise indexing part 2 throws.
             string Rtftext = speaker[2];
@@ -645,16 +645,16 @@ namespace FENTERIO.ClientSide
             string t1 = string.Empty;
             string s1 = string.Empty;
             string all = string.Empty;
-            t1 = doc4.Str2RTF(Rtftext, "gb2312");
+            t1 = converter.Str2RTF(Rtftext, "gb2312");
             // Trim drops the header's trailing line break so it can match the customer headers
             // collected in Button_Click_2. Matches are green; everything else is blue.
             if (ChartRecordSpeaker.Contains(speakerinfo.Trim()))
             {
-                s1 = doc4.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
+                s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
             }
             else
             {
-                s1 = doc4.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
+                s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
             }
             string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(text));
             MemoryStream memoryStream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(t1 + s1));
@@ -761,10 +761,10 @@ namespace FENTERIO.ClientSide
         private void DialogueWindow_Closed(object sender, EventArgs e)
         {
             // The dialog entry is matched by Gonghao, not by Code.
-            ViewModels.OpenDialog firstodomain = ViewModels.CustomServiceDetailsControlVM.uid.FirstOrDefault
+            ViewModels.OpenDialog openDialog = ViewModels.CustomServiceDetailsControlVM.uid.FirstOrDefault
                     (t => t.UID == Gonghao);
-            if (firstodomain != null)
-                ViewModels.CustomServiceDetailsControlVM.uid.Remove(firstodomain);
+            if (openDialog != null)
+                ViewModels.CustomServiceDetailsControlVM.uid.Remove(openDialog);
         }
 
         /// <summary>

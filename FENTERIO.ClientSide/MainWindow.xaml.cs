@@ -32,7 +32,7 @@ namespace FENTERIO.ClientSide
     /// </summary>
     public partial class MainWindow : Window
     {
-        private System.Action pw;
+        private System.Action refreshHomePageAction;
         private ToolsControl t = null;
         private CustomServiceControl c = null;
         private DocumentCenterControl d = null;
@@ -85,7 +85,7 @@ namespace FENTERIO.ClientSide
         /// <summary>
         /// 显示头像
         /// </summary>
-        public void NewMethod()
+        public void ShowPhoto()
         {
             if ((CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer) != null)
             {
@@ -500,8 +500,8 @@ namespace FENTERIO.ClientSide
         }
         public Action RefreshHomePageAction
         {
-            get { return this.pw; }
-            set { this.pw = value; }
+            get { return this.refreshHomePageAction; }
+            set { this.refreshHomePageAction = value; }
         }
         /// <summary>
         /// 初始化完成
@@ -743,7 +743,7 @@ namespace FENTERIO.ClientSide
         private void CustomerInfo_Click(object sender, RoutedEventArgs e)
         {
             MenuItem_Click1(sender, e);
-            NewMethod();
+            ShowPhoto();
 
         }
         /// <summary>
@@ -862,7 +862,7 @@ namespace FENTERIO.ClientSide
             loginControl.Visibility = Visibility.Collapsed;
             homePageControl.Visibility = Visibility.Visible;
             User_NameAndDate();
-            NewMethod();
+            ShowPhoto();
             this.VIP.Visibility = String.IsNullOrEmpty(Customer.ServiceNO) || Customer.Authentication != 20 ? Visibility.Visible : Visibility.Collapsed;
             homePageControl.Refresh();
         }
@@ -1047,8 +1047,8 @@ namespace FENTERIO.ClientSide
             // named mainTabitemBtnClose closes a tab, and e.Source is taken as the tab holding it.
             if (e.OriginalSource is System.Windows.Controls.Button)
             {
-                System.Windows.Controls.Button abc = (System.Windows.Controls.Button)e.OriginalSource;
-                if (abc.Name == "mainTabitemBtnClose")
+                System.Windows.Controls.Button button = (System.Windows.Controls.Button)e.OriginalSource;
+                if (button.Name == "mainTabitemBtnClose")
                 {
                     // The home tab, recognized by its header text, cannot be closed.
                     if (((System.Windows.Controls.HeaderedContentControl)(e.Source)).Header.ToString() == "首页")

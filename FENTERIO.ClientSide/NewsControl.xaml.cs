@@ -14,14 +14,14 @@ namespace FENTERIO.ClientSide
     /// </summary>
     public partial class NewsControl : RoleModelControl
     {
-        private EventHandler temerHandeler;
+        private EventHandler timerHandler;
         private DispatcherTimer timer;
         public NewsControl()
         {
             InitializeComponent();
-            this.temerHandeler = new EventHandler(this.timer_Tick);
+            this.timerHandler = new EventHandler(this.timer_Tick);
             this.timer = new DispatcherTimer();
-            this.timer.Tick += this.temerHandeler;
+            this.timer.Tick += this.timerHandler;
             // The timer is not started here. It runs only once Start is called, such as when the
             // mouse leaves.
             this.timer.Interval = TimeSpan.FromMilliseconds(2000);

@@ -14,7 +14,7 @@ namespace FENTERIO.ClientSide
     /// </summary>
     public partial class PictureChangeControl : UserControl
     {
-        private EventHandler temerHandeler;
+        private EventHandler timerHandler;
         private DispatcherTimer timer;
         public PictureChangeControl()
         {
@@ -22,9 +22,9 @@ namespace FENTERIO.ClientSide
             IniPic();
             // The timer is created stopped, so pictures only start rotating after the first
             // Start(), for example when the mouse leaves the panel.
-            temerHandeler = new EventHandler(timer_Tick);
+            timerHandler = new EventHandler(timer_Tick);
             timer = new DispatcherTimer();
-            timer.Tick += temerHandeler;
+            timer.Tick += timerHandler;
             // 60000 ms, so one picture step per minute.
             timer.Interval = TimeSpan.FromMilliseconds(60000);
         }

@@ -10,7 +10,7 @@ namespace FENTERIO.ClientSide
     public partial class ProductQuestionListControl : UserControl
     {
         ProductQuestionListControlViewModel pqcvm = null;
-        private string dw = null;
+        private string productId = null;
         public ProductQuestionListControl()
         {
             InitializeComponent();
@@ -34,8 +34,8 @@ namespace FENTERIO.ClientSide
         /// </summary>
         public string ProductId
         {
-            get { return dw; }
-            set { dw = value; }
+            get { return productId; }
+            set { productId = value; }
         }
     }
 }

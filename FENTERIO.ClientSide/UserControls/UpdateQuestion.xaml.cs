@@ -11,7 +11,7 @@ namespace FENTERIO.ClientSide.UserControls
     /// </summary>
     public partial class UpdateQuestion : Window
     {
-        private FENTERIO.Client.QuestionsSrv.QuestionDetail ec;
+        private FENTERIO.Client.QuestionsSrv.QuestionDetail questionDetail;
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -22,8 +22,8 @@ namespace FENTERIO.ClientSide.UserControls
 
         public FENTERIO.Client.QuestionsSrv.QuestionDetail QueDe
         {
-            get { return ec; }
-            set { ec = value; }
+            get { return questionDetail; }
+            set { questionDetail = value; }
         }
 
         private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -51,7 +51,7 @@ namespace FENTERIO.ClientSide.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btuQuxiao_Click(object sender, RoutedEventArgs e)
+        private void btuOk_Click(object sender, RoutedEventArgs e)
         {
             if (String.IsNullOrWhiteSpace(this.txtQuestioningContent.Text))
             {

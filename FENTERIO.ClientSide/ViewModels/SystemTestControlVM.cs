@@ -75,8 +75,8 @@ namespace FENTERIO.ClientSide.ViewModels
         private void Load()
         {
             // If CustomerInfo is not this Customer type, this is null and the next line throws.
-            var toolInfo1 = Common.CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer;
-            string productid = toolInfo1.ProductID;
+            var customer = Common.CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer;
+            string productid = customer.ProductID;
             ToolInfo.ProductID = ProductTypeToIdTransform.ProductTypeToId(productid);
             // The field is the same object as ToolInfo and carries the converted product id.
             SysToolsList = ToolsClient.Current.SelectAllSystemTool(toolInfo);
