@@ -77,7 +77,7 @@ namespace FENTERIO.ClientSide
             {
 
                 cwvm.Message = mess.Text;
-                cwvm.SumbitCommand();
+                cwvm.SubmitCommand();
                 // Marking the key handled keeps the Return from reaching the text box after
                 // sending.
                 e.Handled = true;

@@ -79,7 +79,7 @@ namespace FENTERIO.ClientSide
                 // focus, the TextBox default, write the typed words before the search reads them.
                 // Btn only receives focus and is not clicked.
                 this.Btn.Focus();
-                dcvm.SerachCommandExecute();
+                dcvm.SearchCommandExecute();
                 e.Handled = true;
                 this.txtDocContent.Focus();
             }

@@ -39,7 +39,7 @@ namespace FENTERIO.ClientSide
         private static Stream so = null;
         private static FileStream fs = null;
         
-        public  static bool isDowload = false;
+        public  static bool isDownloading = false;
         ActionState downLoadState;
         bool b = false;
         public DownLoadFile()
@@ -55,7 +55,7 @@ namespace FENTERIO.ClientSide
 
                     pro.FileName = strLocalPath;
                     pro.title.Text = "正在下载文件:" + strUrlFilePath.Substring(strUrlFilePath.LastIndexOf("\\") + 1);
-                    isDowload = true;
+                    isDownloading = true;
                     pro.Show();
                     downLoadState = ActionState.Processing;
                 }
@@ -90,7 +90,7 @@ namespace FENTERIO.ClientSide
                     if (IsDispose)
                     {
                         IsDispose = false;
-                        isDowload = false;
+                        isDownloading = false;
                         return false;
                     }
                     pro.progressBar.Value += length;
@@ -116,7 +116,7 @@ namespace FENTERIO.ClientSide
                 }
                 IsDispose = false;
                 pro.Close();
-                isDowload = false;
+                isDownloading = false;
                 return false;
             }
             #endregion
@@ -132,7 +132,7 @@ namespace FENTERIO.ClientSide
                     pro.progressBar.Maximum = FENTERIO.Client.UpDownFolderClient.Current.GetDirectoryLength(varFromDirectory);
                     pro.FileName = varFromDirectory;
                     pro.title.Text = "正在下载文件:" + varFromDirectory.Substring(varFromDirectory.LastIndexOf("\\") + 1);
-                    isDowload = true;
+                    isDownloading = true;
                     pro.Show();
                     downLoadState = ActionState.Processing;
                 }
@@ -179,7 +179,7 @@ namespace FENTERIO.ClientSide
                 }
                 if (!result1)
                 {
-                    isDowload = false;
+                    isDownloading = false;
                     pro.Close();
                 }
                 return result1;
@@ -221,7 +221,7 @@ namespace FENTERIO.ClientSide
                         pro.progressBar.Maximum = webRes.ContentLength;
                         pro.FileName = strLocalPath;
                         pro.title.Text = "正在下载文件:" + strUrlFilePath.Substring(strUrlFilePath.LastIndexOf("\\") + 1);
-                        isDowload = true;
+                        isDownloading = true;
                         pro.Show();
                         downLoadState = ActionState.Processing;
                     }
@@ -245,7 +245,7 @@ namespace FENTERIO.ClientSide
                         {
                             // Dispose has closed both streams; the partial file is removed.
                             IsDispose = false;
-                            isDowload = false;
+                            isDownloading = false;
                             File.Delete(strLocalPath);
                             return false;
                         }
@@ -262,7 +262,7 @@ namespace FENTERIO.ClientSide
                     if (Percent >= 99.95)
                     {
                         pro.Close();
-                        isDowload = false;
+                        isDownloading = false;
                     }
                     so.Close();
                     st.Close();
@@ -274,7 +274,7 @@ namespace FENTERIO.ClientSide
                     // A partial file is closed and deleted. If that fails, the user is asked to
                     // delete it by hand. A file this call never opened is left as it is.
                     IsDispose = false;
-                    isDowload = false;
+                    isDownloading = false;
                     if (st != null)
                     {
                         st.Close();

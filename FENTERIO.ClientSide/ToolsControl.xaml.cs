@@ -120,7 +120,7 @@ namespace FENTERIO.ClientSide
 
 
 
-        private void btn_searck_Click(object sender, RoutedEventArgs e)//设为空搜索框
+        private void btn_search_Click(object sender, RoutedEventArgs e)//设为空搜索框
         {
             this.go.Text = "";
         }
@@ -129,8 +129,8 @@ namespace FENTERIO.ClientSide
         {
             if (e.Key == Key.Return)//方便用户体验直接使用回车进行转页
             {
-                this.btn_searck.Focus();
-                tcvm.SerachCommandExecute();//搜索
+                this.btn_search.Focus();
+                tcvm.SearchCommandExecute();//搜索
                 e.Handled = true;
                 this.txtVideoContent.Focus();
             }

@@ -54,8 +54,8 @@ namespace FENTERIO.ClientSide
                 // Moving focus to the button first makes the box lose focus, which commits a
                 // LostFocus-bound Text (the TextBox default) before the search runs. Focus then
                 // returns so typing can continue.
-                btn_searck.Focus();
-                vm.SerachCommandExecute();
+                btn_search.Focus();
+                vm.SearchCommandExecute();
                 e.Handled = true;
                 txtVideoContent.Focus();
             }

@@ -55,7 +55,7 @@ namespace FENTERIO.ClientSide
             // This runs even when VLC setup failed and a message was shown, and vlcPlayer exists
             // only after it.
             InitializeComponent();
-            refreshAction = new Action(RefreshProsess);
+            refreshAction = new Action(RefreshProgress);
             timer = new System.Timers.Timer();
             timer.Interval = 100;
             timer.Elapsed += timer_Elapsed;
@@ -82,7 +82,7 @@ namespace FENTERIO.ClientSide
             this.Dispatcher.Invoke(refreshAction);
         }
 
-        void RefreshProsess()
+        void RefreshProgress()
         {
             // A tick queued before the timer stopped finds it stopped and leaves the player alone.
             if (!timer.Enabled)

@@ -31,7 +31,7 @@ namespace FENTERIO.ClientSide.UserControls
             this.DataContext = vm;
             // These read CommonData.Instance, so they run only after the view model has been
             // built.
-            FromQueustionType();
+            FromQuestionType();
             FromGeneral();
             FromModule();
             // The combo boxes are editable, so Text may hold a year outside the 2010–2016 list.
@@ -75,7 +75,7 @@ namespace FENTERIO.ClientSide.UserControls
             PieChart_service.DataContext = generalList;
         }
         //用户体验方法 记录咨询问题类别登记
-        private void FromQueustionType()
+        private void FromQuestionType()
         { 
             // Index 1 holds the counts and index 2 the percentages. The list needs at least three
             // items or the indexing throws.
@@ -255,7 +255,7 @@ namespace FENTERIO.ClientSide.UserControls
             // not matter.
             vm = new MonthRecordControlVM(sDate, eDate);
             FromGeneral();
-            FromQueustionType();
+            FromQuestionType();
             FromModule();
         }
 

@@ -24,12 +24,12 @@ namespace FENTERIO.ClientSide.ViewModels
 {
     class ChatWindowVM : NotificationObject
     {
-        private DelegateCommand sumbit;
+        private DelegateCommand submit;
 
-        public DelegateCommand Sumbit
+        public DelegateCommand Submit
         {
-            get { return sumbit; }
-            set { sumbit = value; }
+            get { return submit; }
+            set { submit = value; }
         }
         private string content = string.Empty;
 
@@ -113,7 +113,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// This maps menu numbers (1-based) to keywords while a keyword choice is pending.
         /// </summary>
-        private Dictionary<int, ChatKeyWord> KeyWordDictionay = new Dictionary<int, ChatKeyWord>();
+        private Dictionary<int, ChatKeyWord> KeyWordDictionary = new Dictionary<int, ChatKeyWord>();
 
         private bool SelectKeyWordState = false;
         private RichTextBox richtextbox;
@@ -124,7 +124,7 @@ namespace FENTERIO.ClientSide.ViewModels
             set { richtextbox = value; }
         }
         /// <summary>
-        /// This is read once when the view model is built, and SumbitCommand uses its Name for the
+        /// This is read once when the view model is built, and SubmitCommand uses its Name for the
         /// user header.
         /// </summary>
         private Customer customer = Common.CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer;
@@ -136,7 +136,7 @@ namespace FENTERIO.ClientSide.ViewModels
         public ChatWindowVM()
             : base()
         {
-            sumbit = new DelegateCommand(new Action(SumbitCommand));
+            submit = new DelegateCommand(new Action(SubmitCommand));
         }
 
         public void InitialChatContent()
@@ -148,7 +148,7 @@ namespace FENTERIO.ClientSide.ViewModels
             OperateChatContent(0, constr, "您好，以下是机器人与您对话，请尽量输入问题关键词以便快速回答，例如输入 \"科目余额表\"。\r\n", Brushes.Red);
         }
 
-        public void SumbitCommand()
+        public void SubmitCommand()
         {
             string str = Message;
             // Blank input is ignored and left in the input box.
@@ -183,7 +183,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     KFlag = true;
                     PageEnd = true;
                     SelectKeyWordState = false;
-                    KeyWordDictionay.Clear();
+                    KeyWordDictionary.Clear();
                     Knowledge.Clear();
                     OperateChatContent(0, consrt, "已结束,请重新输入问题\r\n", Brushes.Red);
                  
@@ -224,13 +224,13 @@ namespace FENTERIO.ClientSide.ViewModels
                         {
                             int undefines;
                             int.TryParse(str, out undefines);
-                            foreach (KeyValuePair<int, ChatKeyWord> kv in KeyWordDictionay)
+                            foreach (KeyValuePair<int, ChatKeyWord> kv in KeyWordDictionary)
                             {
                                 // A number above the menu size is the trailing "continue" entry,
                                 // which keeps every listed keyword. Any other number keeps only
                                 // the keyword whose 1-based key equals it, so 0 or a negative
                                 // number keeps none.
-                                if ((undefines > KeyWordDictionay.Count))
+                                if ((undefines > KeyWordDictionary.Count))
                                 {
                                     list.Add(kv.Value);
                                 }
@@ -249,7 +249,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         }
                         else
                         {
-                            KeyWordDictionay.Clear();
+                            KeyWordDictionary.Clear();
                             Encodes[] encodes = new Encodes[list.Count];
                             for (int i = 0; i < list.Count; i++)
                             {
@@ -259,12 +259,12 @@ namespace FENTERIO.ClientSide.ViewModels
                                 // lookup run instead.
                                 if (SelectKeyWordState == false && list.Count > 1)
                                 {
-                                    KeyWordDictionay.Add(i + 1, list[i]);
+                                    KeyWordDictionary.Add(i + 1, list[i]);
                                 }
                                 encodes[i].num = str.IndexOf(list[i].KeyWord);
                                 encodes[i].code = list[i].Encode;
                             }
-                            if (list.Count > 1 && KeyWordDictionay.Count > 0)
+                            if (list.Count > 1 && KeyWordDictionary.Count > 0)
                             {
                                 SelectKeyWordState = true;
                                 int count = 0;

@@ -40,7 +40,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private string RefreshProductID = string.Empty;
         private string pageIndex;
         private int totalPage;
-        private int currnetPage;
+        private int currentPage;
         private int pageSize;
         private Document selectItem;
 
@@ -49,7 +49,7 @@ namespace FENTERIO.ClientSide.ViewModels
            LoadProductList();
            LoadDocumentList();
             BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
-            SerachCommand = new DelegateCommand(SerachCommandExecute);
+            SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
             CollectCommand = new DelegateCommand<object>(CollectCommandExecute);
@@ -153,10 +153,10 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 RaisePropertyChanged("CurrentPage");
             }
-            get { return currnetPage; }
+            get { return currentPage; }
         }
        
         /// <summary>
@@ -189,7 +189,7 @@ namespace FENTERIO.ClientSide.ViewModels
         #region 双击行事件
 
         public ICommand BtuProductClickCommand { get; set; }
-        public ICommand SerachCommand { get; set; }
+        public ICommand SearchCommand { get; set; }
         public ICommand BehaviourCommand { get; set; }
         public ICommand DownCommand { get; set; }
         public ICommand CollectCommand { get; set; }
@@ -371,7 +371,7 @@ namespace FENTERIO.ClientSide.ViewModels
             new ProductDocumentListWindow { ProductTypeId = ProTypeID }.ShowDialog();
         }
 
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
             if (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer == null)
             {

@@ -109,7 +109,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     DownLoadFile down = new DownLoadFile();
                     // The static flag allows only one fetch at a time. A second request returns
                     // without fetching or copying.
-                    if (DownLoadFile.isDowload)
+                    if (DownLoadFile.isDownloading)
                     {
                         MessageBox.Show("有文件正在下载，请等待完成！");
                         return;

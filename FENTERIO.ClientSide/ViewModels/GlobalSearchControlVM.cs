@@ -165,16 +165,16 @@ namespace FENTERIO.ClientSide.ViewModels
                 this.RaisePropertyChanged(() => TotalPage);
             }
         }
-        private int currnetPage;
+        private int currentPage;
         /// <summary>
         /// 当前页
         /// </summary>
         public int CurrentPage
         {
-            get { return currnetPage; }
+            get { return currentPage; }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 this.RaisePropertyChanged(() => CurrentPage);
             }
         }

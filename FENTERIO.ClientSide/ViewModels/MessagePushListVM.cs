@@ -31,9 +31,9 @@ namespace FENTERIO.ClientSide.ViewModels
         private int canCurrentPage;
         private string pageIndex;
         private int totalPage;
-        private int currnetPage;
+        private int currentPage;
         private int pageSize;
-        private bool IsFistList = false;//是否首次加载
+        private bool IsFirstList = false;//是否首次加载
 
         private ObservableCollection<MessageBoxs> messageBoxList;
         private List<MessageBoxs> messageBoxListTemp;
@@ -54,7 +54,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
             // Marks this as the first load, so the stale-record cleanup runs once here and not
             // on the reloads after a message is opened.
-            IsFistList = true;
+            IsFirstList = true;
 
             LoadMessageBoxListNoRead();
 
@@ -193,11 +193,11 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             get
             {
-                return currnetPage;
+                return currentPage;
             }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 RaisePropertyChanged("CurrentPage");
             }
         }
@@ -358,7 +358,7 @@ namespace FENTERIO.ClientSide.ViewModels
             }
             ShowPage = PageEach.Take(5).ToList();
 
-            if (IsFistList)
+            if (IsFirstList)
             {
                 // This cap applies to the process-wide thread pool. It is refused, and changes
                 // nothing, on a machine with more processors than it allows.
@@ -518,7 +518,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     CacheNews.Add(curNews.ID);
 
                     // Cleared so the reload below does not queue the cache cleanup again.
-                    IsFistList = false;
+                    IsFirstList = false;
 
                     LoadMessageBoxListNoRead();
                 }

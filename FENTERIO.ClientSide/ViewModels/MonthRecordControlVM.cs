@@ -330,17 +330,17 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        List<KeyValuePair<string, int>> pieQueustionValue1 = new List<KeyValuePair<string, int>>();
+        List<KeyValuePair<string, int>> pieQuestionValue1 = new List<KeyValuePair<string, int>>();
         /// <summary>
         /// 问答图
         /// </summary>
-        public List<KeyValuePair<string, int>> PieQueustionValue1
+        public List<KeyValuePair<string, int>> PieQuestionValue1
         {
-            get { return pieQueustionValue1; }
+            get { return pieQuestionValue1; }
             set
             {
-                pieQueustionValue1 = value;
-                RaisePropertyChanged("PieQueustionValue1");
+                pieQuestionValue1 = value;
+                RaisePropertyChanged("PieQuestionValue1");
             }
         }
 

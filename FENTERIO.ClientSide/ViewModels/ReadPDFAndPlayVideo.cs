@@ -76,7 +76,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 return false;
             }
-            if (DownLoadFile.isDowload)
+            if (DownLoadFile.isDownloading)
             {
                 System.Windows.MessageBox.Show("有文件正在下载，请等待完成！");
                 return false;
@@ -136,7 +136,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 if (tl.Category == "3")
                 {
                     DownLoadFile downloadfile = new DownLoadFile();
-                    if (DownLoadFile.isDowload)
+                    if (DownLoadFile.isDownloading)
                     {
                         System.Windows.MessageBox.Show("有文件正在下载，请等待完成！");
                         return;

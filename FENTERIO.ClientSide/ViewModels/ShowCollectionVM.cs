@@ -66,7 +66,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
         private int totalPage;
 
-        private int currnetPage;
+        private int currentPage;
 
         private int pageSize;
 
@@ -231,7 +231,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
 
             //注册命令
-            this.SerachCommand = new DelegateCommand(SerachCommandExecute);
+            this.SearchCommand = new DelegateCommand(SearchCommandExecute);
             this.BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             this.NotCollectCommand = new DelegateCommand<object>(NotCollectCommandExecute);
             this.RefreshCommand = new DelegateCommand(RefreshCommandExecute);
@@ -413,7 +413,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 搜索命令
         /// </summary>
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
             // Returns unless CustomerInfo is a Customer, so a null or any other type skips the
             // search.
@@ -671,11 +671,11 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             get
             {
-                return currnetPage;
+                return currentPage;
             }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 this.RaisePropertyChanged("CurrentPage");
             }
         }
@@ -970,11 +970,11 @@ namespace FENTERIO.ClientSide.ViewModels
         #endregion
 
 
-        #region SerachCommand属性
+        #region SearchCommand属性
         /// <summary>
         /// 搜索命令
         /// </summary>
-        public ICommand SerachCommand { get; set; }
+        public ICommand SearchCommand { get; set; }
         #endregion
 
         #region BehaviourCommand属性

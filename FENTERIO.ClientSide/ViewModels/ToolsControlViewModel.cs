@@ -125,11 +125,11 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 当前页数
         /// </summary>
-        private int currnetPage;
+        private int currentPage;
         public int CurrentPage
         {
-            get { return currnetPage; }
-            set { currnetPage = value; this.RaisePropertyChanged("CurrentPage"); }
+            get { return currentPage; }
+            set { currentPage = value; this.RaisePropertyChanged("CurrentPage"); }
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace FENTERIO.ClientSide.ViewModels
             this.DownCommand = new DelegateCommand<object>(
                (o) => { this.DownCommandExecute(o); }
                );
-            this.SerachCommand = new DelegateCommand(() => { SerachCommandExecute(); });
+            this.SearchCommand = new DelegateCommand(() => { SearchCommandExecute(); });
 
             this.RefreshCommand = new DelegateCommand(Refresh);
             //分页界面命令初始化
@@ -230,7 +230,7 @@ namespace FENTERIO.ClientSide.ViewModels
         public ICommand BehaviourCommand { get; set; }
         public ICommand DownCommand { get; set; }
 
-        public ICommand SerachCommand { get; set; }
+        public ICommand SearchCommand { get; set; }
 
         public ICommand ClickCommand { get; set; }
         /// <summary>
@@ -298,7 +298,7 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
 
             Customer loginedCustomer = Common.CommonData.Instance.CustomerInfo as Customer;

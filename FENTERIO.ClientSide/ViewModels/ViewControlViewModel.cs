@@ -82,13 +82,13 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        private int currnetPage;
+        private int currentPage;
         public int CurrentPage
         {
-            get { return currnetPage; }
+            get { return currentPage; }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 RaisePropertyChanged("CurrentPage");
             }
         }
@@ -124,7 +124,7 @@ namespace FENTERIO.ClientSide.ViewModels
             LoadVideoList();
 
             BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
-            SerachCommand = new DelegateCommand(SerachCommandExecute);
+            SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
             CollectCommand = new DelegateCommand<object>(CollectCommandExecute);
@@ -195,7 +195,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 查询命令
         /// </summary>
-        public ICommand SerachCommand { get;  set; }
+        public ICommand SearchCommand { get;  set; }
         /// <summary>
         /// 下载命令
         /// </summary>
@@ -256,7 +256,7 @@ namespace FENTERIO.ClientSide.ViewModels
             };
             window.ShowDialog();
         }
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
             if ((Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer) == null)
             {
@@ -289,7 +289,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         if (isChange == (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID)
                         {
                             Title = Common.CommonData.Instance.VideoControlCode;
-                            this.SerachCommandExecute();
+                            this.SearchCommandExecute();
                         }
                         else
                         {
