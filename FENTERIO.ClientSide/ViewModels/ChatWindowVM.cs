@@ -162,7 +162,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 string constr = customer.Name + "  " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 OperateChatContent(1, constr, null, null);
                 OperateChatContent(1, constr, str + "\r\n", Brushes.Black);
-                string consrt = "机器人   " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                string robotHeader = "机器人   " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 // The transcript keeps the raw text, before spaces and line breaks are stripped
                 // below.
                 Content += constr + str + "\r\n";
@@ -175,7 +175,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 // The canned-reply lookup runs before the esc and menu checks, and both of those
                 // discard its results.
                 List<Complete> com = CompleteClient.Current.SelectCompleteByTalk(str);
-                OperateChatContent(0, consrt, null, null);
+                OperateChatContent(0, robotHeader, null, null);
                 // esc clears the keyword menu, the knowledge list and the mode flags.
                 if (str == "esc")
                 {
@@ -185,20 +185,20 @@ namespace FENTERIO.ClientSide.ViewModels
                     SelectKeyWordState = false;
                     KeyWordDictionary.Clear();
                     Knowledge.Clear();
-                    OperateChatContent(0, consrt, "已结束,请重新输入问题\r\n", Brushes.Red);
+                    OperateChatContent(0, robotHeader, "已结束,请重新输入问题\r\n", Brushes.Red);
                  
                 }
                 else
                 {
                     if (SelectKeyWordState)
                     {
-                        int undefines;
+                        int choice;
                         // A valid number clears the canned replies so they cannot override the
                         // menu choice. Any other input ends the turn and leaves the menu waiting.
-                        if (! int.TryParse(str, out undefines))
+                        if (! int.TryParse(str, out choice))
                         {
                             MessageBox.Show("请输入数字！");
-                            OperateChatContent(0, consrt, "输入 esc 结束本次回话\r\n", Brushes.Red);
+                            OperateChatContent(0, robotHeader, "输入 esc 结束本次回话\r\n", Brushes.Red);
                             return;
                         }
                         else com.Clear();
@@ -207,7 +207,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     if (com.Count > 0)
                     {
                         result = com[0].Reply;
-                        OperateChatContent(0, consrt, result + "\r\n", null);
+                        OperateChatContent(0, robotHeader, result + "\r\n", null);
                     }
                     else
                     {
@@ -222,19 +222,19 @@ namespace FENTERIO.ClientSide.ViewModels
                         }
                         if (SelectKeyWordState)
                         {
-                            int undefines;
-                            int.TryParse(str, out undefines);
+                            int choice;
+                            int.TryParse(str, out choice);
                             foreach (KeyValuePair<int, ChatKeyWord> kv in KeyWordDictionary)
                             {
                                 // A number above the menu size is the trailing "continue" entry,
                                 // which keeps every listed keyword. Any other number keeps only
                                 // the keyword whose 1-based key equals it, so 0 or a negative
                                 // number keeps none.
-                                if ((undefines > KeyWordDictionary.Count))
+                                if ((choice > KeyWordDictionary.Count))
                                 {
                                     list.Add(kv.Value);
                                 }
-                                else if (undefines == kv.Key)
+                                else if (choice == kv.Key)
                                 {
                                     list.Add(kv.Value);
                                     break;
@@ -244,7 +244,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         // With no keyword hit, the input goes to the knowledge search.
                         if (list.Count == 0)
                         {
-                            result = getKnowledge(str, consrt);
+                            result = getKnowledge(str, robotHeader);
                             KFlag = false;
                         }
                         else
@@ -261,7 +261,7 @@ namespace FENTERIO.ClientSide.ViewModels
                                 {
                                     KeyWordDictionary.Add(i + 1, list[i]);
                                 }
-                                encodes[i].num = str.IndexOf(list[i].KeyWord);
+                                encodes[i].position = str.IndexOf(list[i].KeyWord);
                                 encodes[i].code = list[i].Encode;
                             }
                             if (list.Count > 1 && KeyWordDictionary.Count > 0)
@@ -269,18 +269,18 @@ namespace FENTERIO.ClientSide.ViewModels
                                 SelectKeyWordState = true;
                                 int count = 0;
                
-                                OperateChatContent(0, consrt, "请选择关键字(数字)" + "\r\n", Brushes.Red);
+                                OperateChatContent(0, robotHeader, "请选择关键字(数字)" + "\r\n", Brushes.Red);
                                 foreach (ChatKeyWord item in list)
                                 {
                                     count++;
                                     
-                                    OperateChatContent(0, consrt, count + "、" + item.KeyWord, Brushes.Blue);
+                                    OperateChatContent(0, robotHeader, count + "、" + item.KeyWord, Brushes.Blue);
                                     
                                 }
                            
                                 // The extra entry, one past the last keyword, is the "continue"
                                 // choice handled above.
-                                OperateChatContent(0, consrt, (count + 1) + "、" + "继续", Brushes.Blue);
+                                OperateChatContent(0, robotHeader, (count + 1) + "、" + "继续", Brushes.Blue);
   
                                 return;
                             }
@@ -295,7 +295,7 @@ namespace FENTERIO.ClientSide.ViewModels
                                 for (int j = 0; j < encodes.Length - 1; j++)
                                 {
                                     Encodes tmp = new Encodes();
-                                    if (encodes[j].num > encodes[j + 1].num)
+                                    if (encodes[j].position > encodes[j + 1].position)
                                     {
                                         tmp = encodes[j];
                                         encodes[j] = encodes[j + 1];
@@ -330,20 +330,20 @@ namespace FENTERIO.ClientSide.ViewModels
                                 if (reContents.Count > 0)
                                 {
                                     result = reContents[0].ReplyContents;
-                                    OperateChatContent(0, consrt, result + "\r\n", null);
+                                    OperateChatContent(0, robotHeader, result + "\r\n", null);
                                 }
                             }
                             else
                             {
-                                result = getKnowledge(str, consrt);
+                                result = getKnowledge(str, robotHeader);
                                 KFlag = false;
                             }
                             SelectKeyWordState = false;
                         }
                     }
-                    Content = Content + consrt + result + "\r\n";
+                    Content = Content + robotHeader + result + "\r\n";
 
-                    OperateChatContent(0, consrt, "输入 esc 结束本次回话\r\n", Brushes.Red);
+                    OperateChatContent(0, robotHeader, "输入 esc 结束本次回话\r\n", Brushes.Red);
    
 
                 }
@@ -354,7 +354,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public string getKnowledge(string str, string robot)
         {
-            string myFlag = string.Empty;
+            string reply = string.Empty;
             int count = 0;
             // "p+" advances a page only while PageEnd is true. Past the last page the page resets
             // to 1 and further "p+" is refused until esc or an empty search sets PageEnd again.
@@ -407,9 +407,9 @@ namespace FENTERIO.ClientSide.ViewModels
                 // fresh search.
                 if (kw.Count == 0)
                 {
-                    myFlag = "对不起,暂时无法解答你的问题，稍后请联系工作人员";
+                    reply = "对不起,暂时无法解答你的问题，稍后请联系工作人员";
             
-                    OperateChatContent(0, null, myFlag + "\r\n", Brushes.Red);
+                    OperateChatContent(0, null, reply + "\r\n", Brushes.Red);
 
                     CurrentPage = 1;
                     QFlag = true;
@@ -423,7 +423,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     foreach (Knowledge ks in kw)
                     {
                         Knowledge kledge = KnowledgeClient.Current.GetKnowledgeById(ks.ID);
-                        myFlag += i + ".问题描述：\n" + ks.DescriptionText;
+                        reply += i + ".问题描述：\n" + ks.DescriptionText;
                         OperateChatContent(0, robot, i + ".问题描述:", Brushes.Blue);
                         OperateChatContent(0, robot, ks.DescriptionText + "\r\n", Brushes.Black);
                         // Each shown item's Remark is stored under its displayed 1-based number.
@@ -433,7 +433,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         i++;
                         QFlag = false;
                     }
-                    myFlag += "\n请输入你想了解的问题编号,或输入P+查看剩余的条目，每次显示20条";
+                    reply += "\n请输入你想了解的问题编号,或输入P+查看剩余的条目，每次显示20条";
                 
                     OperateChatContent(0, robot, "请输入你想了解的问题编号,或输入P+查看剩余的条目，每次显示20条" + "\r\n", Brushes.Red);
 
@@ -454,12 +454,12 @@ namespace FENTERIO.ClientSide.ViewModels
                     MessageBox.Show("问题编号，超出范围！");
                     return null;
                 }
-                myFlag = knowledge[int.Parse(str)];
+                reply = knowledge[int.Parse(str)];
                 CurrentPage = 1;
                 
-                OperateChatContent(0, robot, myFlag, null);
+                OperateChatContent(0, robot, reply, null);
             }
-            return myFlag;
+            return reply;
         }
 
         /// <summary>

@@ -1,11 +1,11 @@
 namespace FENTERIO.ClientSide.ViewModels
 {
     /// <summary>
-    /// A key word found in the chat text: where it stands (num) and its reply code (code).
+    /// A key word found in the chat text: where it stands (position) and its reply code (code).
     /// </summary>
     public struct Encodes
     {
-        public int num;
+        public int position;
         public string code;
     }
 }
