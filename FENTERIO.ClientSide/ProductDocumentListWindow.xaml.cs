@@ -11,7 +11,7 @@ namespace FENTERIO.ClientSide
     public partial class ProductDocumentListWindow : Window
     {
         /// <summary>
-        /// The qdcvm
+        /// The view model of the document list.
         /// </summary>
         QualityDocumentControlViewModel qdcvm = null;
         /// <summary>
@@ -26,10 +26,10 @@ namespace FENTERIO.ClientSide
             this.DataContext = qdcvm;
         }
         /// <summary>
-        /// Window_s the mouse left button down.
+        /// Drags the window.
         /// </summary>
         /// <param name="sender">The sender.</param>
-        /// <param name="e">The e.</param>
+        /// <param name="e">The <see cref="MouseButtonEventArgs" /> instance containing the event data.</param>
         private void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // With no system chrome, this is the only way to move the window. The handler runs
@@ -55,10 +55,10 @@ namespace FENTERIO.ClientSide
             WindowState = WindowState.Minimized;
         }
         /// <summary>
-        /// Window_s the loaded.
+        /// Loads the documents of the product type.
         /// </summary>
         /// <param name="sender">The sender.</param>
-        /// <param name="e">The e.</param>
+        /// <param name="e">The <see cref="RoutedEventArgs" /> instance containing the event data.</param>
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             // ProductTypeId must be assigned before the window is shown. It is read once here, and
