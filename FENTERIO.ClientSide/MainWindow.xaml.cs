@@ -129,7 +129,7 @@ namespace FENTERIO.ClientSide
         /// <param name="e"></param>
         private void Tb_TSS_Leave(object sender, EventArgs e)
         {
-            if (Tb_TSS.Text.ToString() == "")
+            if (Tb_TSS.Text == "")
             {
                 Tb_TSS.Text = "请输入搜索关键词/标题关键词";
                 Tb_TSS.Foreground = Brushes.Gray;
@@ -145,10 +145,10 @@ namespace FENTERIO.ClientSide
         private void BT_SS_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             bool Istab = false;
-            CommonData.Instance.SousuoCode = Tb_TSS.Text.ToString();
+            CommonData.Instance.SousuoCode = Tb_TSS.Text;
             // The placeholder counts as empty only while it is gray, so the same words typed by
             // the user, shown in black, are still searched.
-            if (Tb_TSS.Text.ToString() == "请输入搜索关键词/标题关键词" && Tb_TSS.Foreground == Brushes.Gray)
+            if (Tb_TSS.Text == "请输入搜索关键词/标题关键词" && Tb_TSS.Foreground == Brushes.Gray)
             {
                 System.Windows.MessageBox.Show("搜索关键字不能为空！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                 return;
@@ -160,8 +160,8 @@ namespace FENTERIO.ClientSide
                 // search tab.
                 for (int i = 0; i < mainTab.Items.Count; i++)
                 {
-                    TabItem ywl = ((TabItem)mainTab.Items[i]) as TabItem;
-                    if (ywl.Header.ToString() != "搜索")
+                    TabItem tab = (TabItem)mainTab.Items[i];
+                    if (tab.Header.ToString() != "搜索")
                     {
                         Istab = true;
                         continue;
@@ -171,14 +171,14 @@ namespace FENTERIO.ClientSide
                         Istab = false;
                         mainTab.SelectedIndex = i;
                         FENTERIO.ClientSide.UserControls.GlobalSearchControl gsc = new UserControls.GlobalSearchControl();
-                        ywl.Content = gsc;
+                        tab.Content = gsc;
                         break;
                     }
                 }
-                TabItem ywll = new TabItem();
+                TabItem searchTab = new TabItem();
                 if (Istab)
                 {
-                    ywll.Header = "搜索";
+                    searchTab.Header = "搜索";
                     CommonData.Instance.GlobalSearchControlCode = null;
                     FENTERIO.ClientSide.UserControls.GlobalSearchControl temp = new UserControls.GlobalSearchControl();
                     // When the new control's str is "0", no tab is added and the box goes back to
@@ -190,15 +190,15 @@ namespace FENTERIO.ClientSide
                         Tb_TSS.Foreground = Brushes.Gray;
                         return;
                     }
-                    ywll.Content = temp;
-                    ywll.Width = 96;
-                    ywll.Height = 30;
+                    searchTab.Content = temp;
+                    searchTab.Width = 96;
+                    searchTab.Height = 30;
                     // Tabs are 96 wide with a 2-pixel gap, and the first starts at 50, so the new
                     // tab's left margin is count * 98 + 50. With three tabs open it is 3 * 98 + 50
                     // = 344.
-                    ywll.Margin = new System.Windows.Thickness(mainTab.Items.Count * 98 + 50, 0, 0, 0);
-                    ywll.Style = this.FindResource("TabItemStyle_Main") as Style;
-                    mainTab.Items.Add(ywll);
+                    searchTab.Margin = new System.Windows.Thickness(mainTab.Items.Count * 98 + 50, 0, 0, 0);
+                    searchTab.Style = this.FindResource("TabItemStyle_Main") as Style;
+                    mainTab.Items.Add(searchTab);
                     mainTab.SelectedIndex = mainTab.Items.Count - 1;
                 }
             }
@@ -897,8 +897,8 @@ namespace FENTERIO.ClientSide
                     bool IsTab = false;
                     for (int i = 0; i < mainTab.Items.Count; i++)
                     {
-                        TabItem ywl = ((TabItem)mainTab.Items[i]) as TabItem;
-                        if (ywl.Header.ToString() != cc.Model)
+                        TabItem tab = (TabItem)mainTab.Items[i];
+                        if (tab.Header.ToString() != cc.Model)
                         {
                             IsTab = true;
                             continue;
@@ -913,97 +913,97 @@ namespace FENTERIO.ClientSide
                     }
                     if (IsTab)
                     {
-                        TabItem yw = new TabItem();
+                        TabItem newTab = new TabItem();
                         //New  服务跟踪
                         if (cc.Model == "服务预约")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             ServiceTrackControl td = new ServiceTrackControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         //New  服务进度
                         else if (cc.Model == "服务进度查询")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             ServeStateSelectControl td = new ServeStateSelectControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "热线服务清单")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             HotlineServiceListingControl td = new HotlineServiceListingControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "现场服务清单")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             SceneServiceControl td = new SceneServiceControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         //New
                         else if (cc.Model == "远程协助")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             CustomServiceControl td = new CustomServiceControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "知识库")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             KnowledgeListControl td = new KnowledgeListControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "文档中心")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             DocumentCenterControl td = new DocumentCenterControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
 
                         else if (cc.Model == "在线课堂")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             VideoControl td = new VideoControl();
                             CommonData.Instance.VideoControlCode = "";
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "问题解答")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             KnowledgeControl td = new KnowledgeControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "补丁下载")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             ToolsControl td = new ToolsControl();
                             CommonData.Instance.ToolsControlCode = "";
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "系统体检")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             FENTERIO.ClientSide.UserControls.SystemTestControl td = new UserControls.SystemTestControl();
-                            yw.Content = td;
+                            newTab.Content = td;
 
                         }
                         else if (cc.Model == "推送记录")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             FENTERIO.ClientSide.UserControls.MessagePushListControl td = new UserControls.MessagePushListControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else if (cc.Model == "我的收藏")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
                             FENTERIO.ClientSide.UserControls.DownAndCollectUserControl td = new UserControls.DownAndCollectUserControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         //New  服务月报
 
                         else if (cc.Model == "服务月报")
                         {
-                            yw.Header = cc.Model;
+                            newTab.Header = cc.Model;
 
                             // The monthly report also requires Administrators == 1. The check runs
                             // after the tab is built, and a refusal returns before the tab is
@@ -1014,7 +1014,7 @@ namespace FENTERIO.ClientSide
                                 return;
                             }
                             FENTERIO.ClientSide.UserControls.MonthSelectControl td = new UserControls.MonthSelectControl();
-                            yw.Content = td;
+                            newTab.Content = td;
                         }
                         else
                         {
@@ -1024,12 +1024,12 @@ namespace FENTERIO.ClientSide
                         if (IsTab)
                         {
                             // The tab's Name is its header text.
-                            yw.Name = yw.Header.ToString();
-                            yw.Width = 96;
-                            yw.Height = 30;
-                            yw.Margin = new System.Windows.Thickness(mainTab.Items.Count * 98 + 50, 0, 0, 0);
-                            yw.Style = this.FindResource("TabItemStyle_Main") as Style;
-                            mainTab.Items.Add(yw);
+                            newTab.Name = newTab.Header.ToString();
+                            newTab.Width = 96;
+                            newTab.Height = 30;
+                            newTab.Margin = new System.Windows.Thickness(mainTab.Items.Count * 98 + 50, 0, 0, 0);
+                            newTab.Style = this.FindResource("TabItemStyle_Main") as Style;
+                            mainTab.Items.Add(newTab);
                             mainTab.SelectedIndex = mainTab.Items.Count - 1;
                         }
                     }
@@ -1070,8 +1070,8 @@ namespace FENTERIO.ClientSide
                     // to i * 98 + 50: index 0 at 50, index 1 at 148.
                     for (int i = 0; i < mainTab.Items.Count; i++)
                     {
-                        TabItem ywl = ((TabItem)mainTab.Items[i]) as TabItem;
-                        ywl.Margin = new System.Windows.Thickness(i * 98 + 50, 0, 0, 0);
+                        TabItem tab = (TabItem)mainTab.Items[i];
+                        tab.Margin = new System.Windows.Thickness(i * 98 + 50, 0, 0, 0);
                     }
                 }
             }
@@ -1137,8 +1137,8 @@ namespace FENTERIO.ClientSide
             // kept tab.
             for (int i = 0; i < mainTab.Items.Count; i++)
             {
-                TabItem ywl = ((TabItem)mainTab.Items[i]) as TabItem;
-                ywl.Margin = new System.Windows.Thickness(i * 98 + 50, 0, 0, 0);
+                TabItem tab = (TabItem)mainTab.Items[i];
+                tab.Margin = new System.Windows.Thickness(i * 98 + 50, 0, 0, 0);
             }
             mainTab.SelectedIndex = mainTab.Items.Count - 1;
             this.Menu_Cl.IsOpen = false;
