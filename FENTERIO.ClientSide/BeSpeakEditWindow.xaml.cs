@@ -71,7 +71,7 @@ namespace FENTERIO.ClientSide
                 var selection = new TextRange(rtbQuestion.Selection.Start, rtbQuestion.Selection.End);
                 // SelectedValue must be a System.Drawing.FontFamily; the cast throws for anything
                 // else, including null.
-                string fontName = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name.ToString();
+                string fontName = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name;
 
                 selection.ApplyPropertyValue(Control.FontFamilyProperty, fontName);
             }

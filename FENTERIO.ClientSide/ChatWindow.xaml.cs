@@ -47,7 +47,7 @@ namespace FENTERIO.ClientSide
             // Points for "ZXJL" are added on close only when the transcript has text and
             // ScoreCheck returns less than 2.
             TextRange t = new TextRange(message.Document.ContentStart, message.Document.ContentEnd);
-            if (!string.IsNullOrEmpty(t.Text.ToString()))
+            if (!string.IsNullOrEmpty(t.Text))
             {
                 Score s = ViewModels.AddScore.CustomerAddCheck("ZXJL");
                 if (ScoreClient.Current.ScoreCheck(s) < 2)

@@ -70,24 +70,24 @@ namespace FENTERIO.ClientSide
             // Setting Text on a range spanning the whole document replaces all existing content
             // with plain text.
             TextRange textRange = new TextRange(this.richMain.Document.ContentStart, this.richMain.Document.ContentEnd);
-            string rstr = String.Empty;
-            string rstrt1 = "问题描述:" + "\n";
-            string rstrc1 = "";
+            string problem = String.Empty;
+            string problemTitle = "问题描述:" + "\n";
+            string problemText = "";
             if (!string.IsNullOrEmpty(HotLine.HLSL_DetailsProblem))
             {
-                rstrc1 = HotLine.HLSL_DetailsProblem;
+                problemText = HotLine.HLSL_DetailsProblem;
             }
-            rstr = rstrt1 + rstrc1 + "\n";
-            string rstrk2 = String.Empty;
-            string rstrk2t1 = "解决方案:" + "\n";
-            string rstrk2c1 = "";
+            problem = problemTitle + problemText + "\n";
+            string solution = String.Empty;
+            string solutionTitle = "解决方案:" + "\n";
+            string solutionText = "";
             if (!string.IsNullOrEmpty(HotLine.HLSL_Solution))
             {
-                rstrk2c1 = HotLine.HLSL_Solution;
+                solutionText = HotLine.HLSL_Solution;
             }
-            rstrk2 = rstrk2t1 + rstrk2c1 + "\n";
+            solution = solutionTitle + solutionText + "\n";
             // Example: problem "A" and an empty solution give "问题描述:\nA\n解决方案:\n\n".
-            textRange.Text = (rstr.ToString() + rstrk2.ToString());
+            textRange.Text = (problem + solution);
         }
 
         

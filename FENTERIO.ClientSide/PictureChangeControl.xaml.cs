@@ -33,11 +33,7 @@ namespace FENTERIO.ClientSide
         /// </summary>
         void IniPic()
         {
-            List<News> lis = new List<News>();
-            // The new empty list is replaced by the service result, which becomes the list's
-            // items.
-            lis =  Client.NewsClient.Current.GetAllPic();
-            listViewSelect.ItemsSource = lis;
+            listViewSelect.ItemsSource = Client.NewsClient.Current.GetAllPic();
         }
 
         /// <summary>

@@ -125,7 +125,7 @@ namespace FENTERIO.ClientSide
             if (!this.rtbQuestion.Selection.IsEmpty)
             {
                 TextRange range = new TextRange(this.rtbQuestion.Selection.Start, this.rtbQuestion.Selection.End);
-                string f = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name.ToString();
+                string f = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name;
                 range.ApplyPropertyValue(RichTextBox.FontFamilyProperty, f);
             }
         }

@@ -80,10 +80,8 @@ namespace FENTERIO.ClientSide.UserControls
             // Index 1 holds the counts and index 2 the percentages. The list needs at least three
             // items or the indexing throws.
             System.Collections.Generic.List<object> retvals = Common.CommonData.Instance.QuestionRecordListCommon;
-            var r1=new FENTERIO.Client.MonthRecordSrv.showQuestion();
-             r1 = retvals[1] as FENTERIO.Client.MonthRecordSrv.showQuestion;
-             var r2 = new FENTERIO.Client.MonthRecordSrv.showQuestion();
-             r2 = retvals[2] as FENTERIO.Client.MonthRecordSrv.showQuestion;
+            var r1 = retvals[1] as FENTERIO.Client.MonthRecordSrv.showQuestion;
+             var r2 = retvals[2] as FENTERIO.Client.MonthRecordSrv.showQuestion;
              yingCount.Text = r1.ying;
              yingPercent.Text = r2.ying;
              shuCount.Text = r1.shu;
@@ -119,10 +117,8 @@ namespace FENTERIO.ClientSide.UserControls
             // This list has the same layout as the question list: [1] for counts and [2] for
             // percentages.
             System.Collections.Generic.List<object> retvals = Common.CommonData.Instance.ModuleRecordListCommon;
-            var r1 = new FENTERIO.Client.MonthRecordSrv.showModule();
-            r1 = retvals[1] as FENTERIO.Client.MonthRecordSrv.showModule;
-            var r2 = new FENTERIO.Client.MonthRecordSrv.showModule();
-            r2 = retvals[2] as FENTERIO.Client.MonthRecordSrv.showModule;
+            var r1 = retvals[1] as FENTERIO.Client.MonthRecordSrv.showModule;
+            var r2 = retvals[2] as FENTERIO.Client.MonthRecordSrv.showModule;
             zongCount.Text = r1.str1;
             zongPrecent.Text = r2.str1;
             gongCount.Text = r1.str2;
@@ -264,8 +260,7 @@ namespace FENTERIO.ClientSide.UserControls
         {
             // Returns "year-month-lastday" without zero padding, e.g. "2016-02-10" gives
             // "2016-2-29". The input's day is ignored, and unparsable input throws.
-            DateTime ed1 = new DateTime();  
-            ed1 = Convert.ToDateTime(ed);
+            DateTime ed1 = Convert.ToDateTime(ed);
             string isEnd = "";
             switch (ed1.Month)
             {
@@ -295,9 +290,7 @@ namespace FENTERIO.ClientSide.UserControls
                                  isEnd = "28";
                               break;
              }
-            string ssss = ed1.Year + "-" + ed1.Month + "-" + isEnd;
-            ed = ssss;
-            return ed;
+            return ed1.Year + "-" + ed1.Month + "-" + isEnd;
         }
 
         //各服务比例情况

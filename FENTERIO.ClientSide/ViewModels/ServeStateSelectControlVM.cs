@@ -465,7 +465,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 earlierCode = (obj as BeSpeak).EarlierCode.ToString();
             }
-            int StateCode1 = 0;
+            int lastStateCode = 0;
             EarlierDetialList = EarlierDetailClient.Current.GetEarlierState(earlierCode);
             if (EarlierDetialList.Count != 0)
             {
@@ -481,44 +481,33 @@ namespace FENTERIO.ClientSide.ViewModels
                     // UserCode.
                     if (EarlierDetialList[i].StateCode == 0)
                     {
-                        string img = "..\\" + "ICOS";
-                        string img1 = "Right";
-                        EarlierDetialList[i].img = img + "\\" + "Images" + "\\GreenStart.png";
-                        EarlierDetialList[i].Position = img1;
+                        EarlierDetialList[i].img = "..\\ICOS\\Images\\GreenStart.png";
+                        EarlierDetialList[i].Position = "Right";
                     }
                     else if (EarlierDetialList[i].StateCode == 10 || EarlierDetialList[i].StateCode == 30 || EarlierDetialList[i].StateCode == 90)
                     {
-                        string img = "..\\" + "ICOS";
-                        string img1 = ("Left");
-                        EarlierDetialList[i].img = img + "\\" + "Images" + "\\GreenOver.png";
-                        EarlierDetialList[i].Position = img1;
+                        EarlierDetialList[i].img = "..\\ICOS\\Images\\GreenOver.png";
+                        EarlierDetialList[i].Position = "Left";
                         EarlierDetialList[i].UserCode = "工号：" + EarlierDetialList[i].UserCode;
                     }
                     else
                     {
-                        string img = "..\\" + "ICOS";
-                        string img1 = ("Center");
-                        EarlierDetialList[i].img = img + "\\" + "Images" + "\\Greening.png";
-                        EarlierDetialList[i].Position = img1;
+                        EarlierDetialList[i].img = "..\\ICOS\\Images\\Greening.png";
+                        EarlierDetialList[i].Position = "Center";
                         EarlierDetialList[i].UserCode = "工号：" + EarlierDetialList[i].UserCode;
                     }
-                    string img2 = ("Green");
-                    EarlierDetialList[i].Color = img2;
+                    EarlierDetialList[i].Color = "Green";
                     // (i + 2) % 2 is the same as i % 2. Odd indexes show the label below and even
                     // indexes above, so step 1 is up, step 2 down, step 3 up, and so on.
                     if ((i + 2) % 2 == 1)
                     {
-                        string showDown = ("Visible");
-                        string showUp = ("Hidden");
-                        EarlierDetialList[i].ShowDown = showDown;
-                        EarlierDetialList[i].ShowUp = showUp;
+                        EarlierDetialList[i].ShowDown = "Visible";
+                        EarlierDetialList[i].ShowUp = "Hidden";
                     }
                     else
                     {
-                        string showDown = ("Hidden"); 
-                        string showUp = ("Visible");
-                        EarlierDetialList[i].ShowDown = showDown;
-                        EarlierDetialList[i].ShowUp = showUp;
+                        EarlierDetialList[i].ShowDown = "Hidden";
+                        EarlierDetialList[i].ShowUp = "Visible";
                     }
                 }
             }
@@ -527,38 +516,28 @@ namespace FENTERIO.ClientSide.ViewModels
             // other last state appends nothing.
             if (EarlierDetialList.Count > 1)
             {
-                StateCode1 = EarlierDetialList[EarlierDetialList.Count - 1].StateCode;
-                switch (StateCode1)
+                lastStateCode = EarlierDetialList[EarlierDetialList.Count - 1].StateCode;
+                switch (lastStateCode)
                 {
                     case 20:
                         {
-                            EarlierDetailEntity earlierDetailEntity1 = new EarlierDetailEntity();
-                            string img = "..";
-                            string img1 = "ICOS";
-                            string img2 = "Images";
-                            string img3 = "greyOver.png";
-                            string img4 = ("Left");
-                            earlierDetailEntity1.img = img + "\\" + img1 + "\\" + img2 + "\\" + img3;
-                            earlierDetailEntity1.Position = img4;
-                            earlierDetailEntity1.code = (Convert.ToInt32(EarlierDetialList[EarlierDetialList.Count - 1].code) + 1).ToString();
-                            string img5 = ("Gray");
-                            earlierDetailEntity1.Color = img5;
-                            earlierDetailEntity1.StateName = "云桌面处理完成";
-                            if (Convert.ToInt32(earlierDetailEntity1.code) % 2 == 0)
+                            EarlierDetailEntity pendingStep = new EarlierDetailEntity();
+                            pendingStep.img = "..\\ICOS\\Images\\greyOver.png";
+                            pendingStep.Position = "Left";
+                            pendingStep.code = (Convert.ToInt32(EarlierDetialList[EarlierDetialList.Count - 1].code) + 1).ToString();
+                            pendingStep.Color = "Gray";
+                            pendingStep.StateName = "云桌面处理完成";
+                            if (Convert.ToInt32(pendingStep.code) % 2 == 0)
                             {
-                                string showDown = ("Visible");
-                                string showUp = ("Hidden");
-                                earlierDetailEntity1.ShowDown = showDown;
-                                earlierDetailEntity1.ShowUp = showUp;
+                                pendingStep.ShowDown = "Visible";
+                                pendingStep.ShowUp = "Hidden";
                             }
                             else
                             {
-                                string showDown = ("Hidden");
-                                string showUp = ("Visible");
-                                earlierDetailEntity1.ShowDown = showDown;
-                                earlierDetailEntity1.ShowUp = showUp;
+                                pendingStep.ShowDown = "Hidden";
+                                pendingStep.ShowUp = "Visible";
                             }
-                            EarlierDetialList.Add(earlierDetailEntity1);
+                            EarlierDetialList.Add(pendingStep);
                         }
                         break;
                     case 21:
@@ -568,34 +547,23 @@ namespace FENTERIO.ClientSide.ViewModels
                     case 80:
                     case 60:
                         {
-                            EarlierDetailEntity earlierDetailEntity1 = new EarlierDetailEntity();
-                            string img = "..";
-                            string img1 = "ICOS";
-                            string img2 = "Images";
-                            string img3 = "greyOver.png";
-                            string img4 = ("Left");
-                            earlierDetailEntity1.img = img + "\\" + img1 + "\\" + img2 + "\\" + img3;
-                            earlierDetailEntity1.Position = img4;
-                            earlierDetailEntity1.code = (Convert.ToInt32(EarlierDetialList[EarlierDetialList.Count - 1].code) + 1).ToString();
-                            string img5 = ("Gray");
-                            earlierDetailEntity1.Color = img5;
-                            string img6 = ("现场处理完成");
-                            earlierDetailEntity1.StateName = img6;
-                            if (Convert.ToInt32(earlierDetailEntity1.code) % 2 == 0)
+                            EarlierDetailEntity pendingStep = new EarlierDetailEntity();
+                            pendingStep.img = "..\\ICOS\\Images\\greyOver.png";
+                            pendingStep.Position = "Left";
+                            pendingStep.code = (Convert.ToInt32(EarlierDetialList[EarlierDetialList.Count - 1].code) + 1).ToString();
+                            pendingStep.Color = "Gray";
+                            pendingStep.StateName = "现场处理完成";
+                            if (Convert.ToInt32(pendingStep.code) % 2 == 0)
                             {
-                                string showDown = ("Visible");
-                                string showUp = ("Hidden");
-                                earlierDetailEntity1.ShowDown = showDown;
-                                earlierDetailEntity1.ShowUp = showUp;
+                                pendingStep.ShowDown = "Visible";
+                                pendingStep.ShowUp = "Hidden";
                             }
                             else
                             {
-                                string showDown = ("Hidden");
-                                string showUp = ("Visible");
-                                earlierDetailEntity1.ShowDown = showDown;
-                                earlierDetailEntity1.ShowUp = showUp;
+                                pendingStep.ShowDown = "Hidden";
+                                pendingStep.ShowUp = "Visible";
                             }
-                            EarlierDetialList.Add(earlierDetailEntity1);
+                            EarlierDetialList.Add(pendingStep);
                         }
                         break;
                 }
@@ -605,23 +573,15 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 // A one-step timeline always gets a grey "电话处理完成" step. It is step 2, so it goes
                 // below to match the alternation.
-                EarlierDetailEntity earlierDetailEntity3 = new EarlierDetailEntity();
-                string img = "..";
-                string img1 = "ICOS";
-                string img2 = "Images";
-                string img3 = "greyOver.png";
-                string img4 = ("Left");
-                earlierDetailEntity3.img = img + "\\" + img1 + "\\" + img2 + "\\" + img3;
-                earlierDetailEntity3.Position = img4;
-                earlierDetailEntity3.code = (2).ToString();
-                earlierDetailEntity3.StateName = ("电话处理完成");
-                string img5 = ("Gray");
-                earlierDetailEntity3.Color = img5;
-                string showDown = ("Visible");
-                string showUp = ("Hidden");
-                earlierDetailEntity3.ShowDown = showDown;
-                earlierDetailEntity3.ShowUp = showUp;
-                EarlierDetialList.Add(earlierDetailEntity3);
+                EarlierDetailEntity pendingStep = new EarlierDetailEntity();
+                pendingStep.img = "..\\ICOS\\Images\\greyOver.png";
+                pendingStep.Position = "Left";
+                pendingStep.code = "2";
+                pendingStep.StateName = "电话处理完成";
+                pendingStep.Color = "Gray";
+                pendingStep.ShowDown = "Visible";
+                pendingStep.ShowUp = "Hidden";
+                EarlierDetialList.Add(pendingStep);
             }
             // Both properties now refer to the same list instance. This assignment raises the
             // change notification for EarlierDetialList1.
