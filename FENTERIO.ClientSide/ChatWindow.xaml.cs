@@ -49,10 +49,10 @@ namespace FENTERIO.ClientSide
             TextRange t = new TextRange(message.Document.ContentStart, message.Document.ContentEnd);
             if (!string.IsNullOrEmpty(t.Text))
             {
-                Score s = ViewModels.AddScore.CustomerAddCheck("ZXJL");
+                Score s = ViewModels.AddScore.CustomerAddCheck(ModelMark.ZXJL);
                 if (ScoreClient.Current.ScoreCheck(s) < 2)
                 {
-                    ViewModels.AddScore.CustomerAddScore("ZXJL");
+                    ViewModels.AddScore.CustomerAddScore(ModelMark.ZXJL);
                 }
             }
             this.Close();

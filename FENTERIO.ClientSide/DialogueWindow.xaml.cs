@@ -218,10 +218,10 @@ namespace FENTERIO.ClientSide
             // 2.
             if (!String.IsNullOrEmpty(iscore))
             {
-                Score score = FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddCheck("ZXJL");
+                Score score = FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddCheck(ModelMark.ZXJL);
                 if (FENTERIO.Client.ScoreClient.Current.ScoreCheck(score) < 2)
                 {
-                    FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddScore("ZXJL");
+                    FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddScore(ModelMark.ZXJL);
                 }
             }
             this.Close();

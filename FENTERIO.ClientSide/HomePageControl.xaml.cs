@@ -86,7 +86,7 @@ namespace FENTERIO.ClientSide
             // A customer without an ID is never reported offline.
             if (cus != null && cus.ID != null)
             {
-                cus.OnLineState = 0;
+                cus.OnLineState = (int)Common.OnLineState.UnLine;
                 Client.CustomerClient.Current.SetOnLineState(cus);
             }
             Common.CommonData.Instance.CustomerInfo = null;

@@ -142,7 +142,7 @@ namespace FENTERIO.ClientSide
                 }
             }
             //积分
-            FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddScore("WDZXCK");
+            FENTERIO.ClientSide.ViewModels.AddScore.CustomerAddScore(ViewModels.ModelMark.WDZXCK);
             LoadXPSFile(fileUrl);
             return true;
         }

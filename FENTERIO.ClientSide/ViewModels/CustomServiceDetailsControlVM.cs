@@ -300,11 +300,11 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public void QQClick(object obj)
         {
-            FENTERIO.Client.ScoreSrv.Score scoreModel = AddScore.CustomerAddCheck("ZXJL");
+            FENTERIO.Client.ScoreSrv.Score scoreModel = AddScore.CustomerAddCheck(ModelMark.ZXJL);
             // Score under code "ZXJL" is added only while ScoreCheck reports fewer than 2 for it.
             if (FENTERIO.Client.ScoreClient.Current.ScoreCheck(scoreModel) < 2)
             {
-                AddScore.CustomerAddScore("ZXJL");
+                AddScore.CustomerAddScore(ModelMark.ZXJL);
             }
             FENTERIO.Client.CustomerServiceSrv.CustomerServicer cs = obj as FENTERIO.Client.CustomerServiceSrv.CustomerServicer;
             string qqnew = cs.QQNew;

@@ -148,11 +148,11 @@ namespace FENTERIO.ClientSide.ViewModels
                     // videos. Tools earn none.
                     if (obj is FENTERIO.Client.DocumentSrv.Document)
                     {
-                        AddScore.CustomerAddScore("WDZXXZ");//文档下载
+                        AddScore.CustomerAddScore(ModelMark.WDZXXZ);//文档下载
                     }
                     else if (obj is FENTERIO.Client.VideoSrv.Video)
                     {
-                        AddScore.CustomerAddScore("ZXPXXZ");//视频下载
+                        AddScore.CustomerAddScore(ModelMark.ZXPXXZ);//视频下载
                     } 
                 }
                 catch

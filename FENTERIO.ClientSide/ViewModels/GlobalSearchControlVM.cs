@@ -463,7 +463,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     // closes.
                     authenwindow.ShowDialog();
                     //验证通过后为用户增加积分
-                    AddScore.CustomerAddScore("ZSKCK");
+                    AddScore.CustomerAddScore(ModelMark.ZSKCK);
                 }
                 else if (GSObj.Type == "文档中心")
                 {
@@ -478,7 +478,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     //打开视频
                     FENTERIO.ClientSide.ViewModels.ReadPDFAndPlayVideo.Current.PlayVideo(vdo);
                     //验证通过后为用户增加积分
-                    AddScore.CustomerAddScore("ZXPXGK");
+                    AddScore.CustomerAddScore(ModelMark.ZXPXGK);
                 }
                 else if (GSObj.Type == "补丁下载")
                 {

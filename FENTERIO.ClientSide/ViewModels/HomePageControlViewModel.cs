@@ -514,7 +514,7 @@ namespace FENTERIO.ClientSide.ViewModels
             css.ServicerID = cs.QQ;
             CustomerServiceClient.Current.ServicerClick(css);
 
-            AddScore.CustomerAddScore("ZXJL");
+            AddScore.CustomerAddScore(ModelMark.ZXJL);
             try
             {
                 //首先硬编码QQ启动

@@ -469,7 +469,7 @@ namespace FENTERIO.ClientSide.ViewModels
                             return;
 
                         //登录用户记录积分
-                        AddScore.CustomerAddScore("ZXPXGK");
+                        AddScore.CustomerAddScore(ModelMark.ZXPXGK);
                     }
                     else if (GlobalSearch.Type == "问题解答")
                     {

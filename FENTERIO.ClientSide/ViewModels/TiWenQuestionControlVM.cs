@@ -219,7 +219,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 MessageBox.Show("提问问题成功！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
                 //积分规则
-                AddScore.CustomerAddScore("ZXWDTW");
+                AddScore.CustomerAddScore(ModelMark.ZXWDTW);
                 return true;
             }
             else

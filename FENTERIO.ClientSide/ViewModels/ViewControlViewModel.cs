@@ -350,7 +350,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         break;
                     }
                 }
-                AddScore.CustomerAddScore("ZXPXGK");
+                AddScore.CustomerAddScore(ModelMark.ZXPXGK);
             }
             ShowList();
         }
