@@ -14,7 +14,7 @@ namespace FENTERIO.ClientSide
             CustomServiceDetailsControlVM vm = new CustomServiceDetailsControlVM();
             // The view model shows and hides the product list and the two grids through this
             // reference.
-            vm.cscontorl = this;
+            vm.cscontrol = this;
             this.DataContext = vm;
         }
     }

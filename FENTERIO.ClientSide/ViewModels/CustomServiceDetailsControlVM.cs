@@ -23,14 +23,14 @@ namespace FENTERIO.ClientSide.ViewModels
 {
     /// <summary>
     /// View model behind the customer service panel. It loads products and their servicers, opens
-    /// chat, remote assistance and QQ, and shows unread messages. It assumes cscontorl is assigned
+    /// chat, remote assistance and QQ, and shows unread messages. It assumes cscontrol is assigned
     /// before any product or message board command runs.
     /// </summary>
     public class CustomServiceDetailsControlVM : NotificationObject
     {
 
         //绑定控件
-        public CustomServiceControl cscontorl { get; set; }
+        public CustomServiceControl cscontrol { get; set; }
 
         // 发送即时消息命令(客户发送消息队客服)
         public DelegateCommand<object> btnSenderMess { set; get; }
@@ -202,8 +202,8 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public void MessageServiceCommandExcute()
         {
-            string customertID = c.ID;
-            CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customertID);
+            string customerID = c.ID;
+            CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customerID);
             int i = 0;
             // Falls back to every servicer when the customer has none, or has exactly one whose
             // Agency is null. With two or more, the customer's own list is kept.
@@ -215,7 +215,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
                 else
                 {
-                    CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customertID);
+                    CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customerID);
                 }
             }
         }
@@ -289,9 +289,9 @@ namespace FENTERIO.ClientSide.ViewModels
             //加载数据
             RefreshCommandExcute();
             // The product tree stays disabled while the message board grid is shown.
-            cscontorl.tvProduct.IsEnabled = false;
+            cscontrol.tvProduct.IsEnabled = false;
 
-            cscontorl.gridliuyan.Visibility = Visibility.Visible;
+            cscontrol.gridliuyan.Visibility = Visibility.Visible;
             
         }
 
@@ -481,8 +481,8 @@ namespace FENTERIO.ClientSide.ViewModels
         public void ProductItemSelect(string SelectProductID)
         {
             // Shows the servicer grid in place of the message board grid.
-            cscontorl.gridkefuByProID.Visibility = Visibility.Visible;
-            cscontorl.gridliuyan.Visibility = Visibility.Hidden;
+            cscontrol.gridkefuByProID.Visibility = Visibility.Visible;
+            cscontrol.gridliuyan.Visibility = Visibility.Hidden;
             FENTERIO.Client.CustomerServiceSrv.CustomerServicer cs = new FENTERIO.Client.CustomerServiceSrv.CustomerServicer();
             cs.CustomerID = c.ID;
             cs.ProductID = SelectProductID;

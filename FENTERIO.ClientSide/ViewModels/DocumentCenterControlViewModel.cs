@@ -806,8 +806,8 @@ namespace FENTERIO.ClientSide.ViewModels
             // Crossing a group boundary, for example from page 5 to page 6, moves to group 2. Next
             // runs before the bounds check and clamps to the last group on its own.
             int index = CurrentPage + 1;
-            int Temcanpage = Convert.ToInt32(Math.Ceiling(index/5.0));
-            if (Temcanpage>CanCurrentPage)
+            int targetGroup = Convert.ToInt32(Math.Ceiling(index/5.0));
+            if (targetGroup>CanCurrentPage)
             {
                 Next();
             }
@@ -830,8 +830,8 @@ namespace FENTERIO.ClientSide.ViewModels
             int index = CurrentPage - 1;
             // From page 1 the index is 0 and the group is ceil(0) = 0, so Previous runs and clamps
             // the strip to group 1 before the first-page message.
-            int TemCanPage = Convert.ToInt32(Math.Ceiling(index/5.0));
-            if (TemCanPage<CanCurrentPage)
+            int targetGroup = Convert.ToInt32(Math.Ceiling(index/5.0));
+            if (targetGroup<CanCurrentPage)
             {
                 Previous();
             }

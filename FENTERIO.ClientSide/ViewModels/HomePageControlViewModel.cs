@@ -532,8 +532,8 @@ namespace FENTERIO.ClientSide.ViewModels
             CustomerServicer cs = obj as CustomerServicer;
             string id = cs.QQ;
             //先判断是否离线状态
-            string o_value = Common.DefineFileReadWrite.GetConfigValue("Isonline");
-            if (o_value != "True")
+            string isOnline = Common.DefineFileReadWrite.GetConfigValue("Isonline");
+            if (isOnline != "True")
             {
                 MessageBox.Show("您当前处于离线状态，无法使用该功能，请重新登录");
                 return;
@@ -558,10 +558,10 @@ namespace FENTERIO.ClientSide.ViewModels
                 return;
             }
 
-            DialogueWindow ansf = new DialogueWindow();
-            ansf.Gonghao = cs.Code;
-            ansf.Code = id;
-            ansf.Show();
+            DialogueWindow dialogue = new DialogueWindow();
+            dialogue.Gonghao = cs.Code;
+            dialogue.Code = id;
+            dialogue.Show();
         }
         //远程控制
         public void RemoteClick(object obj)
@@ -569,8 +569,8 @@ namespace FENTERIO.ClientSide.ViewModels
             CustomerServicer cs = obj as CustomerServicer;
             string id = cs.QQ;
             //先判断是否离线状态
-            string o_value = Common.DefineFileReadWrite.GetConfigValue("Isonline");
-            if (o_value != "True")
+            string isOnline = Common.DefineFileReadWrite.GetConfigValue("Isonline");
+            if (isOnline != "True")
             {
                 MessageBox.Show("您当前处于离线状态，无法使用该功能，请重新登录。");
                 return;

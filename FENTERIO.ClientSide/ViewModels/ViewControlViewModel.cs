@@ -339,8 +339,8 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             // The play count and the score change only when a video was given and PlayVideo
             // reports success. The count is raised on the local copy matched by VideoID.
-            bool blag = ReadPDFAndPlayVideo.Current.PlayVideo(obj);
-            if (obj != null && blag)
+            bool played = ReadPDFAndPlayVideo.Current.PlayVideo(obj);
+            if (obj != null && played)
             {
                 foreach (Client.VideoSrv.Video item in VideoList)
                 {
