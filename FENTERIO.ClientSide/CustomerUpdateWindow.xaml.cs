@@ -165,41 +165,41 @@ namespace FENTERIO.ClientSide
         private void Update_Click(object sender, RoutedEventArgs e)
         {
             //邮件
-            string name1 = this.txtEmail.Text;
+            string emailText = this.txtEmail.Text;
             EmailValidationClass email = new EmailValidationClass();
             // The validators return true for bad input; the first failing field stops the save, so
             // nothing is updated.
-            if (email.EmailValidation(name1) == true)
+            if (email.EmailValidation(emailText) == true)
             {
                 MessageBox.Show("请输入正确的邮件");
                 return;
             }
             //单位名称
-            string name2 = this.txtUnitName.Text;
+            string unitName = this.txtUnitName.Text;
             LengthVRClass l = new LengthVRClass();
             l.max = 20;
             l.min = 2;
-            if (l.ValidationLength(name2) == true)
+            if (l.ValidationLength(unitName) == true)
             {
                 MessageBox.Show("请输入正确的单位名称");
                 return;
             }
             //姓名
-            string name3 = this.txtName.Text;
+            string personName = this.txtName.Text;
             LengthVRClass l1 = new LengthVRClass();
             l1.max = 20;
             l1.min = 2;
-            if (l1.ValidationLength(name3) == true)
+            if (l1.ValidationLength(personName) == true)
             {
                 MessageBox.Show("请输入正确的姓名");
                 return;
             }
             //联系电话
-            string name4 = this.txtTelephone.Text;
+            string telephone = this.txtTelephone.Text;
             TelephoneCheck t = new TelephoneCheck();
             t.min = 7;
             t.max = 14;
-            if (t.Telephone(name4) == true)
+            if (t.Telephone(telephone) == true)
             {
                 MessageBox.Show("请输入正确的联系电话");
                 return;

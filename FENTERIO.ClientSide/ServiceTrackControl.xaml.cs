@@ -105,8 +105,7 @@ namespace FENTERIO.ClientSide
             TextRange tr = new TextRange(rtbQuestion.Document.ContentStart, rtbQuestion.Document.ContentEnd);
             tr.Text = "文本框可以粘贴图片";
             tr.ApplyPropertyValue(TextElement.ForegroundProperty, Brushes.Gray);
-            int r = 12;
-            tr.ApplyPropertyValue(TextElement.FontSizeProperty, r.ToString());
+            tr.ApplyPropertyValue(TextElement.FontSizeProperty, "12");
 
             ProName.Focus();
             // Selection is empty after the clear, so resetting the combos here changes no text.
@@ -125,8 +124,8 @@ namespace FENTERIO.ClientSide
             if (!this.rtbQuestion.Selection.IsEmpty)
             {
                 TextRange range = new TextRange(this.rtbQuestion.Selection.Start, this.rtbQuestion.Selection.End);
-                string f = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name;
-                range.ApplyPropertyValue(RichTextBox.FontFamilyProperty, f);
+                string fontName = ((System.Drawing.FontFamily)comboBoxFontFamilyQue.SelectedValue).Name;
+                range.ApplyPropertyValue(RichTextBox.FontFamilyProperty, fontName);
             }
         }
 
@@ -233,8 +232,7 @@ namespace FENTERIO.ClientSide
             {
                 rtbQuestion.Document.Blocks.Clear();
                 tr.ApplyPropertyValue(TextElement.ForegroundProperty, Brushes.Black);
-                int d = 20;
-                tr.ApplyPropertyValue(TextElement.FontSizeProperty, d.ToString());
+                tr.ApplyPropertyValue(TextElement.FontSizeProperty, "20");
             }
         }
 

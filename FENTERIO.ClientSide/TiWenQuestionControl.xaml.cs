@@ -109,8 +109,8 @@ namespace FENTERIO.ClientSide
             // Phone length bounds are 7 to 14. When the check returns true the phone is sent
             // empty. Otherwise the bound text goes with the question as typed.
             TelephoneCheck check = new TelephoneCheck() { max = 14, min = 7 };
-            bool b = check.Telephone(tele);
-            if (b == true)
+            bool invalid = check.Telephone(tele);
+            if (invalid == true)
             {
                 vm.Question.Phone = "";
             }

@@ -64,12 +64,12 @@ namespace FENTERIO.ClientSide.UserControls
             // results.
             go.Text = "";
 
-            DateTime dt2 = DateTime.Now.Date;
+            DateTime today = DateTime.Now.Date;
             // The limit is today's date at midnight, so a start of today passes and any later day
             // is refused.
             if (!string.IsNullOrEmpty(startDate.Text))
             {
-                if (startDate.SelectedDate > dt2)
+                if (startDate.SelectedDate > today)
                 {
                     MessageBox.Show("开始时间不能大于当前时间请重新选择！");
                     return;

@@ -214,8 +214,8 @@ namespace FENTERIO.ClientSide.ViewModels
                 MessageBox.Show("文件被占用，请先关闭文件！");
                 return false;
             }
-            bool a = QuestionsClient.Current.AddQuestion(Question);
-            if (a)
+            bool added = QuestionsClient.Current.AddQuestion(Question);
+            if (added)
             {
                 MessageBox.Show("提问问题成功！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Information);
                 //积分规则
@@ -264,7 +264,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 FuncModulesList = new ObservableCollection<FunctionalModules>();
                 
                 List<FunctionalModules> funcModuleList = ProductClient.Current.SelectFunctionalModelListClient(this.Question.Product);
-                ObservableCollection<FunctionalModules> orderblefuncModuleList = new ObservableCollection<FunctionalModules>();
+                ObservableCollection<FunctionalModules> orderedModules = new ObservableCollection<FunctionalModules>();
                  
                 // If no module is named "其它", this blank module is still appended at the end. If
                 // several carry that name, only the last one is kept.
@@ -275,30 +275,28 @@ namespace FENTERIO.ClientSide.ViewModels
                     if (item.FuncationalModelName == "其它")
                     {
 
-                        functionalModules = new FunctionalModules();
-                    
                         functionalModules = item;
                     }else 
-                      orderblefuncModuleList.Add(item);
+                      orderedModules.Add(item);
                 }
                 // The order becomes a blank entry first, the other modules in service order, then
                 // "其它" last. For example, [A, 其它, B] becomes ["", A, B, 其它].
-                orderblefuncModuleList.Add(functionalModules);
-                FunctionalModules fun = new FunctionalModules();
-                fun.FuncationalModelName = "";
-                orderblefuncModuleList.Insert(0, fun);
+                orderedModules.Add(functionalModules);
+                FunctionalModules blankModule = new FunctionalModules();
+                blankModule.FuncationalModelName = "";
+                orderedModules.Insert(0, blankModule);
                 
-                FuncModulesList = orderblefuncModuleList;
+                FuncModulesList = orderedModules;
 
                 FunctionVersion = new ObservableCollection<FunctionalVersion>();
                 FunctionalVersion fv = new FunctionalVersion();
                 fv.ProductID = Question.Product;
                 // Versions are looked up by product ID only.
                 List<FunctionalVersion> list = FunctionalVersionClient.Current.SelectFunctionalVersion(fv);
-                FunctionalVersion funa = new FunctionalVersion();
-                funa.FunctionalVersionName = "";
+                FunctionalVersion blankVersion = new FunctionalVersion();
+                blankVersion.FunctionalVersionName = "";
                 // The blank first entry lets the version box show no selection.
-                list.Insert(0, funa);
+                list.Insert(0, blankVersion);
                 ObservableCollection<FunctionalVersion> lst = new ObservableCollection<FunctionalVersion>();
                 foreach (var item in list)
 	            {
