@@ -172,10 +172,10 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public CustomServiceDetailsControlVM()
         {
-            MessageServiceCommand = new DelegateCommand(MessageServiceCommandExcute);
-            MessageBoardCommand = new DelegateCommand(MessageBoardCommandExcute);
-            RefreshCommand = new DelegateCommand(RefreshCommandExcute);
-            ReadCommand = new DelegateCommand<object>(ReadCommandExcute);
+            MessageServiceCommand = new DelegateCommand(MessageServiceCommandExecute);
+            MessageBoardCommand = new DelegateCommand(MessageBoardCommandExecute);
+            RefreshCommand = new DelegateCommand(RefreshCommandExecute);
+            ReadCommand = new DelegateCommand<object>(ReadCommandExecute);
 
             //增加3个命令
             btnSenderMess = new DelegateCommand<object>(MessageClick);
@@ -200,7 +200,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 消息服务命令方法
         /// </summary>
-        public void MessageServiceCommandExcute()
+        public void MessageServiceCommandExecute()
         {
             string customerID = c.ID;
             CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customerID);
@@ -234,7 +234,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         ///刷新命令方法
         /// </summary>
-        public void RefreshCommandExcute()
+        public void RefreshCommandExecute()
         {
             // Replaces the contents of the existing collection rather than the instance, so bound
             // views keep their source.
@@ -252,7 +252,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 读取命令方法
         /// </summary>
-        public void ReadCommandExcute(object obj)
+        public void ReadCommandExecute(object obj)
         {
             if (obj != null)
             {
@@ -265,7 +265,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
                 FENTERIO.Client.MessageBoardClient.Current.UpdateMessageBoardState(mb);
 
-                RefreshCommandExcute();
+                RefreshCommandExecute();
 
 
                 DialogueWindow dw = new DialogueWindow();
@@ -284,10 +284,10 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 留言命令方法
         /// </summary>
-        private void MessageBoardCommandExcute()
+        private void MessageBoardCommandExecute()
         {
             //加载数据
-            RefreshCommandExcute();
+            RefreshCommandExecute();
             // The product tree stays disabled while the message board grid is shown.
             cscontrol.tvProduct.IsEnabled = false;
 

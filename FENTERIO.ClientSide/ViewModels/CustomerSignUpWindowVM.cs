@@ -17,7 +17,7 @@ namespace FENTERIO.ClientSide.ViewModels
     class CustomerSignUpWindowVM : NotificationObject
     {
         /// <summary>
-        /// Invoked after a successful registration. SighUpCustomer calls it without a null check,
+        /// Invoked after a successful registration. SignUpCustomer calls it without a null check,
         /// so the view must assign it before the user can register.
         /// </summary>
         public Action WindowClose;
@@ -28,7 +28,7 @@ namespace FENTERIO.ClientSide.ViewModels
             RadiobtnForSex = new DelegateCommand<string>(ForSex);
             OpenIconCommand = new DelegateCommand(OpenIcon);
             LostFocusUsernameCommand = new DelegateCommand(LostFocusUsername);
-            SelectionChangedCommand = new DelegateCommand<string>(SelectionChangedCommandExent);
+            SelectionChangedCommand = new DelegateCommand<string>(SelectionChangedCommandExecute);
             this.customer = new Customer();
             // Both lists are fetched synchronously from the services while the view model is being
             // constructed, so a service failure surfaces from the constructor.
@@ -213,7 +213,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 // ContactWay, and ServiceNO is copied into AgreementKey before registering.
                 if (Customer.Authentication != 4)
                 {
-                    this.SighUpCustomer();
+                    this.SignUpCustomer();
                 }
                 else
                 {
@@ -225,7 +225,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         {
                             customer.Authentication = 4;
                         }
-                        SighUpCustomer();
+                        SignUpCustomer();
                     }
                     else
                     {
@@ -339,7 +339,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// 执行用户注册
         /// </summary>
 
-        void SighUpCustomer()
+        void SignUpCustomer()
         {
             // A fresh ID is generated on every attempt, so a retry after a failure never reuses
             // the previous one.
@@ -474,7 +474,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 IsCheckUsername = false;
             }
         }
-        private void SelectionChangedCommandExent(string id)
+        private void SelectionChangedCommandExecute(string id)
         {
             Customer.ProductID = id;
         }

@@ -48,7 +48,7 @@ namespace FENTERIO.ClientSide.ViewModels
         {
            LoadProductList();
            LoadDocumentList();
-            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
+            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExecute);
             SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
@@ -361,7 +361,7 @@ namespace FENTERIO.ClientSide.ViewModels
             ShowList();
         }
 
-        private void BtuProductClickCommandExcute(string ProTypeID)
+        private void BtuProductClickCommandExecute(string ProTypeID)
         {
             // Only a logged-in Customer can open the dialog; otherwise the click is ignored.
             if (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer == null)

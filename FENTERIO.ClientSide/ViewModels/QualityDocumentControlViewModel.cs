@@ -26,7 +26,7 @@ namespace FENTERIO.ClientSide.ViewModels
         public QualityDocumentControlViewModel()
         {
             LoadProductList();
-            this.BtuProductClickCommand = new DelegateCommand<string>(this.BtuProductClickCommandExcute);
+            this.BtuProductClickCommand = new DelegateCommand<string>(this.BtuProductClickCommandExecute);
             this.BehaviourCommand = new DelegateCommand<object>(this.BehaviourCommandExecute);
             this.DownCommand = new DelegateCommand<object>(this.DownCommandExecute);
             this.CollectCommand = new DelegateCommand<object>(this.CollectCommandExecute);
@@ -84,7 +84,7 @@ namespace FENTERIO.ClientSide.ViewModels
             this.PageChangedCommandExecute();//查询合格证数据库中的数据时加载进Document分页控件
         }
 
-        private void BtuProductClickCommandExcute(string ProductId)
+        private void BtuProductClickCommandExecute(string ProductId)
         {
             this.LoadDocumentList(ProductId);
         }

@@ -28,7 +28,7 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             this.LoadProductTypeList();
 
-            this.BtuProductClickCommand = new DelegateCommand<string>(this.BtuProductClickCommandExcute);
+            this.BtuProductClickCommand = new DelegateCommand<string>(this.BtuProductClickCommandExecute);
             this.BehaviourCommand = new DelegateCommand<object>(this.BehaviourCommandExecute);
             this.DownCommand = new DelegateCommand<object>(this.DownCommandExecute);
             this.CollectCommand = new DelegateCommand<object>(this.CollectCommandExecute);
@@ -79,7 +79,7 @@ namespace FENTERIO.ClientSide.ViewModels
             this.PageChangedCommandExecute();
 
         }
-        private void BtuProductClickCommandExcute(string ProductId)
+        private void BtuProductClickCommandExecute(string ProductId)
         {
             // The command parameter is used as a product id.
             this.LoadVideoList(ProductId);//加载视频数据

@@ -123,7 +123,7 @@ namespace FENTERIO.ClientSide.ViewModels
             LoadProductTypeList();
             LoadVideoList();
 
-            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
+            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExecute);
             SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
@@ -242,7 +242,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// 点击编辑按钮
         /// </summary>
         public ICommand BtnClick { get; set; }
-        private void BtuProductClickCommandExcute(string ProductTypeId)
+        private void BtuProductClickCommandExecute(string ProductTypeId)
         {
             // Nothing opens unless a customer is logged in. The search and the paging fetches
             // follow the same rule.
