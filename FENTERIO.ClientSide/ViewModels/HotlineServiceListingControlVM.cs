@@ -29,7 +29,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// This is static, so all instances of this view model share one detail window per record
         /// ID.
         /// </summary>
-        public static List<NewsReader<HotLine, HolineWindow>> hotNews = new List<NewsReader<HotLine, HolineWindow>>();
+        public static List<NewsReader<HotLine, HotlineWindow>> hotNews = new List<NewsReader<HotLine, HotlineWindow>>();
         public class PageLink
         {
             public string Name { get; set; }
@@ -122,7 +122,7 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             if (obj != null)
             {
-                NewsReader<HotLine, HolineWindow> nrView;
+                NewsReader<HotLine, HotlineWindow> nrView;
                 // The full record is fetched by ID. The window lookup matches on that ID, not on
                 // the list item instance.
                 HotLine temp=HotlineServiceListingClient.Current.GetAllHotLineByID(obj as HotLine);
@@ -130,8 +130,8 @@ namespace FENTERIO.ClientSide.ViewModels
                 nrView = hotNews.FirstOrDefault(t => t.nw.ID == temp.ID);
                 if (nrView == null)
                 {
-                    nrView = new NewsReader<HotLine, HolineWindow>();
-                    nrView.nrw = new HolineWindow();
+                    nrView = new NewsReader<HotLine, HotlineWindow>();
+                    nrView.nrw = new HotlineWindow();
                     nrView.nw =temp;
                     nrView.nrw.HotLine = temp;
                     hotNews.Add(nrView);

@@ -16,7 +16,7 @@ using FENTERIO.Client.FunctionalVersionSrv;
 
 namespace FENTERIO.ClientSide.ViewModels
 {
-    class HolineWindowVM : NotificationObject
+    class HotlineWindowVM : NotificationObject
     {
         //定义产品扩展属性
         private List<Product> proList;
@@ -41,7 +41,7 @@ namespace FENTERIO.ClientSide.ViewModels
             set { downCommand = value; }
         }
 
-        public HolineWindowVM()
+        public HotlineWindowVM()
         {
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
         }

@@ -11,21 +11,21 @@ using FENTERIO.Client.AttachmentSrv;
 namespace FENTERIO.ClientSide
 {
     /// <summary>
-    /// HolineWindow.xaml 的交互逻辑
+    /// HotlineWindow.xaml 的交互逻辑
     /// </summary>
-    public partial class HolineWindow : Window
+    public partial class HotlineWindow : Window
     {
         /// <summary>
         /// True while the window is stretched over the work area by maxButton_Click; dragging is
         /// disabled while it is set.
         /// </summary>
         private bool ismax = false;
-        private HolineWindowVM viewModel;
+        private HotlineWindowVM viewModel;
         private Rect rcnormal;
-        public HolineWindow()
+        public HotlineWindow()
         {
             InitializeComponent();
-            this.viewModel = new HolineWindowVM();
+            this.viewModel = new HotlineWindowVM();
             this.DataContext = this.viewModel;
         }
         private FENTERIO.Client.HotlineServiceListingSrv.HotLine hotLine;

@@ -5,14 +5,14 @@ using FENTERIO.ClientSide.ViewModels;
 namespace FENTERIO.ClientSide
 {
     /// <summary>
-    /// AuthenHolineWindow.xaml 的交互逻辑
+    /// AuthenHotlineWindow.xaml 的交互逻辑
     /// </summary>
-    public partial class AuthenHolineWindow : Window
+    public partial class AuthenHotlineWindow : Window
     {
         /// <summary>
         /// Each hotline field is copied into its label once, so later changes to hl are not shown.
         /// </summary>
-        public AuthenHolineWindow(HotLine hl)
+        public AuthenHotlineWindow(HotLine hl)
         {
             InitializeComponent();
             HLSL_Module.Content = hl.HLSL_Module;
