@@ -799,7 +799,7 @@ namespace FENTERIO.ClientSide
         /// <param name="sender"></param>
         /// <param name="e"></param>
 
-        private void messgae_PreviewKeyDown(object sender, KeyEventArgs e)
+        private void message_PreviewKeyDown(object sender, KeyEventArgs e)
         {
             Flashtimer.Enabled = false;
             // Ctrl+Enter appends a line break to the end of the input. Plain Enter sends, and is

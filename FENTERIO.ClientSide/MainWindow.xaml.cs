@@ -1120,7 +1120,7 @@ namespace FENTERIO.ClientSide
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MenuItem_Close_ByThi_Click(object sender, RoutedEventArgs e)
+        private void MenuItem_Close_ByThis_Click(object sender, RoutedEventArgs e)
         {
             // The references are taken before Clear, which also removes the clicked tab. That tab
             // is added back only if it is not the home tab, and it is then selected as the last

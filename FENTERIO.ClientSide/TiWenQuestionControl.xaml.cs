@@ -75,7 +75,7 @@ namespace FENTERIO.ClientSide
             cmbUrgencyDegree.Text = "一般";
             cmbQuestionType.Text = string.Empty;
             txtQuestionTitle.Text = string.Empty;
-            IsPublick.IsChecked = false;
+            IsPublic.IsChecked = false;
             txtphone.Text = (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer).TelPhone;
             txtQuestionContent.Text = "请输入问题";
             txtQuestionContent.Foreground = System.Windows.Media.Brushes.Gray;
