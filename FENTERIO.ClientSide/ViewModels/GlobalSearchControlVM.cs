@@ -47,7 +47,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// Counts PageChangedCommandExecute calls; see the check there.
         /// </summary>
-        private int isone = 0;//用于页面加载一次后就不执行
+        private int pageChangeCalls = 0;//用于页面加载一次后就不执行
 
         /// <summary>
         /// Used only by GoToHomePage and GoToBackPage to build the jump text.
@@ -568,13 +568,13 @@ namespace FENTERIO.ClientSide.ViewModels
             // The first call, made by the constructor, runs. The second call returns without
             // querying, and every call after that runs. Calls from SearchCommandExecute or
             // FlushMethod count toward this.
-            if (isone == 0)
+            if (pageChangeCalls == 0)
             {
-                isone++;
+                pageChangeCalls++;
             }
-            else if (isone == 1)
+            else if (pageChangeCalls == 1)
             {
-                isone++;
+                pageChangeCalls++;
                 return;
             }
 

@@ -286,7 +286,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         // When the customer's product still matches the one recorded at the last
                         // search with hits, the stored keyword is put back and that search runs
                         // again. Otherwise the default first page is reloaded.
-                        if (isChange == (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID)
+                        if (searchedProductID == (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID)
                         {
                             Title = Common.CommonData.Instance.VideoControlCode;
                             this.SearchCommandExecute();
@@ -313,7 +313,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 // Records the product and keyword of this search so a later search with no hits
                 // can replay it.
-                isChange = (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID;
+                searchedProductID = (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID;
                 Common.CommonData.Instance.VideoControlCode = Title;
                 isFirst = false;
             }
@@ -415,7 +415,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// Field initializers run before the constructor body, so this holds the customer's
         /// ProductID from construction until a search with hits overwrites it.
         /// </summary>
-        string isChange =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer)?.ProductID;
+        string searchedProductID =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer)?.ProductID;
         /// <summary>
         /// 查询视频
         /// </summary>
