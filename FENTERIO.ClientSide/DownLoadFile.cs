@@ -41,7 +41,7 @@ namespace FENTERIO.ClientSide
         
         public  static bool isDownloading = false;
         ActionState downLoadState;
-        bool b = false;
+        bool subfolderEntered = false;
         public DownLoadFile()
         {
             
@@ -141,9 +141,9 @@ namespace FENTERIO.ClientSide
 
                 FENTERIO.Client.UpDownFolderClient.Current.DownLoadFolder(varFromDirectory, out files, out directories);
 
-                // b is false only until the first subfolder is entered, so only the top call
-                // appends the remote path: "D:\dl" and "\docs" give "D:\dl\docs".
-                if (b == false)
+                // subfolderEntered is false only until the first subfolder is entered, so only the top
+                // call appends the remote path: "D:\dl" and "\docs" give "D:\dl\docs".
+                if (subfolderEntered == false)
                 {
                     varToDirectory = varToDirectory + varFromDirectory;
                 }
@@ -162,7 +162,7 @@ namespace FENTERIO.ClientSide
                         {
                             continue;
                         }
-                        b = true;
+                        subfolderEntered = true;
                         result1 &= DownLoadFolder(varFromDirectory + d, varToDirectory + d);
                     }
                 }

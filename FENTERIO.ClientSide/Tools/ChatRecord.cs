@@ -22,14 +22,14 @@ namespace FENTERIO.ClientSide.Tools
             // System.Data.SQLite.DLL must be present there at construction.
             asm = Assembly.LoadFile(path + @"\System.Data.SQLite.DLL");
             Type type = asm.GetType("System.Data.SQLite.SQLiteConnection");
-            bool flag = false;
+            bool created = false;
             // Tables are created only when this constructor creates the file. An existing file is
             // used as it is.
             if (!System.IO.File.Exists(file))
             {
                 MethodInfo create = type.GetMethod("CreateFile");
                 create.Invoke(null, new string[] { file });
-                flag = true;
+                created = true;
             }
             conn = Activator.CreateInstance(type) as DbConnection;
             // The file name is relative, so the connection resolves it against the current
@@ -37,7 +37,7 @@ namespace FENTERIO.ClientSide.Tools
             conn.ConnectionString = "data source=" + file + ";password=admin";
             Type type2 = asm.GetType("System.Data.SQLite.SQLiteCommand");
             comd = Activator.CreateInstance(type2) as DbCommand;
-            if (flag)
+            if (created)
             {
                 CreateTable();
             }
