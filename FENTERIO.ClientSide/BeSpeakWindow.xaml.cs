@@ -108,8 +108,8 @@ namespace FENTERIO.ClientSide
                 string savePath = sfd.FileName;
                 // The whole attachment is held in memory, then written over any file at the chosen
                 // path.
-                byte[] temp = FENTERIO.Client.QuestionAttachmentClient.Current.DownLoads(uq.Path);
-                System.IO.File.WriteAllBytes(savePath, temp);
+                byte[] bytes = FENTERIO.Client.QuestionAttachmentClient.Current.DownLoads(uq.Path);
+                System.IO.File.WriteAllBytes(savePath, bytes);
                 System.Windows.MessageBox.Show("保存成功");
             }
         }

@@ -180,17 +180,17 @@ namespace FENTERIO.ClientSide
                 {
                     searchTab.Header = "搜索";
                     CommonData.Instance.GlobalSearchControlCode = null;
-                    FENTERIO.ClientSide.UserControls.GlobalSearchControl temp = new UserControls.GlobalSearchControl();
-                    // When the new control's str is "0", no tab is added and the box goes back to
-                    // the placeholder.
-                    if (temp.str == "0")
+                    FENTERIO.ClientSide.UserControls.GlobalSearchControl searchControl = new UserControls.GlobalSearchControl();
+                    // When the new control's countText is "0", no tab is added and the box goes back
+                    // to the placeholder.
+                    if (searchControl.countText == "0")
                     {
                         System.Windows.MessageBox.Show("本次搜索无数据！");
                         Tb_TSS.Text = "请输入搜索关键词/标题关键词";
                         Tb_TSS.Foreground = Brushes.Gray;
                         return;
                     }
-                    searchTab.Content = temp;
+                    searchTab.Content = searchControl;
                     searchTab.Width = 96;
                     searchTab.Height = 30;
                     // Tabs are 96 wide with a 2-pixel gap, and the first starts at 50, so the new

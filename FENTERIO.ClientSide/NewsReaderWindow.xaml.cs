@@ -66,11 +66,11 @@ namespace FENTERIO.ClientSide
         private void closeButton_Click(object sender, RoutedEventArgs e)
         {
             //关掉tab页面
-            NewsReader<News, NewsReaderWindow> temp = ViewModels.HomePageControlViewModel.news.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
-            ViewModels.HomePageControlViewModel.news.Remove(temp);
+            NewsReader<News, NewsReaderWindow> homeReader = ViewModels.HomePageControlViewModel.news.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
+            ViewModels.HomePageControlViewModel.news.Remove(homeReader);
 
-            NewsReader<News, NewsReaderWindow> temp1 = ViewModels.NewsControlViewModel.newsNews.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
-            ViewModels.NewsControlViewModel.newsNews.Remove(temp1);
+            NewsReader<News, NewsReaderWindow> listReader = ViewModels.NewsControlViewModel.newsNews.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
+            ViewModels.NewsControlViewModel.newsNews.Remove(listReader);
             this.Close();
         }
 
@@ -130,8 +130,8 @@ namespace FENTERIO.ClientSide
         private void Window_Closed(object sender, EventArgs e)
         {
             // Any entry already removed by closeButton_Click is simply not found again here.
-            NewsReader<News, NewsReaderWindow> temp = ViewModels.HomePageControlViewModel.news.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
-            ViewModels.HomePageControlViewModel.news.Remove(temp);
+            NewsReader<News, NewsReaderWindow> homeReader = ViewModels.HomePageControlViewModel.news.FirstOrDefault(t => t.nw.Title == this.ShowNews.Title);
+            ViewModels.HomePageControlViewModel.news.Remove(homeReader);
         }
     }
 }

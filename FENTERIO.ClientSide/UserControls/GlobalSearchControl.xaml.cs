@@ -10,16 +10,16 @@ namespace FENTERIO.ClientSide.UserControls
     public partial class GlobalSearchControl
     {
         private GlobalSearchControlVM vm;
-        public string str = "";
+        public string countText = "";
 
         public GlobalSearchControl()
         {
-            // The view model is created before InitializeComponent, so it already exists when str
-            // copies Count.
+            // The view model is created before InitializeComponent, so it already exists when
+            // countText copies Count.
             vm = new GlobalSearchControlVM();
             InitializeComponent();
-            // str holds Count as it was at construction and does not follow later changes.
-            str = vm.Count.ToString();
+            // countText holds Count as it was at construction and does not follow later changes.
+            countText = vm.Count.ToString();
             this.DataContext = vm;
         }
 

@@ -125,15 +125,15 @@ namespace FENTERIO.ClientSide.ViewModels
                 NewsReader<HotLine, HotlineWindow> nrView;
                 // The full record is fetched by ID. The window lookup matches on that ID, not on
                 // the list item instance.
-                HotLine temp=HotlineServiceListingClient.Current.GetAllHotLineByID(obj as HotLine);
+                HotLine detail=HotlineServiceListingClient.Current.GetAllHotLineByID(obj as HotLine);
               
-                nrView = hotNews.FirstOrDefault(t => t.nw.ID == temp.ID);
+                nrView = hotNews.FirstOrDefault(t => t.nw.ID == detail.ID);
                 if (nrView == null)
                 {
                     nrView = new NewsReader<HotLine, HotlineWindow>();
                     nrView.nrw = new HotlineWindow();
-                    nrView.nw =temp;
-                    nrView.nrw.HotLine = temp;
+                    nrView.nw =detail;
+                    nrView.nrw.HotLine = detail;
                     hotNews.Add(nrView);
                     nrView.nrw.Show();
                     nrView.nrw.Topmost = true;
