@@ -292,8 +292,8 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         void Load()
         {
-            Customer customer2 = Common.CommonData.Instance.CustomerInfo as Customer;
-            Customer = Client.CustomerClient.Current.GetCustomerByCustomerID(customer2);
+            Customer loggedIn = Common.CommonData.Instance.CustomerInfo as Customer;
+            Customer = Client.CustomerClient.Current.GetCustomerByCustomerID(loggedIn);
             if (customer == null)
             {
                 MessageBox.Show("未查出用户信息！", "系统提示", MessageBoxButton.OK, MessageBoxImage.Asterisk);

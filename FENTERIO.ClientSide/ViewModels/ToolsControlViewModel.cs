@@ -319,7 +319,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 CurrentPage = 1;
                 CanCurrentPage = 1;
                 PageSize = 15;
-                GetVideoByPaging(PageSize, CurrentPage);
+                GetToolsByPaging(PageSize, CurrentPage);
                 if (ShowToolCollection == null) ShowToolCollection = new ObservableCollection<Tool>();
                 ShowToolCollection.Clear();
                 foreach (Tool tool in zipToolsList)
@@ -341,7 +341,7 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        private void GetVideoByPaging(int pagesize, int currentpage)
+        private void GetToolsByPaging(int pagesize, int currentpage)
         {
             Tool ctl = new Tool();
             // Rows are asked for as a one-based inclusive range: page 2 at 15 per page asks for
@@ -373,7 +373,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 {
 
                     Title = Common.CommonData.Instance.ToolsControlCode;
-                    GetVideoByPaging(pagesize, currentpage);
+                    GetToolsByPaging(pagesize, currentpage);
                     return;
                 }
             }
@@ -404,7 +404,7 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling((Double)ZipToolListCount / PageSize));
-            GetVideoByPaging(pagesize, CurrentPage);
+            GetToolsByPaging(pagesize, CurrentPage);
         }
         /// <summary>
         /// 下一页
@@ -443,7 +443,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // page, so the group is left as it is.
             int p = Convert.ToInt32(name);
             this.CurrentPage = p;
-            GetVideoByPaging(PageSize, p);
+            GetToolsByPaging(PageSize, p);
 
 
         }
@@ -471,7 +471,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     }
                     else
                     {
-                        GetVideoByPaging(PageSize, index);
+                        GetToolsByPaging(PageSize, index);
                         // This moves the page links to the group that holds the target: page 12
                         // gives group 3, which shows pages 11 to 15.
                         this.CanCurrentPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(index) / 5));
@@ -515,7 +515,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currentPage <= TotalPage)
             {
                 this.CurrentPage++;
-                GetVideoByPaging(PageSize, currentPage);
+                GetToolsByPaging(PageSize, currentPage);
 
             }
             else
@@ -540,7 +540,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currentPage > 0)
             {
                 this.CurrentPage--;
-                GetVideoByPaging(PageSize, currentPage);
+                GetToolsByPaging(PageSize, currentPage);
             }
             else
             {
@@ -594,7 +594,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // Title is cleared again at the end because answering No to the empty-result prompt
             // puts the stored search text back into Title.
             Title = "";
-            GetVideoByPaging(PageSize, CurrentPage);
+            GetToolsByPaging(PageSize, CurrentPage);
             TotalPage = Convert.ToInt32(Math.Ceiling((Double)ZipToolListCount / PageSize));
             PageEach = new List<Page>();
             for (int i = 1; i <= TotalPage; i++)
