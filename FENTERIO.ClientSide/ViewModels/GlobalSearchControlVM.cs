@@ -348,7 +348,7 @@ namespace FENTERIO.ClientSide.ViewModels
           
             #endregion
             #region 调用方法
-            // Flag is still false here, so this fetches page 1 through GetKnowledgeByPaging.
+            // Flag is still false here, so this fetches page 1 through GetGlobalSearchByPaging.
             this.PageChangedCommandExecute(null);
             #endregion
         }
@@ -549,7 +549,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         private void FlushMethod()
         {
-            // Flag false routes paging through GetKnowledgeByPaging, which builds a fresh entity
+            // Flag false routes paging through GetGlobalSearchByPaging, which builds a fresh entity
             // on each call.
             Flag = false;
             PageIndex = 1;
@@ -607,7 +607,7 @@ namespace FENTERIO.ClientSide.ViewModels
             else//如果是查询所有方法
             {
                 //查询所有
-                GetKnowledgeByPaging(PageSize, CurrentPage);
+                GetGlobalSearchByPaging(PageSize, CurrentPage);
             }
             // Raises change notification for a count the service wrote through an out argument.
             this.Count = count;
@@ -635,7 +635,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         /// <param name="pagesize"></param>
         /// <param name="currentpage"></param>
-        private void GetKnowledgeByPaging(int pagesize, int currentpage)
+        private void GetGlobalSearchByPaging(int pagesize, int currentpage)
         {
             GlobalSearch GSObj = new GlobalSearch();
             //起始行
@@ -675,7 +675,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // The new size is stored, and TotalPage is computed from the result count with it.
             this.PageSize = pagesize;
             this.TotalPage = System.Convert.ToInt32(Math.Ceiling((double)this.Count / (double)this.PageSize));
-            this.GetKnowledgeByPaging(pagesize, this.CurrentPage);
+            this.GetGlobalSearchByPaging(pagesize, this.CurrentPage);
         }
 
         private void Next()
@@ -714,7 +714,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // already in the shown group, so CanCurrentPage is not changed.
             int i = Convert.ToInt32(name);
             this.CurrentPage = i;
-            this.GetKnowledgeByPaging(PageSize, i);
+            this.GetGlobalSearchByPaging(PageSize, i);
         }
 
         #region 关联
@@ -743,7 +743,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     else
                     {
                         // Rows are fetched before CurrentPage and the link group are updated.
-                        GetKnowledgeByPaging(this.PageSize, index);
+                        GetGlobalSearchByPaging(this.PageSize, index);
                         this.CurrentPage = Convert.ToInt32(this.jumpPageIndex);
                         // The group that contains the target page. For example, page 7 / 5 = 1.4,
                         // rounded up to group 2, which shows links 6–10.
@@ -770,7 +770,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currenttemp <= TotalCount)
             {
                 CurrentPage = CurrentPage + 1;
-                GetKnowledgeByPaging(this.PageSize, currenttemp);
+                GetGlobalSearchByPaging(this.PageSize, currenttemp);
             }
             else
             {
@@ -793,7 +793,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currenttemp > 0)
             {
                 CurrentPage = CurrentPage - 1;
-                GetKnowledgeByPaging(this.PageSize, currenttemp);
+                GetGlobalSearchByPaging(this.PageSize, currenttemp);
             }
             else
             {
