@@ -43,7 +43,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private ObservableCollection<GlobalSearch> collectListNewShow;
         private int collectCount;
         /// <summary>
-        /// When true, GetDocumentByPaging runs the user's search. When false, it reloads the
+        /// When true, GetCollectionByPaging runs the user's search. When false, it reloads the
         /// unfiltered list. Search sets it to true and refresh sets it back to false.
         /// </summary>
         public bool Flag = false;
@@ -73,7 +73,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// Starts true so items open on click until MouseMoveCommand fires.
         /// </summary>
-        private bool fouseMouse = true;
+        private bool canOpen = true;
 
         #endregion
 
@@ -260,7 +260,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         /// <param name="pagesize"></param>
         /// <param name="currentpage"></param>
-        private void GetDocumentByPaging(int pagesize, int currentpage)
+        private void GetCollectionByPaging(int pagesize, int currentpage)
         {
             // 1-based inclusive row range: page 3 at 20 per page asks for rows 41 to 60.
             Collect.StartNum = (currentpage - 1) * pagesize + 1;
@@ -383,7 +383,7 @@ namespace FENTERIO.ClientSide.ViewModels
             CurrentPage = 1;//当前页数，默认第一页 
             CanCurrentPage = 1;//集合当前页数，默认为1
             PageSize = 20;//页面大小，默认20条记录/页
-            GetDocumentByPaging(PageSize, CurrentPage);
+            GetCollectionByPaging(PageSize, CurrentPage);
             #endregion
 
 
@@ -426,7 +426,7 @@ namespace FENTERIO.ClientSide.ViewModels
             CurrentPage = 1;//当前页数，默认第一页 
             CanCurrentPage = 1;//集合当前页数，默认为1
             PageSize = 20;//页面大小，默认20条记录/页
-            GetDocumentByPaging(PageSize, CurrentPage);
+            GetCollectionByPaging(PageSize, CurrentPage);
 
             TotalPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(CollectCount) / Convert.ToDouble(PageSize)));//计算总页数
             //组织第一次的分页列表
@@ -445,7 +445,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private void BehaviourCommandExecute(object obj)
         {
             // Opening is skipped between MouseMoveCommand and MouseLeaveCommand.
-            if (fouseMouse)
+            if (canOpen)
             {
                 if (obj != null)
                 {
@@ -488,11 +488,11 @@ namespace FENTERIO.ClientSide.ViewModels
 
         private void MouseMove()
         {
-            fouseMouse = false;
+            canOpen = false;
         }
         private void MouseLeave()
         {
-            fouseMouse = true;
+            canOpen = true;
         }
 
 
@@ -538,7 +538,7 @@ namespace FENTERIO.ClientSide.ViewModels
         //刷新
         public void RefreshCommandExecute()
         {
-            // Flag must be false before LoadList so GetDocumentByPaging takes the unfiltered
+            // Flag must be false before LoadList so GetCollectionByPaging takes the unfiltered
             // branch.
             Flag = false;
             LoadList();
@@ -711,7 +711,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // TotalPage uses the current CollectCount and the new PageSize, taken before the reload.
             PageSize = pagesize;
             TotalPage = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(CollectCount) / Convert.ToDouble(PageSize)));
-            GetDocumentByPaging(pagesize, CurrentPage);
+            GetCollectionByPaging(pagesize, CurrentPage);
         }
         #endregion
 
@@ -762,7 +762,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // text.
             int newPageIndex = Convert.ToInt32(name);
             CurrentPage = newPageIndex;
-            GetDocumentByPaging(this.PageSize, newPageIndex);
+            GetCollectionByPaging(this.PageSize, newPageIndex);
 
         }
         #endregion
@@ -794,7 +794,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     }
                     else
                     {
-                        GetDocumentByPaging(this.pageSize, newPageIndex);//查询分页信息
+                        GetCollectionByPaging(this.pageSize, newPageIndex);//查询分页信息
                         // The window holding the page is ceil(page/5). For example, page 7 is in
                         // window 2, which shows pages 6 to 10.
                         CanCurrentPage = Convert.ToInt32(Math.Ceiling((double)newPageIndex / (double)5));
@@ -848,7 +848,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (newPageIndex <= TotalPage)
             {
                 CurrentPage += 1;
-                GetDocumentByPaging(this.pageSize, newPageIndex);
+                GetCollectionByPaging(this.pageSize, newPageIndex);
             }
             else
             {
@@ -875,7 +875,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (newPageIndex > 0)
             {
                 CurrentPage -= 1;
-                GetDocumentByPaging(this.pageSize, newPageIndex);
+                GetCollectionByPaging(this.pageSize, newPageIndex);
             }
             else
             {
