@@ -229,28 +229,28 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             if (obj != null)
             {
-                Question home = obj as Question;
+                Question question = obj as Question;
                 //更新阅读次数
-                Question homeback = null;
+                Question read = null;
                 DetailQuestionWindow dqw = new DetailQuestionWindow();
-                if (QuestionsClient.Current.UpdateQuestionReadingTimes(home, out homeback))
+                if (QuestionsClient.Current.UpdateQuestionReadingTimes(question, out read))
                 {
-                    home.ReadingTimes = homeback.ReadingTimes;
+                    question.ReadingTimes = read.ReadingTimes;
                 }
                 //更新详情信息
-                if (home.QuesDetail == null)
+                if (question.QuesDetail == null)
                 {
-                    home.QuesDetail = QuestionsClient.Current.GetDetailByQuestionId(home.QusestionID).ToArray();
+                    question.QuesDetail = QuestionsClient.Current.GetDetailByQuestionId(question.QusestionID).ToArray();
                     //未通过认证则不显示解答信息
-                    if (home.AuthenState != "2")
+                    if (question.AuthenState != "2")
                     {
-                        home.QuesDetail[0].Answer = null;
-                        home.QuesDetail[0].Solver = null;
-                        home.QuesDetail[0].AskDate = null;
-                        home.QuesDetail[0].AskTime = null;
+                        question.QuesDetail[0].Answer = null;
+                        question.QuesDetail[0].Solver = null;
+                        question.QuesDetail[0].AskDate = null;
+                        question.QuesDetail[0].AskTime = null;
                     }
                 }
-                dqw.Question = home;
+                dqw.Question = question;
                 dqw.Show();
             }
         }
