@@ -518,36 +518,36 @@ namespace FENTERIO.ClientSide
             // A message from ChatMessageAdd, "Name   time\r\n" + separator + C + separator + "\r\n",
             // splits into ["Name time\r\n", C, "\r\n"]: the header, the RTF body and the trailing
             // line break. Text with no separator, such as a status notice, is appended as plain text.
-            string[] speaker = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
-            if (speaker.Count() <= 1)
+            string[] parts = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
+            if (parts.Count() <= 1)
             {
                 textRange2.Text += content;          
             }
             else
             {
                 Tools.DocumentConverter converter = new Tools.DocumentConverter();
-                string Rtftext = speaker[2];
-                string speakerinfo = speaker[0];
-                string text = speaker[1];
-                string t1 = string.Empty;
-                string s1 = string.Empty;
+                string lineBreak = parts[2];
+                string speakerinfo = parts[0];
+                string body = parts[1];
+                string lineBreakRtf = string.Empty;
+                string headerRtf = string.Empty;
                 string all = string.Empty;
-                t1 = converter.Str2RTF(Rtftext, "gb2312");
+                lineBreakRtf = converter.Str2RTF(lineBreak, "gb2312");
                 // The header colour follows the speaker headers recorded last: blue for the agent,
-                // green for the customer. If neither matches, s1 stays empty and only the
+                // green for the customer. If neither matches, headerRtf stays empty and only the
                 // converted line break is loaded before the body.
                 if (speakerinfo.Contains(SpeakerInfoOne) && SpeakerInfoOne != "")
                 {
-                    s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
+                    headerRtf = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
                 }
                 else if (speakerinfo.Contains(SpeakerInfoTwo) && SpeakerInfoTwo != "")
                 {
-                    s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
+                    headerRtf = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
                 }
-                string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(text));
+                string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(body));
                 // The trailing line break and the coloured header are loaded first. The body RTF
                 // is then loaded at the new document end, so the body always follows its header.
-                MemoryStream memoryStream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(t1 + s1));
+                MemoryStream memoryStream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(lineBreakRtf + headerRtf));
                 textRange2.Load(memoryStream, DataFormats.Rtf);
                 memoryStream.Close();
                 chatmes.ScrollToEnd();
@@ -635,29 +635,29 @@ namespace FENTERIO.ClientSide
 
             #region 表情以外文字转换格式显示
 
-            string[] speaker = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
+            string[] parts = content.Split(new string[] { "$@#%" }, StringSplitOptions.None);
             Tools.DocumentConverter converter = new Tools.DocumentConverter();
             // Precondition: content holds the separator twice, as every row built in
             // Button_Click_2 does; otherwise indexing part 2 throws.
-            string Rtftext = speaker[2];
-            string speakerinfo = speaker[0];
-            string text = speaker[1];
-            string t1 = string.Empty;
-            string s1 = string.Empty;
+            string lineBreak = parts[2];
+            string speakerinfo = parts[0];
+            string body = parts[1];
+            string lineBreakRtf = string.Empty;
+            string headerRtf = string.Empty;
             string all = string.Empty;
-            t1 = converter.Str2RTF(Rtftext, "gb2312");
+            lineBreakRtf = converter.Str2RTF(lineBreak, "gb2312");
             // Trim drops the header's trailing line break so it can match the customer headers
             // collected in Button_Click_2. Matches are green; everything else is blue.
             if (ChartRecordSpeaker.Contains(speakerinfo.Trim()))
             {
-                s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
+                headerRtf = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Green);
             }
             else
             {
-                s1 = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
+                headerRtf = converter.SpeakerStr2RTF(speakerinfo, "gb2312", Brushes.Blue);
             }
-            string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(text));
-            MemoryStream memoryStream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(t1 + s1));
+            string decode = Encoding.GetEncoding("gb2312").GetString(Encoding.GetEncoding("gb2312").GetBytes(body));
+            MemoryStream memoryStream = new MemoryStream(Encoding.GetEncoding("gb2312").GetBytes(lineBreakRtf + headerRtf));
             textRange2.Load(memoryStream, DataFormats.Rtf);
             memoryStream.Close();
             openchatrecord.ScrollToEnd();
