@@ -26,12 +26,12 @@ namespace FENTERIO.ClientSide.ViewModels
         private void Load()
         {
             Customer c = CommonData.Instance.CustomerInfo as Customer;
-            Customer x = CustomerClient.Current.GetCustomerByCustomerID(c);
-            customer = x;
+            Customer stored = CustomerClient.Current.GetCustomerByCustomerID(c);
+            customer = stored;
             // Validation checks ContactWay and AgreementKey, so they are seeded from the stored
             // phone and service number.
-            customer.ContactWay = x.TelPhone;
-            customer.AgreementKey = x.ServiceNO;
+            customer.ContactWay = stored.TelPhone;
+            customer.AgreementKey = stored.ServiceNO;
             JoinVIPCommand = new DelegateCommand(JoinVip);
         }
 
@@ -121,10 +121,10 @@ namespace FENTERIO.ClientSide.ViewModels
            // returned.
            try
            {
-               validatex("单位名称", customer.UnitName);
+               validate("单位名称", customer.UnitName);
 
-               validatex("联系方式", customer.ContactWay);
-                validatex("服务编号", customer.AgreementKey);
+               validate("联系方式", customer.ContactWay);
+                validate("服务编号", customer.AgreementKey);
                return true;
            }
            catch (Exception ex)
@@ -137,9 +137,9 @@ namespace FENTERIO.ClientSide.ViewModels
          
         }
 
-        private void validatex(string message, string Text)
+        private void validate(string message, string text)
         {
-            if (string.IsNullOrEmpty(Text))
+            if (string.IsNullOrEmpty(text))
             {
                 throw new Exception(message + "不能为空!");
             }

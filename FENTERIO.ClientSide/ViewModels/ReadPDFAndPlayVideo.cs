@@ -86,8 +86,8 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 //开始下载流媒体播放器
                 DownLoadFile dlf = new DownLoadFile();
-                bool boo = dlf.DownLoadStream("Tools\\VideoLAN.zip", Common.CommonData.Instance.CurrentDir + "Tools\\VideoLAN.zip");
-                if (!boo)
+                bool downloaded = dlf.DownLoadStream("Tools\\VideoLAN.zip", Common.CommonData.Instance.CurrentDir + "Tools\\VideoLAN.zip");
+                if (!downloaded)
                 {
                     System.Windows.MessageBox.Show("流媒体播放器下载失败，建议直接下载视频！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
                     dlf.pro.Close();
