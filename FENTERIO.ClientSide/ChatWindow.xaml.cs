@@ -47,12 +47,12 @@ namespace FENTERIO.ClientSide
             // Points for "ZXJL" are added on close only when the transcript has text and
             // ScoreCheck returns less than 2.
             TextRange t = new TextRange(message.Document.ContentStart, message.Document.ContentEnd);
-            if (!string.IsNullOrEmpty(t.Text.ToString()))
+            if (!string.IsNullOrEmpty(t.Text))
             {
-                Score s = ViewModels.AddScore.CustomerAddCheck("ZXJL");
+                Score s = ViewModels.AddScore.CustomerAddCheck(ModelMark.ZXJL);
                 if (ScoreClient.Current.ScoreCheck(s) < 2)
                 {
-                    ViewModels.AddScore.CustomerAddScore("ZXJL");
+                    ViewModels.AddScore.CustomerAddScore(ModelMark.ZXJL);
                 }
             }
             this.Close();
@@ -77,7 +77,7 @@ namespace FENTERIO.ClientSide
             {
 
                 cwvm.Message = mess.Text;
-                cwvm.SumbitCommand();
+                cwvm.SubmitCommand();
                 // Marking the key handled keeps the Return from reaching the text box after
                 // sending.
                 e.Handled = true;

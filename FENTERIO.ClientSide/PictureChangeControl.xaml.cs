@@ -14,7 +14,7 @@ namespace FENTERIO.ClientSide
     /// </summary>
     public partial class PictureChangeControl : UserControl
     {
-        private EventHandler temerHandeler;
+        private EventHandler timerHandler;
         private DispatcherTimer timer;
         public PictureChangeControl()
         {
@@ -22,9 +22,9 @@ namespace FENTERIO.ClientSide
             IniPic();
             // The timer is created stopped, so pictures only start rotating after the first
             // Start(), for example when the mouse leaves the panel.
-            temerHandeler = new EventHandler(timer_Tick);
+            timerHandler = new EventHandler(timer_Tick);
             timer = new DispatcherTimer();
-            timer.Tick += temerHandeler;
+            timer.Tick += timerHandler;
             // 60000 ms, so one picture step per minute.
             timer.Interval = TimeSpan.FromMilliseconds(60000);
         }
@@ -33,11 +33,7 @@ namespace FENTERIO.ClientSide
         /// </summary>
         void IniPic()
         {
-            List<News> lis = new List<News>();
-            // The new empty list is replaced by the service result, which becomes the list's
-            // items.
-            lis =  Client.NewsClient.Current.GetAllPic();
-            listViewSelect.ItemsSource = lis;
+            listViewSelect.ItemsSource = Client.NewsClient.Current.GetAllPic();
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace FENTERIO.ClientSide
             cmbUrgencyDegree.Text = "一般";
             cmbQuestionType.Text = string.Empty;
             txtQuestionTitle.Text = string.Empty;
-            IsPublick.IsChecked = false;
+            IsPublic.IsChecked = false;
             txtphone.Text = (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer).TelPhone;
             txtQuestionContent.Text = "请输入问题";
             txtQuestionContent.Foreground = System.Windows.Media.Brushes.Gray;
@@ -108,9 +108,9 @@ namespace FENTERIO.ClientSide
             string tele = this.txtphone.Text;
             // Phone length bounds are 7 to 14. When the check returns true the phone is sent
             // empty. Otherwise the bound text goes with the question as typed.
-            TelephoneChack chakc = new TelephoneChack() { max = 14, min = 7 };
-            bool b = chakc.Telephone(tele);
-            if (b == true)
+            TelephoneCheck check = new TelephoneCheck() { max = 14, min = 7 };
+            bool invalid = check.Telephone(tele);
+            if (invalid == true)
             {
                 vm.Question.Phone = "";
             }

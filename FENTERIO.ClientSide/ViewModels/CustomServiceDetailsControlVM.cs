@@ -23,14 +23,14 @@ namespace FENTERIO.ClientSide.ViewModels
 {
     /// <summary>
     /// View model behind the customer service panel. It loads products and their servicers, opens
-    /// chat, remote assistance and QQ, and shows unread messages. It assumes cscontorl is assigned
+    /// chat, remote assistance and QQ, and shows unread messages. It assumes cscontrol is assigned
     /// before any product or message board command runs.
     /// </summary>
     public class CustomServiceDetailsControlVM : NotificationObject
     {
 
         //绑定控件
-        public CustomServiceControl cscontorl { get; set; }
+        public CustomServiceControl cscontrol { get; set; }
 
         // 发送即时消息命令(客户发送消息队客服)
         public DelegateCommand<object> btnSenderMess { set; get; }
@@ -172,10 +172,10 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public CustomServiceDetailsControlVM()
         {
-            MessageServiceCommand = new DelegateCommand(MessageServiceCommandExcute);
-            MessageBoardCommand = new DelegateCommand(MessageBoardCommandExcute);
-            RefreshCommand = new DelegateCommand(RefreshCommandExcute);
-            ReadCommand = new DelegateCommand<object>(ReadCommandExcute);
+            MessageServiceCommand = new DelegateCommand(MessageServiceCommandExecute);
+            MessageBoardCommand = new DelegateCommand(MessageBoardCommandExecute);
+            RefreshCommand = new DelegateCommand(RefreshCommandExecute);
+            ReadCommand = new DelegateCommand<object>(ReadCommandExecute);
 
             //增加3个命令
             btnSenderMess = new DelegateCommand<object>(MessageClick);
@@ -200,10 +200,10 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 消息服务命令方法
         /// </summary>
-        public void MessageServiceCommandExcute()
+        public void MessageServiceCommandExecute()
         {
-            string customertID = c.ID;
-            CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customertID);
+            string customerID = c.ID;
+            CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customerID);
             int i = 0;
             // Falls back to every servicer when the customer has none, or has exactly one whose
             // Agency is null. With two or more, the customer's own list is kept.
@@ -215,7 +215,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 }
                 else
                 {
-                    CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customertID);
+                    CustoSerList = FENTERIO.Client.CustomerServiceClient.Current.SelectServicerByCustomerId(customerID);
                 }
             }
         }
@@ -234,7 +234,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         ///刷新命令方法
         /// </summary>
-        public void RefreshCommandExcute()
+        public void RefreshCommandExecute()
         {
             // Replaces the contents of the existing collection rather than the instance, so bound
             // views keep their source.
@@ -252,7 +252,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 读取命令方法
         /// </summary>
-        public void ReadCommandExcute(object obj)
+        public void ReadCommandExecute(object obj)
         {
             if (obj != null)
             {
@@ -265,7 +265,7 @@ namespace FENTERIO.ClientSide.ViewModels
 
                 FENTERIO.Client.MessageBoardClient.Current.UpdateMessageBoardState(mb);
 
-                RefreshCommandExcute();
+                RefreshCommandExecute();
 
 
                 DialogueWindow dw = new DialogueWindow();
@@ -284,14 +284,14 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 留言命令方法
         /// </summary>
-        private void MessageBoardCommandExcute()
+        private void MessageBoardCommandExecute()
         {
             //加载数据
-            RefreshCommandExcute();
+            RefreshCommandExecute();
             // The product tree stays disabled while the message board grid is shown.
-            cscontorl.tvProduct.IsEnabled = false;
+            cscontrol.tvProduct.IsEnabled = false;
 
-            cscontorl.gridliuyan.Visibility = Visibility.Visible;
+            cscontrol.gridliuyan.Visibility = Visibility.Visible;
             
         }
 
@@ -300,11 +300,11 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         public void QQClick(object obj)
         {
-            FENTERIO.Client.ScoreSrv.Score scoreModel = AddScore.CustomerAddCheck("ZXJL");
+            FENTERIO.Client.ScoreSrv.Score scoreModel = AddScore.CustomerAddCheck(ModelMark.ZXJL);
             // Score under code "ZXJL" is added only while ScoreCheck reports fewer than 2 for it.
             if (FENTERIO.Client.ScoreClient.Current.ScoreCheck(scoreModel) < 2)
             {
-                AddScore.CustomerAddScore("ZXJL");
+                AddScore.CustomerAddScore(ModelMark.ZXJL);
             }
             FENTERIO.Client.CustomerServiceSrv.CustomerServicer cs = obj as FENTERIO.Client.CustomerServiceSrv.CustomerServicer;
             string qqnew = cs.QQNew;
@@ -481,8 +481,8 @@ namespace FENTERIO.ClientSide.ViewModels
         public void ProductItemSelect(string SelectProductID)
         {
             // Shows the servicer grid in place of the message board grid.
-            cscontorl.gridkefuByProID.Visibility = Visibility.Visible;
-            cscontorl.gridliuyan.Visibility = Visibility.Hidden;
+            cscontrol.gridkefuByProID.Visibility = Visibility.Visible;
+            cscontrol.gridliuyan.Visibility = Visibility.Hidden;
             FENTERIO.Client.CustomerServiceSrv.CustomerServicer cs = new FENTERIO.Client.CustomerServiceSrv.CustomerServicer();
             cs.CustomerID = c.ID;
             cs.ProductID = SelectProductID;

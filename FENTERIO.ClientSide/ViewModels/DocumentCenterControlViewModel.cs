@@ -40,7 +40,7 @@ namespace FENTERIO.ClientSide.ViewModels
         private string RefreshProductID = string.Empty;
         private string pageIndex;
         private int totalPage;
-        private int currnetPage;
+        private int currentPage;
         private int pageSize;
         private Document selectItem;
 
@@ -48,8 +48,8 @@ namespace FENTERIO.ClientSide.ViewModels
         {
            LoadProductList();
            LoadDocumentList();
-            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
-            SerachCommand = new DelegateCommand(SerachCommandExecute);
+            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExecute);
+            SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
             CollectCommand = new DelegateCommand<object>(CollectCommandExecute);
@@ -153,10 +153,10 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 RaisePropertyChanged("CurrentPage");
             }
-            get { return currnetPage; }
+            get { return currentPage; }
         }
        
         /// <summary>
@@ -189,7 +189,7 @@ namespace FENTERIO.ClientSide.ViewModels
         #region 双击行事件
 
         public ICommand BtuProductClickCommand { get; set; }
-        public ICommand SerachCommand { get; set; }
+        public ICommand SearchCommand { get; set; }
         public ICommand BehaviourCommand { get; set; }
         public ICommand DownCommand { get; set; }
         public ICommand CollectCommand { get; set; }
@@ -361,7 +361,7 @@ namespace FENTERIO.ClientSide.ViewModels
             ShowList();
         }
 
-        private void BtuProductClickCommandExcute(string ProTypeID)
+        private void BtuProductClickCommandExecute(string ProTypeID)
         {
             // Only a logged-in Customer can open the dialog; otherwise the click is ignored.
             if (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer == null)
@@ -371,7 +371,7 @@ namespace FENTERIO.ClientSide.ViewModels
             new ProductDocumentListWindow { ProductTypeId = ProTypeID }.ShowDialog();
         }
 
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
             if (CommonData.Instance.CustomerInfo as FENTERIO.Client.CustomerSrv.Customer == null)
             {
@@ -806,8 +806,8 @@ namespace FENTERIO.ClientSide.ViewModels
             // Crossing a group boundary, for example from page 5 to page 6, moves to group 2. Next
             // runs before the bounds check and clamps to the last group on its own.
             int index = CurrentPage + 1;
-            int Temcanpage = Convert.ToInt32(Math.Ceiling(index/5.0));
-            if (Temcanpage>CanCurrentPage)
+            int targetGroup = Convert.ToInt32(Math.Ceiling(index/5.0));
+            if (targetGroup>CanCurrentPage)
             {
                 Next();
             }
@@ -830,8 +830,8 @@ namespace FENTERIO.ClientSide.ViewModels
             int index = CurrentPage - 1;
             // From page 1 the index is 0 and the group is ceil(0) = 0, so Previous runs and clamps
             // the strip to group 1 before the first-page message.
-            int TemCanPage = Convert.ToInt32(Math.Ceiling(index/5.0));
-            if (TemCanPage<CanCurrentPage)
+            int targetGroup = Convert.ToInt32(Math.Ceiling(index/5.0));
+            if (targetGroup<CanCurrentPage)
             {
                 Previous();
             }

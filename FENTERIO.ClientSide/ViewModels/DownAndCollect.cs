@@ -109,7 +109,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     DownLoadFile down = new DownLoadFile();
                     // The static flag allows only one fetch at a time. A second request returns
                     // without fetching or copying.
-                    if (DownLoadFile.isDowload)
+                    if (DownLoadFile.isDownloading)
                     {
                         MessageBox.Show("有文件正在下载，请等待完成！");
                         return;
@@ -148,11 +148,11 @@ namespace FENTERIO.ClientSide.ViewModels
                     // videos. Tools earn none.
                     if (obj is FENTERIO.Client.DocumentSrv.Document)
                     {
-                        AddScore.CustomerAddScore("WDZXXZ");//文档下载
+                        AddScore.CustomerAddScore(ModelMark.WDZXXZ);//文档下载
                     }
                     else if (obj is FENTERIO.Client.VideoSrv.Video)
                     {
-                        AddScore.CustomerAddScore("ZXPXXZ");//视频下载
+                        AddScore.CustomerAddScore(ModelMark.ZXPXXZ);//视频下载
                     } 
                 }
                 catch

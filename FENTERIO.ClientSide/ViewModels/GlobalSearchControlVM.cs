@@ -47,7 +47,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// Counts PageChangedCommandExecute calls; see the check there.
         /// </summary>
-        private int isone = 0;//用于页面加载一次后就不执行
+        private int pageChangeCalls = 0;//用于页面加载一次后就不执行
 
         /// <summary>
         /// Used only by GoToHomePage and GoToBackPage to build the jump text.
@@ -84,12 +84,12 @@ namespace FENTERIO.ClientSide.ViewModels
                 this.RaisePropertyChanged("PageCount");
             }
         }
-        private List<Page1> pageEach;
-        private List<Page1> showPage;
+        private List<PageLink> pageEach;
+        private List<PageLink> showPage;
         /// <summary>
         /// 要显示的页
         /// </summary>
-        public List<Page1> PageEach
+        public List<PageLink> PageEach
         {
             get { return pageEach; }
             set
@@ -101,7 +101,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 每次展示的页
         /// </summary>
-        public List<Page1> ShowPage
+        public List<PageLink> ShowPage
         {
             get { return showPage; }
             set
@@ -165,16 +165,16 @@ namespace FENTERIO.ClientSide.ViewModels
                 this.RaisePropertyChanged(() => TotalPage);
             }
         }
-        private int currnetPage;
+        private int currentPage;
         /// <summary>
         /// 当前页
         /// </summary>
         public int CurrentPage
         {
-            get { return currnetPage; }
+            get { return currentPage; }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 this.RaisePropertyChanged(() => CurrentPage);
             }
         }
@@ -348,7 +348,7 @@ namespace FENTERIO.ClientSide.ViewModels
           
             #endregion
             #region 调用方法
-            // Flag is still false here, so this fetches page 1 through GetKonwledgeByPaging.
+            // Flag is still false here, so this fetches page 1 through GetGlobalSearchByPaging.
             this.PageChangedCommandExecute(null);
             #endregion
         }
@@ -427,12 +427,12 @@ namespace FENTERIO.ClientSide.ViewModels
             this.TotalCount = Convert.ToInt32(Math.Ceiling((double)this.Count / (double)this.PageSize));
 
             //分页
-            this.PageEach = new List<Page1>();
+            this.PageEach = new List<PageLink>();
             for (int i = 1; i <= TotalCount; i++)
             {
-                Page1 page = new Page1()
+                PageLink page = new PageLink()
                 {
-                    Name1 = i.ToString()
+                    Name = i.ToString()
                 };
 
                 this.PageEach.Add(page);
@@ -463,7 +463,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     // closes.
                     authenwindow.ShowDialog();
                     //验证通过后为用户增加积分
-                    AddScore.CustomerAddScore("ZSKCK");
+                    AddScore.CustomerAddScore(ModelMark.ZSKCK);
                 }
                 else if (GSObj.Type == "文档中心")
                 {
@@ -478,7 +478,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     //打开视频
                     FENTERIO.ClientSide.ViewModels.ReadPDFAndPlayVideo.Current.PlayVideo(vdo);
                     //验证通过后为用户增加积分
-                    AddScore.CustomerAddScore("ZXPXGK");
+                    AddScore.CustomerAddScore(ModelMark.ZXPXGK);
                 }
                 else if (GSObj.Type == "补丁下载")
                 {
@@ -549,7 +549,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         private void FlushMethod()
         {
-            // Flag false routes paging through GetKonwledgeByPaging, which builds a fresh entity
+            // Flag false routes paging through GetGlobalSearchByPaging, which builds a fresh entity
             // on each call.
             Flag = false;
             PageIndex = 1;
@@ -568,13 +568,13 @@ namespace FENTERIO.ClientSide.ViewModels
             // The first call, made by the constructor, runs. The second call returns without
             // querying, and every call after that runs. Calls from SearchCommandExecute or
             // FlushMethod count toward this.
-            if (isone == 0)
+            if (pageChangeCalls == 0)
             {
-                isone++;
+                pageChangeCalls++;
             }
-            else if (isone == 1)
+            else if (pageChangeCalls == 1)
             {
-                isone++;
+                pageChangeCalls++;
                 return;
             }
 
@@ -607,7 +607,7 @@ namespace FENTERIO.ClientSide.ViewModels
             else//如果是查询所有方法
             {
                 //查询所有
-                GetKonwledgeByPaging(PageSize, CurrentPage);
+                GetGlobalSearchByPaging(PageSize, CurrentPage);
             }
             // Raises change notification for a count the service wrote through an out argument.
             this.Count = count;
@@ -635,7 +635,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// </summary>
         /// <param name="pagesize"></param>
         /// <param name="currentpage"></param>
-        private void GetKonwledgeByPaging(int pagesize, int currentpage)
+        private void GetGlobalSearchByPaging(int pagesize, int currentpage)
         {
             GlobalSearch GSObj = new GlobalSearch();
             //起始行
@@ -675,7 +675,7 @@ namespace FENTERIO.ClientSide.ViewModels
             // The new size is stored, and TotalPage is computed from the result count with it.
             this.PageSize = pagesize;
             this.TotalPage = System.Convert.ToInt32(Math.Ceiling((double)this.Count / (double)this.PageSize));
-            this.GetKonwledgeByPaging(pagesize, this.CurrentPage);
+            this.GetGlobalSearchByPaging(pagesize, this.CurrentPage);
         }
 
         private void Next()
@@ -710,11 +710,11 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <param name="name"></param>
         private void PageOpen(string name)
         {
-            // name is a link's Name1 text, which Load builds from an int. The clicked link is
+            // name is a link's Name text, which Load builds from an int. The clicked link is
             // already in the shown group, so CanCurrentPage is not changed.
             int i = Convert.ToInt32(name);
             this.CurrentPage = i;
-            this.GetKonwledgeByPaging(PageSize, i);
+            this.GetGlobalSearchByPaging(PageSize, i);
         }
 
         #region 关联
@@ -743,7 +743,7 @@ namespace FENTERIO.ClientSide.ViewModels
                     else
                     {
                         // Rows are fetched before CurrentPage and the link group are updated.
-                        GetKonwledgeByPaging(this.PageSize, index);
+                        GetGlobalSearchByPaging(this.PageSize, index);
                         this.CurrentPage = Convert.ToInt32(this.jumpPageIndex);
                         // The group that contains the target page. For example, page 7 / 5 = 1.4,
                         // rounded up to group 2, which shows links 6–10.
@@ -770,7 +770,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currenttemp <= TotalCount)
             {
                 CurrentPage = CurrentPage + 1;
-                GetKonwledgeByPaging(this.PageSize, currenttemp);
+                GetGlobalSearchByPaging(this.PageSize, currenttemp);
             }
             else
             {
@@ -793,7 +793,7 @@ namespace FENTERIO.ClientSide.ViewModels
             if (currenttemp > 0)
             {
                 CurrentPage = CurrentPage - 1;
-                GetKonwledgeByPaging(this.PageSize, currenttemp);
+                GetGlobalSearchByPaging(this.PageSize, currenttemp);
             }
             else
             {

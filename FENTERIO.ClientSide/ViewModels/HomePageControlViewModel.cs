@@ -229,28 +229,28 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             if (obj != null)
             {
-                Question home = obj as Question;
+                Question question = obj as Question;
                 //更新阅读次数
-                Question homeback = null;
+                Question read = null;
                 DetailQuestionWindow dqw = new DetailQuestionWindow();
-                if (QuestionsClient.Current.UpdateQuestionReadingTimes(home, out homeback))
+                if (QuestionsClient.Current.UpdateQuestionReadingTimes(question, out read))
                 {
-                    home.ReadingTimes = homeback.ReadingTimes;
+                    question.ReadingTimes = read.ReadingTimes;
                 }
                 //更新详情信息
-                if (home.QuesDetail == null)
+                if (question.QuesDetail == null)
                 {
-                    home.QuesDetail = QuestionsClient.Current.GetDetailByQuestionId(home.QusestionID).ToArray();
+                    question.QuesDetail = QuestionsClient.Current.GetDetailByQuestionId(question.QusestionID).ToArray();
                     //未通过认证则不显示解答信息
-                    if (home.AuthenState != "2")
+                    if (question.AuthenState != "2")
                     {
-                        home.QuesDetail[0].Answer = null;
-                        home.QuesDetail[0].Solver = null;
-                        home.QuesDetail[0].AskDate = null;
-                        home.QuesDetail[0].AskTime = null;
+                        question.QuesDetail[0].Answer = null;
+                        question.QuesDetail[0].Solver = null;
+                        question.QuesDetail[0].AskDate = null;
+                        question.QuesDetail[0].AskTime = null;
                     }
                 }
-                dqw.Question = home;
+                dqw.Question = question;
                 dqw.Show();
             }
         }
@@ -514,7 +514,7 @@ namespace FENTERIO.ClientSide.ViewModels
             css.ServicerID = cs.QQ;
             CustomerServiceClient.Current.ServicerClick(css);
 
-            AddScore.CustomerAddScore("ZXJL");
+            AddScore.CustomerAddScore(ModelMark.ZXJL);
             try
             {
                 //首先硬编码QQ启动
@@ -532,8 +532,8 @@ namespace FENTERIO.ClientSide.ViewModels
             CustomerServicer cs = obj as CustomerServicer;
             string id = cs.QQ;
             //先判断是否离线状态
-            string o_value = Common.DefineFileReadWrite.GetConfigValue("Isonline");
-            if (o_value != "True")
+            string isOnline = Common.DefineFileReadWrite.GetConfigValue("Isonline");
+            if (isOnline != "True")
             {
                 MessageBox.Show("您当前处于离线状态，无法使用该功能，请重新登录");
                 return;
@@ -558,10 +558,10 @@ namespace FENTERIO.ClientSide.ViewModels
                 return;
             }
 
-            DialogueWindow ansf = new DialogueWindow();
-            ansf.Gonghao = cs.Code;
-            ansf.Code = id;
-            ansf.Show();
+            DialogueWindow dialogue = new DialogueWindow();
+            dialogue.Gonghao = cs.Code;
+            dialogue.Code = id;
+            dialogue.Show();
         }
         //远程控制
         public void RemoteClick(object obj)
@@ -569,8 +569,8 @@ namespace FENTERIO.ClientSide.ViewModels
             CustomerServicer cs = obj as CustomerServicer;
             string id = cs.QQ;
             //先判断是否离线状态
-            string o_value = Common.DefineFileReadWrite.GetConfigValue("Isonline");
-            if (o_value != "True")
+            string isOnline = Common.DefineFileReadWrite.GetConfigValue("Isonline");
+            if (isOnline != "True")
             {
                 MessageBox.Show("您当前处于离线状态，无法使用该功能，请重新登录。");
                 return;

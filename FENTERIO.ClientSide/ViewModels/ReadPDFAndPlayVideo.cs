@@ -76,7 +76,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 return false;
             }
-            if (DownLoadFile.isDowload)
+            if (DownLoadFile.isDownloading)
             {
                 System.Windows.MessageBox.Show("有文件正在下载，请等待完成！");
                 return false;
@@ -86,8 +86,8 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 //开始下载流媒体播放器
                 DownLoadFile dlf = new DownLoadFile();
-                bool boo = dlf.DownLoadStream("Tools\\VideoLAN.zip", Common.CommonData.Instance.CurrentDir + "Tools\\VideoLAN.zip");
-                if (!boo)
+                bool downloaded = dlf.DownLoadStream("Tools\\VideoLAN.zip", Common.CommonData.Instance.CurrentDir + "Tools\\VideoLAN.zip");
+                if (!downloaded)
                 {
                     System.Windows.MessageBox.Show("流媒体播放器下载失败，建议直接下载视频！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
                     dlf.pro.Close();
@@ -136,7 +136,7 @@ namespace FENTERIO.ClientSide.ViewModels
                 if (tl.Category == "3")
                 {
                     DownLoadFile downloadfile = new DownLoadFile();
-                    if (DownLoadFile.isDowload)
+                    if (DownLoadFile.isDownloading)
                     {
                         System.Windows.MessageBox.Show("有文件正在下载，请等待完成！");
                         return;

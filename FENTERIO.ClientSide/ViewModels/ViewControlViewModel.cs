@@ -82,13 +82,13 @@ namespace FENTERIO.ClientSide.ViewModels
             }
         }
 
-        private int currnetPage;
+        private int currentPage;
         public int CurrentPage
         {
-            get { return currnetPage; }
+            get { return currentPage; }
             set
             {
-                currnetPage = value;
+                currentPage = value;
                 RaisePropertyChanged("CurrentPage");
             }
         }
@@ -123,8 +123,8 @@ namespace FENTERIO.ClientSide.ViewModels
             LoadProductTypeList();
             LoadVideoList();
 
-            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExcute);
-            SerachCommand = new DelegateCommand(SerachCommandExecute);
+            BtuProductClickCommand = new DelegateCommand<string>(BtuProductClickCommandExecute);
+            SearchCommand = new DelegateCommand(SearchCommandExecute);
             BehaviourCommand = new DelegateCommand<object>(BehaviourCommandExecute);
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
             CollectCommand = new DelegateCommand<object>(CollectCommandExecute);
@@ -195,7 +195,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// <summary>
         /// 查询命令
         /// </summary>
-        public ICommand SerachCommand { get;  set; }
+        public ICommand SearchCommand { get;  set; }
         /// <summary>
         /// 下载命令
         /// </summary>
@@ -242,7 +242,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// 点击编辑按钮
         /// </summary>
         public ICommand BtnClick { get; set; }
-        private void BtuProductClickCommandExcute(string ProductTypeId)
+        private void BtuProductClickCommandExecute(string ProductTypeId)
         {
             // Nothing opens unless a customer is logged in. The search and the paging fetches
             // follow the same rule.
@@ -256,7 +256,7 @@ namespace FENTERIO.ClientSide.ViewModels
             };
             window.ShowDialog();
         }
-        public void SerachCommandExecute()
+        public void SearchCommandExecute()
         {
             if ((Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer) == null)
             {
@@ -286,10 +286,10 @@ namespace FENTERIO.ClientSide.ViewModels
                         // When the customer's product still matches the one recorded at the last
                         // search with hits, the stored keyword is put back and that search runs
                         // again. Otherwise the default first page is reloaded.
-                        if (isChange == (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID)
+                        if (searchedProductID == (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID)
                         {
                             Title = Common.CommonData.Instance.VideoControlCode;
-                            this.SerachCommandExecute();
+                            this.SearchCommandExecute();
                         }
                         else
                         {
@@ -313,7 +313,7 @@ namespace FENTERIO.ClientSide.ViewModels
             {
                 // Records the product and keyword of this search so a later search with no hits
                 // can replay it.
-                isChange = (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID;
+                searchedProductID = (Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer).ProductID;
                 Common.CommonData.Instance.VideoControlCode = Title;
                 isFirst = false;
             }
@@ -339,8 +339,8 @@ namespace FENTERIO.ClientSide.ViewModels
         {
             // The play count and the score change only when a video was given and PlayVideo
             // reports success. The count is raised on the local copy matched by VideoID.
-            bool blag = ReadPDFAndPlayVideo.Current.PlayVideo(obj);
-            if (obj != null && blag)
+            bool played = ReadPDFAndPlayVideo.Current.PlayVideo(obj);
+            if (obj != null && played)
             {
                 foreach (Client.VideoSrv.Video item in VideoList)
                 {
@@ -350,7 +350,7 @@ namespace FENTERIO.ClientSide.ViewModels
                         break;
                     }
                 }
-                AddScore.CustomerAddScore("ZXPXGK");
+                AddScore.CustomerAddScore(ModelMark.ZXPXGK);
             }
             ShowList();
         }
@@ -415,7 +415,7 @@ namespace FENTERIO.ClientSide.ViewModels
         /// Field initializers run before the constructor body, so this holds the customer's
         /// ProductID from construction until a search with hits overwrites it.
         /// </summary>
-        string isChange =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer)?.ProductID;
+        string searchedProductID =(Common.CommonData.Instance.CustomerInfo as Client.CustomerSrv.Customer)?.ProductID;
         /// <summary>
         /// 查询视频
         /// </summary>

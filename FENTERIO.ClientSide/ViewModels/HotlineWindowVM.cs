@@ -16,7 +16,7 @@ using FENTERIO.Client.FunctionalVersionSrv;
 
 namespace FENTERIO.ClientSide.ViewModels
 {
-    class HolineWindowVM : NotificationObject
+    class HotlineWindowVM : NotificationObject
     {
         //定义产品扩展属性
         private List<Product> proList;
@@ -33,15 +33,15 @@ namespace FENTERIO.ClientSide.ViewModels
         private List<FunctionalVersion> funcversionList;
 
         //付件下载
-        private ICommand hc;
+        private ICommand downCommand;
 
         public ICommand DownCommand
         {
-            get { return hc; }
-            set { hc = value; }
+            get { return downCommand; }
+            set { downCommand = value; }
         }
 
-        public HolineWindowVM()
+        public HotlineWindowVM()
         {
             DownCommand = new DelegateCommand<object>(DownCommandExecute);
         }
