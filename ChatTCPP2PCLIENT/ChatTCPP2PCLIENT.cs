@@ -574,7 +574,7 @@ namespace ChatTCPP2PCLIENT
         /// Created on first access with no locking, so two threads reading it at the same time can
         /// each build an instance.
         /// </summary>
-        public static ChatTCPP2PCLIENT Curren
+        public static ChatTCPP2PCLIENT Current
         {
             get
             {

@@ -86,7 +86,7 @@ namespace FENTERIO.ClientSide
             formatterReader = new BinaryFormatter();
             formatterReader.Binder = new StringOnlyBinder();
             formatterWriter = new BinaryFormatter();
-            chattcp2pc = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
+            chattcp2pc = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current;
             tcp = chattcp2pc.LinkRequest(Code);
             // With the agent offline there is no client yet; the first send then tries again and
             // leaves a note.
@@ -196,7 +196,7 @@ namespace FENTERIO.ClientSide
                         // Nothing more is written, and the reader ends silently when the link drops.
                         serverlink = false;
                         Thread.Sleep(100);
-                        ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.linkClose(Code);
+                        ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.linkClose(Code);
                     }
                     else
                     {
@@ -351,7 +351,7 @@ namespace FENTERIO.ClientSide
                     formatterReader = new BinaryFormatter();
                     formatterReader.Binder = new StringOnlyBinder();
                     formatterWriter = new BinaryFormatter();
-                    chattcp2pc = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
+                    chattcp2pc = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current;
                     tcp = chattcp2pc.LinkRequest(Code);
                     // A null client also makes GetStream below throw, and the catch maps that to
                     // offline as well.
@@ -690,7 +690,7 @@ namespace FENTERIO.ClientSide
                         GovernControl.Current.ChatList.Remove(Code);
                         try
                         {
-                            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.linkClose(Code);
+                            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.linkClose(Code);
                         }
                         catch
                         {

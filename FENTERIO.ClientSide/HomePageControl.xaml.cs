@@ -90,12 +90,12 @@ namespace FENTERIO.ClientSide
                 Client.CustomerClient.Current.SetOnLineState(cus);
             }
             Common.CommonData.Instance.CustomerInfo = null;
-            // Each connection is closed before its Curren is set to null, so the instance is still
-            // reachable when Close runs. A later use of Curren builds a new, unconnected instance.
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            // Each connection is closed before its Current is set to null, so the instance is still
+            // reachable when Close runs. A later use of Current builds a new, unconnected instance.
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
+            TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
+            TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
             // The main window's own log-out brings back the login control and closes the rest.
             ((MainWindow)Window.GetWindow(this)).BackAndGo.RaiseEvent(new RoutedEventArgs(MenuItem.ClickEvent));
         }

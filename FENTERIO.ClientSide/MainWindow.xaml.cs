@@ -278,12 +278,12 @@ namespace FENTERIO.ClientSide
                     System.Windows.Application.Current.Shutdown();
                     try
                     {
-                        ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
+                        ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
                     }
                     catch { }
                     try
                     {
-                        TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
+                        TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
                     }
                     catch { }
                     // The executable's file name is the last part of its path split on
@@ -316,12 +316,12 @@ namespace FENTERIO.ClientSide
                         System.Windows.Application.Current.Shutdown();
                         try
                         {
-                            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
+                            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
                         }
                         catch { }
                         try
                         {
-                            TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
+                            TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
                         }
                         catch { }
                         string fl = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
@@ -564,12 +564,12 @@ namespace FENTERIO.ClientSide
                 System.Windows.Application.Current.Shutdown();
                 try
                 {
-                    ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
+                    ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
                 }
                 catch { }
                 try
                 {
-                    TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
+                    TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
                 }
                 catch { }
                 string fl = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
@@ -818,11 +818,11 @@ namespace FENTERIO.ClientSide
                 if (win != this)
                     win.Close();
             }
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
+            TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
             // Both peer clients are closed and their static instances cleared.
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
+            TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
 
             // Removes the item at index 1 until only the home tab at index 0 remains. When only
             // the home tab is open, the loop is skipped.

@@ -36,7 +36,7 @@ namespace FENTERIO.ClientSide
         private void Window_ContentRendered(object sender, EventArgs e)
         {
             title.Text = "远程协助  客服代表:" + gonghao;
-            client = TCPP2PCLIENT.TCPP2PCLIENT.Curren;
+            client = TCPP2PCLIENT.TCPP2PCLIENT.Current;
             client.RemoteCloseEvent += client_RemoteCloseEvent;
             if (client.UserID == null)
             {
@@ -47,7 +47,7 @@ namespace FENTERIO.ClientSide
                 {
                     // A client that failed to log in cannot connect again; the next remote help
                     // starts with a new one.
-                    TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+                    TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
                     txtState.Text = result;
                     return;
                 }

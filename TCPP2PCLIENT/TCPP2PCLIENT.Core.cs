@@ -18,7 +18,7 @@ namespace TCPP2PCLIENT
         /// Lazily created on first read without locking, so two threads reading it at once can each
         /// build an instance.
         /// </summary>
-        public static TCPP2PCLIENT Curren { get { if (tcpp2p == null)tcpp2p = new TCPP2PCLIENT(); return tcpp2p; } set { tcpp2p = value; } }
+        public static TCPP2PCLIENT Current { get { if (tcpp2p == null)tcpp2p = new TCPP2PCLIENT(); return tcpp2p; } set { tcpp2p = value; } }
         //发送心跳
         private void HeartBeat(object obj)
         {

@@ -150,7 +150,7 @@ namespace FENTERIO.ClientSide.ViewModels
             Common.CommonData.Instance.CustomerInfo = customer;
             // The servicer chat reaches the customer through the relay under the customer's ID;
             // Isonline records whether the relay took the log-in.
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT chat = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT chat = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current;
             chat.UserID = customer.ID;
             chat.UserStatus = TCPP2P.ChatTCPP2PCONST.clientSideUserFlag;
             Common.DefineFileReadWrite.UpdateConfigValue("Isonline", (chat.LinkServer() == null).ToString());

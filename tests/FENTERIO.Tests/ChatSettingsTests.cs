@@ -41,15 +41,15 @@ namespace FENTERIO.Tests
         public void ChatClientLogsInAtTheShippedServer()
         {
             string user = Guid.NewGuid().ToString();
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
             string login = LoginSeenAt("ChatServerConfig.xml", () =>
             {
-                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.UserID = user;
-                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.UserStatus = "U";
-                return ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.LinkServer();
+                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.UserID = user;
+                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.UserStatus = "U";
+                return ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.LinkServer();
             });
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren.Close();
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current.Close();
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
             Assert.StartsWith("LGIU" + user, login);
         }
 
@@ -57,15 +57,15 @@ namespace FENTERIO.Tests
         public void RelayClientLogsInAtTheShippedServer()
         {
             string user = Guid.NewGuid().ToString();
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
             string login = LoginSeenAt("ServerConfig.xml", () =>
             {
-                TCPP2PCLIENT.TCPP2PCLIENT.Curren.UserID = user;
-                TCPP2PCLIENT.TCPP2PCLIENT.Curren.UserStatus = "U";
-                return TCPP2PCLIENT.TCPP2PCLIENT.Curren.LinkServer();
+                TCPP2PCLIENT.TCPP2PCLIENT.Current.UserID = user;
+                TCPP2PCLIENT.TCPP2PCLIENT.Current.UserStatus = "U";
+                return TCPP2PCLIENT.TCPP2PCLIENT.Current.LinkServer();
             });
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren.Close();
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            TCPP2PCLIENT.TCPP2PCLIENT.Current.Close();
+            TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
             Assert.Equal("LGIU" + user, login);
         }
     }

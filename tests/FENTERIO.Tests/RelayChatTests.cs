@@ -49,8 +49,8 @@ namespace FENTERIO.Tests
             {
                 peer.Close();
             }
-            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
-            TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
+            ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
+            TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
         }
 
         /// <summary>
@@ -107,8 +107,8 @@ namespace FENTERIO.Tests
             Peer peer = new Peer();
             if (part == "001")
             {
-                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren = null;
-                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT chat = peer.Chat = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Curren;
+                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current = null;
+                ChatTCPP2PCLIENT.ChatTCPP2PCLIENT chat = peer.Chat = ChatTCPP2PCLIENT.ChatTCPP2PCLIENT.Current;
                 chat.UserZone = "AB";
                 chat.UserPower = "XYZ";
                 chat.NoticeEvent += (user, direction) => peer.Told.Add(direction + " " + user);
@@ -121,8 +121,8 @@ namespace FENTERIO.Tests
             }
             else
             {
-                TCPP2PCLIENT.TCPP2PCLIENT.Curren = null;
-                TCPP2PCLIENT.TCPP2PCLIENT relay = peer.Relay = TCPP2PCLIENT.TCPP2PCLIENT.Curren;
+                TCPP2PCLIENT.TCPP2PCLIENT.Current = null;
+                TCPP2PCLIENT.TCPP2PCLIENT relay = peer.Relay = TCPP2PCLIENT.TCPP2PCLIENT.Current;
                 relay.NoticeEvent += (user, direction) => peer.Told.Add(direction + " " + user);
                 relay.NoticeUsersEvent += users => peer.Told.Add("US " + users);
                 relay.LinkedEvent += (user, link) => { peer.Linked[user] = link; peer.Told.Add("LINK " + user); };
